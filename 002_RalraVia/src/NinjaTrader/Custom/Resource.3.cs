@@ -1,0 +1,774 @@
+namespace NinjaTrader.Custom
+{
+	public partial class Resource {
+
+		/// <summary>
+		/// Each property here is a read-only lookup with no backing field. Every read fetches the
+		/// key and the text again, so nothing is cached in this class. Descriptions come first,
+		/// then names, each group in alphabetical order by indicator.
+		/// </summary>
+		public static string NinjaScriptIndicatorDescriptionKeyReversalUp 
+		{
+			// NoInlining tells the JIT to keep this getter as a call of its own instead of copying
+			// its body into callers. Every getter in this class carries the same attribute, so a
+			// property added here should carry it too.
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				// The resource key is not a literal. It comes from StringTable.Get with a numeric
+				// id, and that number alone decides which entry is read. SpUsbDELk is passed
+				// unchanged as the second argument of every lookup in this class, so all
+				// properties resolve against whatever that member holds at the moment of the read.
+				// The getter adds no fallback of its own: whatever GetString returns for a missing
+				// or untranslated key reaches the caller as is.
+				return ResourceManager.GetString(StringTable.Get(23010), SpUsbDELk);
+			}
+		}
+
+		/// <summary>
+		/// The property name and the looked-up key are not tied together. Renaming a property
+		/// leaves its text unchanged but breaks every caller bound to the old name. Changing only
+		/// the id swaps the text and still compiles. Two properties given the same id would
+		/// silently show the same text.
+		/// </summary>
+		public static string NinjaScriptIndicatorDescriptionLinReg 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				// The ids rise with the position of the property in the file, e.g. 23010, 23102,
+				// 23180 and 23276 for the first four. The steps between them are uneven (92, 78,
+				// 96), so a new id cannot be worked out by adding a fixed stride to its neighbour.
+				return ResourceManager.GetString(StringTable.Get(23102), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorDescriptionLinRegIntercept 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(23180), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorDescriptionLinRegSlope 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(23276), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorDescriptionMACD 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(23364), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorDescriptionMAEnvelopes 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(23438), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorDescriptionMAMA 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(23526), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorDescriptionMAX 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(23600), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorDescriptionMFI 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(23672), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorDescriptionMIN 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(23744), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorDescriptionMomentum 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(23816), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorDescriptionNBarsDown 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(23898), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorDescriptionNBarsUp 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(23982), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorDescriptionOBV 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(24062), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorDescriptionParabolicSAR 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(24134), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorDescriptionPFE 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(24224), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorDescriptionPivots 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(24296), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorDescriptionPPO 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(24374), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorDescriptionPriceOscillator 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(24446), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorDescriptionPriorDayOHLC 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(24542), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorDescriptionRange 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(24632), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorDescriptionRangeCounter 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(24708), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorDescriptionRegressionChannel 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(24798), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorDescriptionRIND 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(24898), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorDescriptionROC 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(24972), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorDescriptionRSI 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(25044), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorDescriptionRSquared 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(25116), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorDescriptionRSS 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(25198), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorDescriptionRVI 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(25270), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorDescriptionSMA 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(25342), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorDescriptionStdDev 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(25414), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorDescriptionStdError 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(25492), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorDescriptionStochastics 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(25574), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorDescriptionStochasticsFast 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(25662), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorDescriptionStochRSI 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(25758), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorDescriptionSUM 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(25840), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorDescriptionSwing 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(25912), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorDescriptionT3 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(25988), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorDescriptionTEMA 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(26058), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorDescriptionTickCounter 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(26132), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorDescriptionTMA 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(26220), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorDescriptionTRIX 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(26292), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorDescriptionTSF 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(26366), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorDescriptionTSI 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(26438), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorDescriptionUltimateOscillator 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(26510), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorDescriptionVMA 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(26612), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorDescriptionVOL 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(26684), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorDescriptionVOLMA 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(26756), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorDescriptionVolumeCounter 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(26832), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorDescriptionVolumeOscillator 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(26924), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorDescriptionVolumeProfile 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(27022), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorDescriptionVolumeUpDown 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(27114), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorDescriptionVolumeZones 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(27204), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorDescriptionVROC 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(27292), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorDescriptionVWMA 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(27366), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorDescriptionWilliamsR 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(27440), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorDescriptionWMA 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(27524), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorDescriptionZigZag 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(27596), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorDescriptionZLEMA 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(27674), SpUsbDELk);
+			}
+		}
+
+		/// <summary>
+		/// Names start here, and their ids continue the same rising run from the last description,
+		/// 27674 to 27750, a step of 76. Descriptions and names therefore draw their keys from one
+		/// shared sequence, not two separate ones.
+		/// </summary>
+		public static string NinjaScriptIndicatorNameADL 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				// A name and the description of the same indicator are two independent lookups
+				// with different ids. A translation can exist for one and be absent for the other,
+				// and each property reports its own result.
+				return ResourceManager.GetString(StringTable.Get(27750), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorNameADX 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(27808), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorNameADXR 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(27866), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorNameAPZ 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(27926), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorNameAroon 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(27984), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorNameAroonOscillator 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(28046), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorNameATR 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(28128), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorNameBarTimer 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(28186), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorNameBollinger 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(28254), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorNameBOP 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(28324), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorNameBuySellPressure 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(28382), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorNameBuySellVolume 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(28464), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorNameCandlestickPattern 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(28542), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorNameCCI 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(28630), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorNameChaikinMoneyFlow 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(28688), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorNameChaikinOscillator 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(28772), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorNameChaikinVolatility 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(28858), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorNameCMO 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(28944), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorNameConstantLines 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(29002), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorNameCurrentDayOHL 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(29080), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorNameCustomPlotSample 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(29158), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorNameDarvas 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(29242), SpUsbDELk);
+			}
+		}
+
+		public static string NinjaScriptIndicatorNameDEMA 
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString(StringTable.Get(29306), SpUsbDELk);
+			}
+		}
+	}
+}

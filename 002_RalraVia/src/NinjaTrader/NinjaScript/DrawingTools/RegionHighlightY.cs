@@ -1,0 +1,29 @@
+#region Using declarations
+using System;
+using System.Xml.Serialization;
+using NinjaTrader.Gui.DrawingTools;
+using SharpDX;
+using SharpDX.Direct2D1;
+#endregion
+
+namespace NinjaTrader.NinjaScript.DrawingTools
+{
+	[CLSCompliant(false)]
+	public class RegionHighlightY : RegionHighlightBase
+	{
+		/// <summary>
+		/// Base OnStateChange runs first so the shared defaults are set before this tool's name and
+		/// mode are assigned.
+		/// </summary>
+		protected override void OnStateChange()
+		{
+			base.OnStateChange();
+			if (State == State.SetDefaults)
+			{
+				Name	= NinjaTrader.Custom.Resource.NinjaScriptDrawingToolRegionHiglightY;
+				// Mode Y makes the shared base shade a band along the price axis.
+				Mode	= HighlightModes.HighlightMode.Y;
+			}
+		}
+	}
+}

@@ -1,0 +1,684 @@
+#region Using declarations
+using System.Drawing;
+using System.Windows.Forms;
+using System.Runtime.CompilerServices;
+#endregion
+
+namespace RalraVia.QualaVia
+{
+    public partial class JTGrid : Form
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+
+        private void LoadColors()
+        {
+            gridBackColor = settings.GridLineColor.GetColor();
+            headerBackColor = settings.CenterLineColor.GetColor();
+            headerTextColor = settings.AlertFore.GetColor();
+            priceTextColor = settings.AlertBack.GetColor();
+            bidTextColor = settings.AlertHighlight.GetColor();
+            PositionTextColor = settings.TradedPriceFore.GetColor();
+            PositionBackColor = settings.TradedPriceBack.GetColor();
+            askBackColor = settings.LastTradedPriceFore.GetColor();
+            bidVolumeColor = settings.LastTradedPriceBack.GetColor();
+            askVolumeColor = settings.NonTradedPriceFore.GetColor();
+            outOfRangeBackColor = settings.NonTradedPriceBack.GetColor();
+            selectedTextColor = settings.BidTotalFore.GetColor();
+            hoverBackColor = settings.BidTotalBack.GetColor();
+            hoverTextColor = settings.BidTotalHighlight.GetColor();
+            lineColor = settings.BidSnapshotFore.GetColor();
+            borderColor = settings.BidSnapshotBack.GetColor();
+            positionBackColor = settings.BidSnapshotInsideBack.GetColor();
+            positionTextColor = settings.BidDepthFore.GetColor();
+            profitColor = settings.BidDepthBack.GetColor();
+            lossColor = settings.BidDepthHighlight.GetColor();
+            neutralColor = settings.BidDepthTotalFore.GetColor();
+            highlightColor = settings.BidCurrentFore.GetColor();
+            shadowColor = settings.BidCurrentBack.GetColor();
+            gridLineColor = settings.BidCurrentInsideBack.GetColor();
+            tickMarkColor = settings.BidCurrentHighlight.GetColor();
+            axisColor = settings.AskCurrentFore.GetColor();
+            askCurrentBackColor = settings.AskCurrentBack.GetColor();
+            tooltipTextColor = settings.AskCurrentInsideBack.GetColor();
+            strengthBarColor = settings.AskCurrentHighlight.GetColor();
+            strengthTrackColor = settings.AskDepthFore.GetColor();
+            alertColor = settings.AskDepthBack.GetColor();
+            infoColor = settings.AskDepthHighlight.GetColor();
+            warningColor = settings.AskDepthTotalFore.GetColor();
+            buyColor = settings.AskSnapshotFore.GetColor();
+            sellColor = settings.AskSnapshotBack.GetColor();
+            volumeBarColor = settings.AskSnapshotInsideBack.GetColor();
+            volumeBarAltColor = settings.AskTotalFore.GetColor();
+            askTotalBackColor = settings.AskTotalBack.GetColor();
+            spreadColor = settings.AskTotalHighlight.GetColor();
+            cursorColor = settings.VolProfileFore.GetColor();
+            focusColor = settings.VolProfileBack.GetColor();
+            disabledColor = settings.VolProfileHighlight.GetColor();
+            // These pens are built from colours assigned just above, so they must come after those
+            // assignments. A pen made earlier would keep the old colour.
+            bidPen = new System.Drawing.Pen(headerBackColor, 2f);
+            askPen = new System.Drawing.Pen(gridBackColor, 1f);
+            openColor = settings.Histogram.GetColor();
+            closedColor = settings.BidTotalHistogram.GetColor();
+            highVolumeColor = settings.AskTotalHistogram.GetColor();
+            lowVolumeColor = settings.BidCurrentHistogram.GetColor();
+            gridTextColor = settings.AskCurrentHistogram.GetColor();
+            subtleTextColor = settings.OrderGridLine.GetColor();
+            emptyBackColor = settings.OrderDataBack.GetColor();
+            clearedForeColor = settings.OrderDataFore.GetColor();
+            bidPositionColor = settings.OrderDataBuyBack.GetColor();
+            buyForeColor = settings.OrderDataBuyFore.GetColor();
+            askPositionColor = settings.OrderDataSellBack.GetColor();
+            cancelledColor = settings.OrderDataSellFore.GetColor();
+            highlightBackColor = settings.OrderDataHighlight.GetColor();
+            subtleTextColor = settings.OrderGridLine.GetColor();
+            markerColor = settings.BuyButtonBack.GetColor();
+            outlineColor = settings.BuyButtonFore.GetColor();
+            fillColor = settings.SellButtonBack.GetColor();
+            glowColor = settings.SellButtonFore.GetColor();
+            ribbonColor = settings.FlatButtonBack.GetColor();
+            hatchColor = settings.FlatButtonFore.GetColor();
+            dividerColor = settings.CancelButtonBack.GetColor();
+            scrollColor = settings.CancelButtonFore.GetColor();
+            // The alpha from the settings is applied on load. The colour later written back by
+            // SaveColors therefore carries this alpha, not the original stored alpha.
+            stopColor = WithAlpha(settings.AddAlpha, settings.AddOrderHistogram.GetColor());
+            separatorColor = WithAlpha(settings.PullAlpha, settings.PullOrderHistogram.GetColor());
+            thumbColor = settings.SimBackColor.GetColor();
+            tickColor = WithAlpha(settings.AskAlpha, settings.AskOrderHistogram.GetColor());
+            trackColor = WithAlpha(settings.BidAlpha, settings.BidOrderHistogram.GetColor());
+            labelColor = settings.ValueAreaColor.GetColor();
+            captionColor = settings.PointOfControlColor.GetColor();
+            captionTextColor = settings.VWAPColor.GetColor();
+            // This pen uses subtleTextColor, so it has to come after that field is loaded from
+            // OrderGridLine.
+            GridPen2 = new System.Drawing.Pen(subtleTextColor, 1f);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void SaveColors()
+        {
+            // Each line here writes a field back to the same settings entry it was read from in
+            // LoadColors. When a mapping changes, it has to change in both methods or colours will
+            // move between entries after a save and reload.
+            settings.GridLineColor.SetColor(gridBackColor);
+            settings.CenterLineColor.SetColor(headerBackColor);
+            settings.AlertFore.SetColor(headerTextColor);
+            settings.AlertBack.SetColor(priceTextColor);
+            settings.AlertHighlight.SetColor(bidTextColor);
+            settings.TradedPriceFore.SetColor(PositionTextColor);
+            settings.TradedPriceBack.SetColor(PositionBackColor);
+            settings.LastTradedPriceFore.SetColor(askBackColor);
+            settings.LastTradedPriceBack.SetColor(bidVolumeColor);
+            settings.NonTradedPriceFore.SetColor(askVolumeColor);
+            settings.NonTradedPriceBack.SetColor(outOfRangeBackColor);
+            settings.BidTotalFore.SetColor(selectedTextColor);
+            settings.BidTotalBack.SetColor(hoverBackColor);
+            settings.BidTotalHighlight.SetColor(hoverTextColor);
+            settings.BidSnapshotFore.SetColor(lineColor);
+            settings.BidSnapshotBack.SetColor(borderColor);
+            settings.BidSnapshotInsideBack.SetColor(positionBackColor);
+            settings.BidDepthFore.SetColor(positionTextColor);
+            settings.BidDepthBack.SetColor(profitColor);
+            settings.BidDepthHighlight.SetColor(lossColor);
+            settings.BidDepthTotalFore.SetColor(neutralColor);
+            settings.BidCurrentFore.SetColor(highlightColor);
+            settings.BidCurrentBack.SetColor(shadowColor);
+            settings.BidCurrentInsideBack.SetColor(gridLineColor);
+            settings.BidCurrentHighlight.SetColor(tickMarkColor);
+            settings.AskCurrentFore.SetColor(axisColor);
+            settings.AskCurrentBack.SetColor(askCurrentBackColor);
+            settings.AskCurrentInsideBack.SetColor(tooltipTextColor);
+            settings.AskCurrentHighlight.SetColor(strengthBarColor);
+            settings.AskDepthFore.SetColor(strengthTrackColor);
+            settings.AskDepthBack.SetColor(alertColor);
+            settings.AskDepthHighlight.SetColor(infoColor);
+            settings.AskDepthTotalFore.SetColor(warningColor);
+            settings.AskSnapshotFore.SetColor(buyColor);
+            settings.AskSnapshotBack.SetColor(sellColor);
+            settings.AskSnapshotInsideBack.SetColor(volumeBarColor);
+            settings.AskTotalFore.SetColor(volumeBarAltColor);
+            settings.AskTotalBack.SetColor(askTotalBackColor);
+            settings.AskTotalHighlight.SetColor(spreadColor);
+            settings.VolProfileFore.SetColor(cursorColor);
+            settings.VolProfileBack.SetColor(focusColor);
+            settings.VolProfileHighlight.SetColor(disabledColor);
+            settings.Histogram.SetColor(openColor);
+            settings.BidTotalHistogram.SetColor(closedColor);
+            settings.AskTotalHistogram.SetColor(highVolumeColor);
+            settings.BidCurrentHistogram.SetColor(lowVolumeColor);
+            settings.AskCurrentHistogram.SetColor(gridTextColor);
+            settings.OrderGridLine.SetColor(subtleTextColor);
+            settings.OrderDataFore.SetColor(clearedForeColor);
+            settings.OrderDataBack.SetColor(emptyBackColor);
+            settings.OrderDataHighlight.SetColor(highlightBackColor);
+            settings.OrderDataBuyBack.SetColor(bidPositionColor);
+            settings.OrderDataBuyFore.SetColor(buyForeColor);
+            settings.OrderDataSellBack.SetColor(askPositionColor);
+            settings.OrderDataSellFore.SetColor(cancelledColor);
+            settings.BuyButtonBack.SetColor(markerColor);
+            settings.BuyButtonFore.SetColor(outlineColor);
+            settings.SellButtonBack.SetColor(fillColor);
+            settings.SellButtonFore.SetColor(glowColor);
+            settings.FlatButtonBack.SetColor(ribbonColor);
+            settings.FlatButtonFore.SetColor(hatchColor);
+            settings.CancelButtonBack.SetColor(dividerColor);
+            settings.CancelButtonFore.SetColor(scrollColor);
+            settings.SimBackColor.SetColor(thumbColor);
+            settings.PullOrderHistogram.SetColor(separatorColor);
+            settings.AddOrderHistogram.SetColor(stopColor);
+            settings.AskOrderHistogram.SetColor(tickColor);
+            settings.BidOrderHistogram.SetColor(trackColor);
+            settings.ValueAreaColor.SetColor(labelColor);
+            settings.PointOfControlColor.SetColor(captionColor);
+            settings.VWAPColor.SetColor(captionTextColor);
+        }
+
+        /// <summary>
+        /// Keeps the RGB of b and replaces only its alpha. FromArgb throws ArgumentException if a
+        /// is outside 0..255, so the stored alpha settings must stay in that range.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private Color WithAlpha(int a, Color b)
+        {
+            return Color.FromArgb(a, b.R, b.G, b.B);
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void InitializeColumns()
+        {
+            // The base font must be loaded before GetRowHeight and before any width is measured,
+            // because both read BaseFont.
+            BaseFont = settings.DisplayFont.GetFont();
+            smallFont = ScaleFont(BaseFont, 2);
+            // The row height is fixed here and then reused by CreateCellColumn and
+            // UpdateCellColumn to place each row, so a font change needs this recomputed before
+            // cells are rebuilt or resized.
+            rowHeight = GetRowHeight();
+            // Twelve column kinds exist, and a stored width of -1 means "not sized yet". Only
+            // those entries are measured here; widths the user already set are kept as they are.
+            for (int i = 0; i < 12; i++)
+            {
+                if (settings.ColumnWidths[i] == -1)
+                {
+                    // This compares the loop index with the value stored in ColumnPositions[2].
+                    // Only the column whose index equals that value can be measured with the
+                    // smaller font.
+                    if (i == settings.ColumnPositions[2])
+                    {
+                        // Both branches of this test depend only on ReduceOrderFont, so the base
+                        // font is used whenever ReduceOrderFont is off, whichever way orders are
+                        // displayed.
+                        if ((!settings.DisplayOrdersVertical && !settings.ReduceOrderFont) || (settings.DisplayOrdersVertical && !settings.ReduceOrderFont))
+                        {
+                            settings.ColumnWidths[i] = MeasureTextWidth(defaultColumnWidths[i], BaseFont);
+                        }
+                        else
+                        {
+                            settings.ColumnWidths[i] = MeasureTextWidth(defaultColumnWidths[i], smallFont);
+                        }
+                    }
+                    else
+                    {
+                        settings.ColumnWidths[i] = MeasureTextWidth(defaultColumnWidths[i], BaseFont);
+                    }
+                }
+            }
+            // Cell text is right-aligned, centred vertically and kept on one line without
+            // trimming, so text wider than the cell is not ellipsised.
+            textFormat = new StringFormat();
+            textFormat.Alignment = StringAlignment.Far;
+            textFormat.LineAlignment = StringAlignment.Center;
+            textFormat.FormatFlags = StringFormatFlags.NoWrap;
+            textFormat.Trimming = StringTrimming.None;
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void MeasureColumns()
+        {
+            // A position of 0 means the column is hidden. ColumnCount counts the visible columns,
+            // and lineSpacing sums their widths; for example, visible widths 60 and 40 with one
+            // hidden column give 2 columns and 100.
+            ColumnCount = 0;
+            lineSpacing = 0;
+            for (int i = 0; i < settings.ColumnPositions.Length; i++)
+            {
+                if (settings.ColumnPositions[i] != 0)
+                {
+                    ColumnCount++;
+                    lineSpacing = lineSpacing + settings.ColumnWidths[i];
+                }
+            }
+        }
+        /// <summary>
+        /// num selects the mode. With 2 the cell grid is allocated and every column is created and
+        /// coloured. With 1 existing cells are resized and the colours are reapplied only for the
+        /// column that ends up last. With 0 cells are only resized, plus the histogram colours of
+        /// the column with index 11.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void BuildCells(int num)
+        {
+            int xPos = 0;
+            int Width = 0;
+            if (num == 2)
+            {
+                // There are always 7001 rows and 12 column slots. The second index is the display
+                // slot (position - 1), not the column kind.
+                cells = new JTCell[7001, 12];
+                columnBuffer = new JTCell[7001];
+                for (int rowi = 0; rowi < 7001; rowi++)
+                {
+                    // These buffer cells start at zero position and width and are not part of the
+                    // laid-out grid.
+                    columnBuffer[rowi] = new JTCell(0, 0, 0, 0, this);
+                }
+            }
+            // Positions are 1-based display slots. A visible column whose position is greater than
+            // ColumnCount is never reached here and gets no cells.
+            for (int z = 1; z <= ColumnCount; z++)
+            {
+                // Only one branch matches per slot. The slot's width is added to xPos, so columns
+                // lie left to right in position order; for example, widths 60, 40 and 80 start at
+                // x = 0, 60 and 100.
+                if (z == settings.ColumnPositions[0])
+                {
+                    Width = settings.ColumnWidths[0];
+                    if (num == 2)
+                        CreateCellColumn(xPos, Width, z, 0);
+                    else
+                        UpdateCellColumn(xPos, Width, z, 0);
+                    // In resize mode the colours are reset only when this column sits in the last
+                    // visible slot.
+                    if (num == 1)
+                        if (z == ColumnCount)
+                        {
+                            SetColumnColors(z - 1, priceTextColor, headerTextColor);
+                            SetHistogramColor(trackColor, 0, 0, 7001, 4);
+                            SetHistogramColor(tickColor, 0, 0, 7001, 5);
+                            SetHistogramColor(stopColor, 0, 0, 7001, 6);
+                            SetHistogramColor(separatorColor, 0, 0, 7001, 7);
+                            for (int j = 0; j < 7001; j++)
+                            {
+                                // The overview histograms are cleared in the slot of the column
+                                // with index 0, which at this point is the last slot.
+                                cells[j, settings.ColumnPositions[0] - 1].ClearOrderbookOverviewHistograms();
+                            }
+                        }
+                    if (num == 2)
+                    {
+                        SetColumnColors(z - 1, priceTextColor, headerTextColor);
+                        SetHistogramColor(trackColor, 0, 0, 7001, 4);
+                        SetHistogramColor(tickColor, 0, 0, 7001, 5);
+                        SetHistogramColor(stopColor, 0, 0, 7001, 6);
+                        SetHistogramColor(separatorColor, 0, 0, 7001, 7);
+                    }
+                    // xPos has to advance after every created or resized column, or later columns
+                    // would overlap this one.
+                    xPos = xPos + Width;
+                }
+                else
+                    if (z == settings.ColumnPositions[1])
+                    {
+                        Width = settings.ColumnWidths[1];
+                        if (num == 2)
+                            CreateCellColumn(xPos, Width, z, 1);
+                        else
+                            UpdateCellColumn(xPos, Width, z, 1);
+                        // Only on creation; a resize keeps the colours this column already has.
+                        if (num == 2)
+                            ApplyColumnColors(z - 1, outOfRangeBackColor, askVolumeColor);
+                        xPos = xPos + Width;
+                    }
+                    else
+
+                        if (z == settings.ColumnPositions[2])
+                        {
+                            Width = settings.ColumnWidths[2];
+                            if (num == 2)
+                                CreateCellColumn(xPos, Width, z, 2);
+                            else
+                                UpdateCellColumn(xPos, Width, z, 2);
+                            if (num == 1)
+                                if (z == ColumnCount)
+                                    SetColumnColors(z - 1, emptyBackColor, clearedForeColor);
+                            if (num == 2)
+                                SetColumnColors(z - 1, emptyBackColor, clearedForeColor);
+                            xPos = xPos + Width;
+                        }
+                        else
+                            if (z == settings.ColumnPositions[3])
+                            {
+                                Width = settings.ColumnWidths[3];
+                                if (num == 2)
+                                    CreateCellColumn(xPos, Width, z, 3);
+                                else
+                                    UpdateCellColumn(xPos, Width, z, 3);
+                                if (num == 1)
+                                    if (z == ColumnCount)
+                                    {
+                                        SetColumnColors(z - 1, hoverBackColor, selectedTextColor);
+                                        SetHistogramColor(closedColor, 3, 0, 7001, 3);
+                                    }
+                                if (num == 2)
+                                {
+                                    SetColumnColors(z - 1, hoverBackColor, selectedTextColor);
+                                    SetHistogramColor(closedColor, 3, 0, 7001, 3);
+                                }
+                                xPos = xPos + Width;
+                                // The volume visuals are recalculated after each volume-type
+                                // column (indices 3, 6, 7 and 10) in every mode, because its width
+                                // may have changed.
+                                CalculateVolumeVisuals();
+                            }
+                            else
+                                if (z == settings.ColumnPositions[4])
+                                {
+                                    Width = settings.ColumnWidths[4];
+                                    if (num == 2)
+                                        CreateCellColumn(xPos, Width, z, 4);
+                                    else
+                                    {
+                                        UpdateCellColumn(xPos, Width, z, 4);
+                                        // Unlike the other columns, this one is recoloured on
+                                        // every resize, not only when it sits in the last slot.
+                                        SetColumnColors(z - 1, borderColor, lineColor);
+                                    }
+                                    if (num == 1)
+                                        if (z == ColumnCount)
+                                        {
+                                            SetColumnColors(z - 1, borderColor, lineColor);
+                                        }
+                                    if (num == 2)
+                                    {
+                                        SetColumnColors(z - 1, borderColor, lineColor);
+                                    }
+                                    xPos = xPos + Width;
+                                }
+                                else
+                                    if (z == settings.ColumnPositions[5])
+                                    {
+                                        Width = settings.ColumnWidths[5];
+                                        if (num == 2)
+                                            CreateCellColumn(xPos, Width, z, 5);
+                                        else
+                                            UpdateCellColumn(xPos, Width, z, 5);
+                                        if (num == 1)
+                                            if (z == ColumnCount)
+                                            {
+                                                SetColumnColors(z - 1, profitColor, positionTextColor);
+                                            }
+                                        if (num == 2)
+                                        {
+                                            SetColumnColors(z - 1, profitColor, positionTextColor);
+                                        }
+                                        xPos = xPos + Width;
+                                    }
+                                    else
+                                        if (z == settings.ColumnPositions[6])
+                                        {
+                                            Width = settings.ColumnWidths[6];
+                                            if (num == 2)
+                                                CreateCellColumn(xPos, Width, z, 6);
+                                            else
+                                            {
+                                                UpdateCellColumn(xPos, Width, z, 6);
+                                            }
+                                            if (num == 1)
+                                                if (z == ColumnCount)
+                                                {
+                                                    SetColumnColors(z - 1, shadowColor, highlightColor);
+                                                    SetHistogramColor(lowVolumeColor, 6, 0, 7001, 3);
+                                                }
+                                            if (num == 2)
+                                            {
+                                                SetColumnColors(z - 1, shadowColor, highlightColor);
+                                                SetHistogramColor(lowVolumeColor, 6, 0, 7001, 3);
+                                            }
+                                            xPos = xPos + Width;
+                                            CalculateVolumeVisuals();
+                                        }
+                                        else
+                                            if (z == settings.ColumnPositions[7])
+                                            {
+                                                Width = settings.ColumnWidths[7];
+                                                if (num == 2)
+                                                    CreateCellColumn(xPos, Width, z, 7);
+                                                else
+                                                {
+                                                    UpdateCellColumn(xPos, Width, z, 7);
+                                                }
+                                                if (num == 1)
+                                                    if (z == ColumnCount)
+                                                    {
+                                                        SetColumnColors(z - 1, askCurrentBackColor, axisColor);
+                                                        SetHistogramColor(gridTextColor, 7, 0, 7001, 3);
+                                                    }
+                                                if (num == 2)
+                                                {
+                                                    SetColumnColors(z - 1, askCurrentBackColor, axisColor);
+                                                    SetHistogramColor(gridTextColor, 7, 0, 7001, 3);
+                                                }
+                                                xPos = xPos + Width;
+                                                CalculateVolumeVisuals();
+                                            }
+                                            else
+                                                if (z == settings.ColumnPositions[8])
+                                                {
+                                                    Width = settings.ColumnWidths[8];
+                                                    if (num == 2)
+                                                        CreateCellColumn(xPos, Width, z, 8);
+                                                    else
+                                                    {
+                                                        UpdateCellColumn(xPos, Width, z, 8);
+                                                    }
+                                                    if (num == 1)
+                                                        if (z == ColumnCount)
+                                                        {
+                                                            SetColumnColors(z - 1, alertColor, strengthTrackColor);
+                                                        }
+                                                    if (num == 2)
+                                                    {
+                                                        SetColumnColors(z - 1, alertColor, strengthTrackColor);
+                                                    }
+                                                    xPos = xPos + Width;
+                                                }
+                                                else
+                                                    if (z == settings.ColumnPositions[9])
+                                                    {
+                                                        Width = settings.ColumnWidths[9];
+                                                        if (num == 2)
+                                                            CreateCellColumn(xPos, Width, z, 9);
+                                                        else
+                                                        {
+                                                            UpdateCellColumn(xPos, Width, z, 9);
+                                                        }
+                                                        if (num == 1)
+                                                            if (z == ColumnCount)
+                                                            {
+                                                                SetColumnColors(z - 1, sellColor, buyColor);
+                                                            }
+                                                        if (num == 2)
+                                                        {
+                                                            SetColumnColors(z - 1, sellColor, buyColor);
+                                                        }
+                                                        xPos = xPos + Width;
+                                                    }
+                                                    else
+                                                        if (z == settings.ColumnPositions[10])
+                                                        {
+                                                            Width = settings.ColumnWidths[10];
+                                                            if (num == 2)
+                                                                CreateCellColumn(xPos, Width, z, 10);
+                                                            else
+                                                            {
+                                                                UpdateCellColumn(xPos, Width, z, 10);
+                                                            }
+                                                            if (num == 1)
+                                                                if (z == ColumnCount)
+                                                                {
+                                                                    SetColumnColors(z - 1, askTotalBackColor, volumeBarAltColor);
+                                                                    SetHistogramColor(highVolumeColor, 10, 0, 7001, 3);
+                                                                }
+                                                            if (num == 2)
+                                                            {
+                                                                SetColumnColors(z - 1, askTotalBackColor, volumeBarAltColor);
+                                                                SetHistogramColor(highVolumeColor, 10, 0, 7001, 3);
+                                                            }
+                                                            xPos = xPos + Width;
+                                                            CalculateVolumeVisuals();
+                                                        }
+                                                        else
+                                                            if (z == settings.ColumnPositions[11])
+                                                            {
+                                                                Width = settings.ColumnWidths[11];
+                                                                if (num == 2)
+                                                                    CreateCellColumn(xPos, Width, z, 11);
+                                                                else
+                                                                {
+                                                                    UpdateCellColumn(xPos, Width, z, 11);
+                                                                }
+                                                                // Mode 0 sets only the histogram colours, not the
+                                                                // column's back and fore colours.
+                                                                if (num == 0)
+                                                                {
+                                                                    SetHistogramColor(openColor, 11, 0, 7001, 3);
+                                                                    SetHistogramColor(labelColor, 11, 0, 7001, 8);
+                                                                    SetHistogramColor(captionColor, 11, 0, 7001, 9);
+                                                                    SetHistogramColor(captionTextColor, 11, 0, 7001, 10);
+                                                                }
+                                                                if (num == 2)
+                                                                {
+                                                                    SetColumnColors(z - 1, focusColor, cursorColor);
+                                                                    SetHistogramColor(openColor, 11, 0, 7001, 3);
+                                                                    SetHistogramColor(labelColor, 11, 0, 7001, 8);
+                                                                    SetHistogramColor(captionColor, 11, 0, 7001, 9);
+                                                                    SetHistogramColor(captionTextColor, 11, 0, 7001, 10);
+                                                                }
+
+                                                                if (num == 1)
+                                                                {
+                                                                    if (z == ColumnCount)
+                                                                    {
+                                                                        SetColumnColors(z - 1, focusColor, cursorColor);
+                                                                        SetHistogramColor(openColor, 11, 0, 7001, 3);
+                                                                        SetHistogramColor(labelColor, 11, 0, 7001, 8);
+                                                                        SetHistogramColor(captionColor, 11, 0, 7001, 9);
+                                                                        SetHistogramColor(captionTextColor, 11, 0, 7001, 10);
+                                                                        CalculateVolumeVisuals();
+                                                                    }
+
+                                                                }
+                                                                xPos = xPos + Width;
+                                                            }
+            }
+            if (num == 2)
+            {
+                // The grid starts centred. The maximum index, minimum index, first visible row and
+                // askTotal are all set to the same centre row index.
+                maxPriceIndex = firstVisibleRow = minPriceIndex = askTotal = GetCenterRowIndex();
+                marketPrice = anchorPrice;
+                UpperPrice = highPrice;
+                LowerPrice = lowPrice;
+            }
+            // The total is recomputed here because it is needed after the column widths have been
+            // applied.
+            TotalColumnWidth();
+            // extra is the frame size outside the client area. For example, a Width of 520 with a
+            // client width of 500 gives 20, and a column total of 480 then makes the form 501
+            // wide.
+            int extra = this.Width - ClientSize.Width;
+            this.Width = (int)lineSpacing + extra + 1;
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void TotalColumnWidth()
+        {
+            lineSpacing = 0;
+            for (int i = 0; i < settings.ColumnPositions.Length; i++)
+            {
+                if (settings.ColumnPositions[i] != 0)
+                {
+                    lineSpacing = lineSpacing + settings.ColumnWidths[i];
+                }
+            }
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void CreateCellColumn(int xPos, int Width, int z, int wList)
+        {
+            // Row y positions are rowi * rowHeight; with a row height of 18, the last row (6999 +
+            // 1) starts at 126000.
+            int startYPos = 0;
+            for (int rowi = 0; rowi < 7001; rowi++)
+            {
+                cells[rowi, z - 1] = new JTCell(xPos, startYPos, Width, wList, this);
+                startYPos = startYPos + rowHeight;
+            }
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void UpdateCellColumn(int xPos, int Width, int z, int wList)
+        {
+            int startYPos = 0;
+            for (int rowi = 0; rowi < 7001; rowi++)
+            {
+                // ChangeWidth needs cells that already exist, so mode 2 must have run first for
+                // this slot.
+                cells[rowi, z - 1].ChangeWidth(xPos, startYPos, Width, wList);
+                startYPos = startYPos + rowHeight;
+            }
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private int GetRowHeight()
+        {
+            // With a font height of 15: vertical orders at full font give (15 + 1) * 2 = 32,
+            // vertical orders at the reduced font give 15 + 8 = 23, and otherwise the height is 15
+            // + 1 = 16.
+            int RowHeight = 0;
+            if (settings.DisplayOrdersVertical && !settings.ReduceOrderFont)
+            {
+                RowHeight = (BaseFont.Height + 1) * 2;
+            }
+            else if (settings.DisplayOrdersVertical && settings.ReduceOrderFont)
+            {
+                RowHeight = (BaseFont.Height) + 8;
+            }
+            else
+            {
+                RowHeight = BaseFont.Height + 1;
+            }
+            return RowHeight;
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private int MeasureTextWidth(int chars, System.Drawing.Font font)
+        {
+            string temp = "";
+            float colWidth = 0;
+            Graphics g = this.CreateGraphics();
+            // The width is measured on layoutText repeated chars times. With chars of 0 an empty
+            // string is measured.
+            for (int i = 0; i < chars; i++)
+            {
+                temp += layoutText;
+            }
+            colWidth = g.MeasureString(temp, font).Width;
+            // The float width is cut off toward zero, so 57.8 becomes 57.
+            return (int)colWidth;
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void SetColumnColors(int z, Color b, Color f)
+        {
+            // Sets the back and fore colours of every row in display slot z, which is 0-based.
+            for (int rowi = 0; rowi < 7001; rowi++)
+            {
+                cells[rowi, z].BackColor = b;
+                cells[rowi, z].ForeColor = f;
+            }
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void ApplyColumnColors(int z, Color b, Color f)
+        {
+            for (int rowi = 0; rowi < 7001; rowi++)
+            {
+                cells[rowi, z].BackColor = b;
+                cells[rowi, z].ForeColor = f;
+            }
+        }
+    }
+}

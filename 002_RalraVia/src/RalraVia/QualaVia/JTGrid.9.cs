@@ -1,0 +1,537 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Drawing.Imaging;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+using NinjaTrader.Data;
+using NinjaTrader.Core.FloatingPoint;
+using NinjaTrader.Gui;
+using NinjaTrader.Gui.Tools;
+using NinjaTrader.Cbi;
+using System.Drawing.Text;
+using NinjaTrader.NinjaScript;
+using NinjaTrader.Core;
+using InlineEditing;
+using OrderEntryControls;
+
+namespace RalraVia.QualaVia
+{
+    public partial class JTGrid : Form
+    {
+        #region CONTROLLER METHODS
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected internal void ChangeFlatButtonForeColor(Color color)
+        {
+            hatchColor = color;
+            crntDisplayAppearance.FlatButtonFore.SetColor(color);
+            JTTradingInterface.ChangeFlatButtonFore(color);
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected internal void ChangeCancelButtonBackColor(Color color)
+        {
+            dividerColor = color;
+            crntDisplayAppearance.CancelButtonBack.SetColor(color);
+            JTTradingInterface.ChangeCancelButtonBack(color);
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected internal void ChangeCancelButtonForeColor(Color color)
+        {
+            scrollColor = color;
+            crntDisplayAppearance.CancelButtonFore.SetColor(color);
+            JTTradingInterface.ChangeCancelButtonFore(color);
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected internal void ChangeSimBackColor(Color color)
+        {
+            thumbColor = color;
+            crntDisplayAppearance.SimBackColor.SetColor(color);
+            // The sim background is applied by redrawing the trading mode rather than being set
+            // directly.
+            ChangeTradingMode(isOrderPending);
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected internal void SaveScheme(string scheme)
+        {
+            try
+            {
+                // The font and colours are written into the appearance before it is cloned, so the
+                // saved scheme matches what is on screen.
+                crntDisplayAppearance.DisplayFont.StoreFont(BaseFont);
+                SaveColors();
+                SerializableDictionary<string, JTGridData> forms = GetDisplayForms();
+                JTGridData d = crntDisplayAppearance.DeepClone();
+                // The saved copy has no alerts, so alerts stay with this window and are not shared
+                // through the scheme.
+                d.AlertDictionary.Clear();
+                forms[scheme] = d;
+                SetDisplayForms(forms);
+
+                JTGridTracker.NotifySchemeUpdate(scheme, d, this);
+            } catch (System.Exception ex)
+            {
+                JTLogger.Log("QualaVia::SaveScheme " + ex.ToString());
+            }
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected internal void ChangeDisplayScheme(String scheme)
+        {
+            try
+            {
+                if (!gridDataByKey.ContainsKey(scheme))
+                {
+                    // An unknown name falls back to "Default", which this method therefore expects
+                    // to always exist in gridDataByKey.
+                    scheme = "Default";
+                }
+                // The outgoing appearance is stored before switching. After the switch,
+                // persistence points to the new scheme's object, and that object is kept as-is
+                // rather than cloned.
+                persistence.CurrentAppearance = crntDisplayAppearance;
+                persistence.DisplaySchemeV5 = currentSchemeName = scheme;
+                crntDisplayAppearance = gridDataByKey[scheme];
+                persistence.CurrentAppearance = crntDisplayAppearance;
+                // The cells and column buffer are dropped so InitializeGrid rebuilds them for the
+                // new scheme's layout.
+                cells = null;
+                columnBuffer = null;
+                InitializeGrid(false);
+                BuildODCColumn();
+                MarkCurrentPosition();
+                JTTradingInterface.SetDefaultParameters();
+                RefreshDockedWindows();
+                ChangeTradingMode(isOrderPending);
+                RefreshOnUiThread();
+                dataService.GetVolumeProfile();
+            } catch (System.Exception ex)
+            {
+                JTLogger.Log("QualaVia::ChangeDisplayScheme " + ex.ToString());
+            }
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected internal void SaveSchemeAs(string scheme)
+        {
+            try
+            {
+                crntDisplayAppearance.DisplayFont.StoreFont(BaseFont);
+                SaveColors();
+                JTGridData d = crntDisplayAppearance.DeepClone();
+                d.AlertDictionary.Clear();
+                // Dictionary.Add throws if the name already exists. The catch below then logs it,
+                // and neither the persisted forms nor the current scheme change.
+                gridDataByKey.Add(scheme, d);
+                SerializableDictionary<string, JTGridData> forms = GetDisplayForms();
+                // The persisted store is updated only when it has no entry keyed by this window's
+                // Name, which is a different key from the scheme name being added.
+                if (!forms.ContainsKey(this.Name))
+                {
+                    forms.Add(scheme, d);
+                    SetDisplayForms(forms);
+                    JTGridTracker.NotifySchemeUpdate(scheme, d, this);
+                }
+                ChangeDisplayScheme(scheme);
+                // Sets the scheme name again after ChangeDisplayScheme, which already sets it
+                // unless the name was not found.
+                persistence.DisplaySchemeV5 = scheme;
+
+            } catch (System.Exception ex)
+            {
+                JTLogger.Log("QualaVia::SaveSchemeAs " + ex.ToString());
+            }
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected internal void DeleteDisplayScheme(String scheme)
+        {
+            try
+            {
+                SerializableDictionary<string, JTGridData> forms = GetDisplayForms();
+                if (forms.ContainsKey(scheme))
+                {
+                    forms.Remove(scheme);
+                    SetDisplayForms(forms);
+                }
+                // Deleting the scheme in use switches this window to "Default" before other
+                // windows are told about the deletion.
+                if (currentSchemeName == scheme)
+                {
+                    ChangeDisplayScheme("Default");
+                }
+                JTGridTracker.NotifySchemeDeletion(scheme, this);
+            } catch (System.Exception ex)
+            {
+                JTLogger.Log("QualaVia::DeleteDisplayScheme " + ex.ToString());
+            }
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected internal void ChangeAlwaysOnTop(bool setting)
+        {
+            crntDisplayAppearance.AlwaysOnTop = setting;
+            TopMost = setting;
+            JTTradingInterface.TopMost = setting;
+            if (strengthMeter != null)
+                strengthMeter.TopMost = setting;
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected internal void ChangeCenterLine(bool setting)
+        {
+            crntDisplayAppearance.CenterLine = setting;
+            RefreshOnUiThread();
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected internal void ChangeAutoCenter(bool setting)
+        {
+            crntDisplayAppearance.AutoCenter = setting;
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected internal void ChangeMeterState()
+        {
+            if (strengthMeter != null)
+                strengthMeter.ChangeMeterState();
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected internal void BeginAlertEditing()
+        {
+            volumeHistory = new CellEditor(this, alertCell);
+            Controls.Add(volumeHistory);
+            volumeHistory.Focus();
+            RefreshOnUiThread();
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected internal void EndAlertEditing()
+        {
+            if (volumeHistory != null)
+            {
+                // The editor's text is copied into the cell before the editor is disposed.
+                // OnAlertEntry runs while alertCell is still set and is cleared only afterwards.
+                alertCell.Contents = volumeHistory.Text;
+                Controls.Remove(volumeHistory);
+                volumeHistory.Dispose();
+                volumeHistory = null;
+                OnAlertEntry(true);
+                alertCell = null;
+                RefreshOnUiThread();
+            }
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected internal void BeginODCEditing(JTOrderItem orderDetails)
+        {
+            displayOptions = new OrderQuantityEditor(this, currentCell, orderDetails);
+            Controls.Add(displayOptions);
+            displayOptions.Focus();
+            RefreshOnUiThread();
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected internal void EndODCEditing(JTOrderItem details)
+        {
+            if (displayOptions != null)
+            {
+                Controls.Remove(displayOptions);
+                displayOptions.Dispose();
+                displayOptions = null;
+                currentCell = null;
+                Focus();
+                RefreshOnUiThread();
+                // Quantity 0 means the edit was cancelled, so only the editor is closed. Any other
+                // value is applied to the orders at dragPrice.
+                if (details.Quantity != 0)
+                    ChangeOrdersAtPrice(details.Quantity, dragPrice);
+            }
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected internal void LoadDefaultShortcuts(JTGridData d)
+        {
+            // Dictionary.Add throws on an existing key, so d must not already hold these
+            // shortcuts. Each action is paired with a "...Key" entry set to "None".
+            d.ShortcutDictionary.Add("BuyMarket", "LWIN");
+            d.ShortcutDictionary.Add("BuyMarketKey", "None");
+            d.ShortcutDictionary.Add("BuyLimitOrder", "Space");
+            d.ShortcutDictionary.Add("BuyLimitOrderKey", "None");
+            d.ShortcutDictionary.Add("BuyStopMarket", "V");
+            d.ShortcutDictionary.Add("BuyStopMarketKey", "None");
+            d.ShortcutDictionary.Add("SellMarket", "X");
+            d.ShortcutDictionary.Add("SellMarketKey", "None");
+            d.ShortcutDictionary.Add("SellLimitOrder", "2");
+            d.ShortcutDictionary.Add("SellLimitOrderKey", "None");
+            d.ShortcutDictionary.Add("SellStopMarket", "C");
+            d.ShortcutDictionary.Add("SellStopMarketKey", "None");
+            d.ShortcutDictionary.Add("LimitCancel", "D3");
+            d.ShortcutDictionary.Add("LimitCancelKey", "None");
+            d.ShortcutDictionary.Add("CancelOrder", "Up");
+            d.ShortcutDictionary.Add("CancelOrderKey", "None");
+            d.ShortcutDictionary.Add("CancelMarket", "D2");
+            d.ShortcutDictionary.Add("CancelMarketKey", "None");
+            d.ShortcutDictionary.Add("CancelStop", "Left");
+            d.ShortcutDictionary.Add("CancelStopKey", "None");
+            d.ShortcutDictionary.Add("CancelAllOrders", "Down");
+            d.ShortcutDictionary.Add("CancelAllOrdersKey", "None");
+            d.ShortcutDictionary.Add("FlattenMarket", "Right");
+            d.ShortcutDictionary.Add("FlattenMarketKey", "None");
+            d.ShortcutDictionary.Add("FlattenBalance", "D0");
+            d.ShortcutDictionary.Add("FlattenBalanceKey", "None");
+            d.ShortcutDictionary.Add("ReversePosition", "Tab");
+            d.ShortcutDictionary.Add("ReversePositionKey", "None");
+            d.ShortcutDictionary.Add("Qty1Key", "None");
+            d.ShortcutDictionary.Add("Qty2Key", "None");
+            d.ShortcutDictionary.Add("Qty3Key", "None");
+            d.ShortcutDictionary.Add("Qty4Key", "None");
+            d.ShortcutDictionary.Add("Qty5Key", "None");
+            d.ShortcutDictionary.Add("Qty6Key", "None");
+            d.ShortcutDictionary.Add("Qty7Key", "None");
+            d.ShortcutDictionary.Add("Qty8Key", "None");
+            d.ShortcutDictionary.Add("Qty9Key", "None");
+            d.ShortcutDictionary.Add("Qty1", "D1");
+            d.ShortcutDictionary.Add("Qty2", "D2");
+            d.ShortcutDictionary.Add("Qty3", "D3");
+            d.ShortcutDictionary.Add("Qty4", "D4");
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected internal void PreCalculateQueuePosition(Double price, Boolean direction, string type, int qty)
+        {
+            try
+            {
+                // A placeholder entry is added only for market-type orders with no order already
+                // resting at that price, and only when queue position display is on. Any exception
+                // is swallowed, so a failed estimate never blocks order entry.
+                if ((!HasOrdersAtPrice(price)) && ((type == "Market") || (type == "StopMarket")) && crntDisplayAppearance.QueuePosition)
+                {
+                    JTOrderItem details = new JTOrderItem(qty, direction, "Market", 0);
+                    InitializeOrder(ref details, price);
+                    // Checked again after InitializeOrder, so adding never throws on a duplicate
+                    // price key.
+                    if (!orderByPrice.ContainsKey(price))
+                        orderByPrice.Add(price, details);
+                }
+            } catch (System.Exception)
+            {
+            }
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void CurrentTradeClearProcess(bool bidAsk, double price)
+        {
+            try
+            {
+                int column;
+                int rowPrice = GetRowFromPrice(price);
+                if (bidAsk)
+                {
+                    // ColumnPositions holds one-based grid columns, and 0 means the column is
+                    // hidden. That is why the cell index below is column - 1 and nothing is drawn
+                    // for 0.
+                    column = crntDisplayAppearance.ColumnPositions[6];
+                    if (column != 0)
+                    {
+                        // Records when the previous trade row lost its highlight before moving on.
+                        // It is skipped on the first call, while lastHighlightRow is still -1.
+                        if (lastHighlightRow != -1)
+                            bidVolumes[lastHighlightRow, 0] = (int)clearLevelTimer.ElapsedMilliseconds;
+                        // The old row keeps its colour while it is the selected hover cell in this
+                        // column, so the hover highlight is not overwritten.
+                        if ((lastHighlightRow != -1) && ((6 != selectedLevelIndex) || (hoverLevelIndex != lastHighlightRow)))
+                            cells[lastHighlightRow, column - 1].BackColor = shadowColor;
+                        if ((selectedLevelIndex != 6) || (hoverLevelIndex != rowPrice))
+                            cells[rowPrice, column - 1].BackColor = gridLineColor;
+                    }
+                    // The previous row and price are updated even when the column is hidden, so
+                    // the next call compares against the current trade.
+                    lastHighlightRow = rowPrice;
+                    lastPrice = price;
+                }
+                else
+                {
+                    column = crntDisplayAppearance.ColumnPositions[7];
+                    if (column != 0)
+                    {
+                        if (hoveredCellIndex != -1)
+                            bidVolumes[hoveredCellIndex, 1] = (int)clearLevelTimer.ElapsedMilliseconds;
+                        if ((hoveredCellIndex != -1) && ((7 != selectedLevelIndex) || (hoverLevelIndex != hoveredCellIndex)))
+                            cells[hoveredCellIndex, column - 1].BackColor = askShadowColor;
+                        if ((selectedLevelIndex != 7) || (hoverLevelIndex != rowPrice))
+                            cells[rowPrice, column - 1].BackColor = tooltipTextColor;
+                    }
+                    hoveredCellIndex = rowPrice;
+                    centerPrice = price;
+                }
+                if (column != 0)
+                {
+                    int levelTimestamp;
+                    if (bidAsk)
+                    {
+                        levelTimestamp = bidVolumes[rowPrice, 0];
+                        // A negative difference means the stored value is ahead of the timer. It
+                        // is treated like an expired interval so the level is still cleared. When
+                        // ClearLevelInterval is 0, clearing is turned off.
+                        if (clearLevelTimer.ElapsedMilliseconds - levelTimestamp > crntDisplayAppearance.ClearLevelInterval || (clearLevelTimer.ElapsedMilliseconds - levelTimestamp < 0))
+                            if (crntDisplayAppearance.ClearLevelInterval != 0)
+                                UpdateBidCurrentTrades(price, 0);
+                    }
+                    else
+                    {
+                        levelTimestamp = bidVolumes[rowPrice, 1];
+                        if (clearLevelTimer.ElapsedMilliseconds - levelTimestamp > crntDisplayAppearance.ClearLevelInterval || (clearLevelTimer.ElapsedMilliseconds - levelTimestamp < 0))
+                            if (crntDisplayAppearance.ClearLevelInterval != 0)
+                                UpdateAskCurrentTrades(price, 0);
+                    }
+                    // Repaints only the span between the inside bid row and the inside ask row,
+                    // looked up from maxPrice and minPrice, then invalidates the grid so the new
+                    // highlight is drawn on the next paint.
+                    MergeInvalidRows(cells[GetRowFromPrice(maxPrice), 0].Coordinates, cells[GetRowFromPrice(minPrice), 0].Coordinates, true);
+                    this.Invalidate(gridBounds);
+                    UpdateOnUiThread();
+                }
+            } catch (System.Exception ex)
+            {
+                JTLogger.Log("QualaVia::CurrentTradeClearProcess " + ex.ToString());
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void SetInsideAsk(double iAsk)
+        {
+            try
+            {
+                if (!IsEntirelyValid(iAsk)) return;
+
+                askEndRow = GetRowFromPrice(iAsk);
+                minPrice = iAsk;
+                // lastVisibleRow holds the row of the previous inside ask. Zero means none has
+                // been marked yet, so there is no old row to restore.
+                if (lastVisibleRow == 0)
+                {
+                    SetCellBackColor(askEndRow, 9, volumeBarColor);
+                    if (!crntDisplayAppearance.HighlightLargsAsks && !crntDisplayAppearance.AskDepthHistogram)
+                        FillColumnRange(infoColor, 8, askEndRow, askEndRow + 1, 2);
+                    if(!crntDisplayAppearance.ShowDepthHistory)
+                        FillColumnRange(spreadColor, 10, askEndRow, askEndRow + 1, 2);
+                    lastVisibleRow = askEndRow;
+                    isPositionVisible = true;
+                    MergeInvalidRows(cells[GetRowFromPrice(maxPrice), 0].Coordinates, cells[GetRowFromPrice(minPrice), 0].Coordinates, true);
+                    this.Invalidate(gridBounds);
+                    UpdateOnUiThread();
+                }
+                else
+                {
+                    SetCellBackColor(lastVisibleRow, 9, sellColor);
+                    SetCellBackColor(askEndRow, 9, volumeBarColor);
+                    SetCellContents(lastVisibleRow, 9, "");
+                    int column = crntDisplayAppearance.ColumnPositions[8] - 1;
+                    cells[lastVisibleRow, column].HistogramRatio = 0;
+                    FillColumnRange(alertColor, 8, lastVisibleRow, lastVisibleRow + 1, 2);
+                    if (!crntDisplayAppearance.HighlightLargsAsks && !crntDisplayAppearance.AskDepthHistogram)
+                        FillColumnRange(infoColor, 8, askEndRow, askEndRow + 1, 2);
+                    FillColumnRange(askDepthBackColor, 10, lastVisibleRow, lastVisibleRow + 1, 2);
+                    FillColumnRange(spreadColor, 10, askEndRow, askEndRow + 1, 2);
+                    if (!crntDisplayAppearance.ShowDepthHistory)
+                        cells[askCutoffRow, column].HistogramRatio = 0;
+                    // Stamps the row being left with the elapsed timer value and the current
+                    // up-tick count, so that row's state can be compared later against time and
+                    // ticks.
+                    orderCounts[lastVisibleRow, 1] = (int)clearLevelTimer.ElapsedMilliseconds;
+                    tradeCounts[lastVisibleRow, 1] = upTickCount;
+                    lastVisibleRow = askEndRow;
+                    isPositionVisible = true;
+                    MergeInvalidRows(cells[GetRowFromPrice(maxPrice), 0].Coordinates, cells[GetRowFromPrice(minPrice), 0].Coordinates, true);
+                    this.Invalidate(gridBounds);
+                    UpdateOnUiThread();
+                }
+            }
+            catch (System.Exception ex)
+            {
+                JTLogger.Log("QualaVia::SetInsideAsk " + ex.ToString());
+            }
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void SetInsideBid(double iBid)
+        {
+            try
+            {
+                if (!IsEntirelyValid(iBid)) return;
+
+                bidStartRow = GetRowFromPrice(iBid);
+                maxPrice = iBid;
+                // askTotal holds the row of the previous inside bid. Zero means no bid has been
+                // marked yet, so there is no old row to restore and only the new row is coloured.
+                if (askTotal == 0)
+                {
+                    SetCellBackColor(bidStartRow, 4, positionBackColor);
+                    if (!crntDisplayAppearance.HighlightLargeBids && !crntDisplayAppearance.BidDepthHistogram)
+                        FillColumnRange(lossColor, 5, bidStartRow, bidStartRow + 1, 2);
+                    if (!crntDisplayAppearance.ShowDepthHistory)
+                        FillColumnRange(hoverTextColor, 3, bidStartRow, bidStartRow + 1, 2);
+                    askTotal = bidStartRow;
+                    isAutoCentering = true;
+                    MergeInvalidRows(cells[GetRowFromPrice(maxPrice), 0].Coordinates, cells[GetRowFromPrice(minPrice), 0].Coordinates, true);
+                    this.Invalidate(gridBounds);
+                    UpdateOnUiThread();
+                }
+                else
+                {
+                    SetCellBackColor(askTotal, 4, borderColor);
+                    SetCellBackColor(bidStartRow, 4, positionBackColor);
+                    SetCellContents(askTotal, 4, "");
+                    // to starts at the lower of the old bid row and the inside ask row, and drops
+                    // by one for each of the ten rows cleared below, so the repaint span reaches
+                    // as far as the clearing actually got. If askTotal is 3, the write at askTotal
+                    // - 4 throws after three decrements, and to ends at its start minus 3.
+                    int to = Math.Min(askTotal, GetRowFromPrice(minPrice));
+                    int column = crntDisplayAppearance.ColumnPositions[5] - 1;
+                    // Clears the histogram in the ten rows below the old bid row. Near the top of
+                    // the grid these indexes go negative. The empty catch stops at the first row
+                    // out of range and keeps the rows already cleared.
+                    try
+                    {
+                        cells[askTotal - 1, column].HistogramRatio = 0;
+                        to--;
+                        cells[askTotal - 2, column].HistogramRatio = 0;
+                        to--;
+                        cells[askTotal - 3, column].HistogramRatio = 0;
+                        to--;
+                        cells[askTotal - 4, column].HistogramRatio = 0;
+                        to--;
+                        cells[askTotal - 5, column].HistogramRatio = 0;
+                        to--;
+                        cells[askTotal - 6, column].HistogramRatio = 0;
+                        to--;
+                        cells[askTotal - 7, column].HistogramRatio = 0;
+                        to--;
+                        cells[askTotal - 8, column].HistogramRatio = 0;
+                        to--;
+                        cells[askTotal - 9, column].HistogramRatio = 0;
+                        to--;
+                        cells[askTotal - 10, column].HistogramRatio = 0;
+                        to--;
+                    } catch(Exception) { }
+                    // The old bid row itself is cleared after the ten rows below it, so it is
+                    // reset even when the block above stopped early.
+                    cells[askTotal, column].HistogramRatio = 0;
+                    FillColumnRange(profitColor, 5, askTotal, askTotal + 1, 2);
+                    if (!crntDisplayAppearance.HighlightLargeBids && !crntDisplayAppearance.BidDepthHistogram)
+                        FillColumnRange(lossColor, 5, bidStartRow, bidStartRow + 1, 2);
+                    FillColumnRange(hoverBackColor, 3, askTotal, askTotal + 1, 2);
+                    FillColumnRange(hoverTextColor, 3, bidStartRow, bidStartRow + 1, 2);
+                    if (!crntDisplayAppearance.ShowDepthHistory)
+                        cells[bidCutoffRow, column].HistogramRatio = 0;
+                    // Stamps the row being left with the elapsed timer value and the current
+                    // down-tick count, matching the ask side.
+                    orderCounts[askTotal, 0] = (int)clearLevelTimer.ElapsedMilliseconds;
+                    tradeCounts[askTotal, 0] = downTickCount;
+                    askTotal = bidStartRow;
+                    isAutoCentering = true;
+                    // Unlike the ask side, the lower end of the repaint span is the row reached by
+                    // to, not the inside ask row, so the rows whose histogram was cleared are also
+                    // repainted.
+                    MergeInvalidRows(cells[GetRowFromPrice(maxPrice), 0].Coordinates, cells[to, 0].Coordinates, true);
+                    this.Invalidate(gridBounds);
+                    UpdateOnUiThread();
+                }
+            }
+            catch (System.Exception ex)
+            {
+                JTLogger.Log("QualaVia::SetInsideBid " + ex.ToString());
+            }
+        }
+        #endregion
+    }
+}
