@@ -5,6 +5,11 @@ namespace ZenvoRix.InstallKey.ClientSide
 {
     public class MinCountClientIdentifierMatch : IClientIdentifierMatch
     {
+        public MinCountClientIdentifierMatch(int minMatches)
+        {
+            _minMatches = minMatches;
+        }
+
         public int MinMatches
         {
             get { return _minMatches; }

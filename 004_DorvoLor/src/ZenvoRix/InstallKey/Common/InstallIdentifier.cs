@@ -7,6 +7,16 @@ namespace ZenvoRix.InstallKey.Common
         private string _hashedValue;
         private string _identifierType;
 
+        public InstallIdentifier()
+        {
+        }
+
+        public InstallIdentifier(string identifierType, string unhashedValue)
+        {
+            IdentifierType = identifierType;
+            SetHashedValue(unhashedValue);
+        }
+
         public string IdentifierType
         {
             get { return _identifierType; }

@@ -20,7 +20,7 @@ namespace ZenvoRix.InstallKey.ClientSide.Properties {
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
         public string ZenvoRix_InstallKey_ClientSide_InstallKeyValidator_Validator {
             get {
-                return ((string)(this["ZenvoRix_InstallKey_ClientSide_InstallKeyValidator_Validator"]));
+                return global::System.Environment.GetEnvironmentVariable("ZENVORIX_VALIDATOR_URL") ?? ((string)(this["ZenvoRix_InstallKey_ClientSide_InstallKeyValidator_Validator"]));
             }
         }
     }
