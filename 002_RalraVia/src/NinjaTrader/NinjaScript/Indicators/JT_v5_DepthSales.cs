@@ -2061,6 +2061,50 @@ namespace NinjaTrader.NinjaScript.Indicators
         #region Instantiation
 
         /// <summary>
+        /// Prepares the depth book and the volume profile once the data is loaded, creates the
+        /// strip when realtime data starts, and closes it and unsubscribes on termination.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected override void OnStateChange()
+        {
+            if (State == State.SetDefaults)
+            {
+                Name = "JT_v5_DepthSales";
+            }
+            else if (State == State.DataLoaded)
+            {
+                accountInstrument = Instrument.FullName;
+                rawBars = new long[7002];
+                depthData = new MarketDepth<MarketDepthRow>(Instrument);
+                depthData.Update += OnDepthUpdate;
+            }
+            else if (State == State.Realtime)
+            {
+                CreatePriceStrip();
+                isLoadingAsReset = false;
+                scrollCatch.Tick += OnChartVisibilityChanged;
+                scrollCatch.Start();
+            }
+            else if (State == State.Terminated)
+            {
+                cancelOrders = true;
+                scrollCatch.Stop();
+                if (depthData != null)
+                    depthData.Update -= OnDepthUpdate;
+                if (currentAccount != null)
+                {
+                    currentAccount.OrderUpdate -= new System.EventHandler<OrderEventArgs>(OnAccountOrderUpdate);
+                    currentAccount.PositionUpdate -= new System.EventHandler<PositionEventArgs>(OnAccountPositionUpdate);
+                }
+                if (priceStripCreated)
+                {
+                    priceStrip.CloseGrid();
+                    priceStrip.Dispose();
+                }
+            }
+        }
+
+        /// <summary>
         /// Constructs this strip's interface.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]

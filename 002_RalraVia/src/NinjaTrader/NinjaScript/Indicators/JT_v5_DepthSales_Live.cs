@@ -107,6 +107,36 @@ namespace NinjaTrader.NinjaScript.Indicators
             ladderReady = true;
         }
 
+        /// <summary>
+        /// The depth book and volume profile come with the data, the ladder with realtime data;
+        /// termination closes the ladder and drops the handlers.
+        /// </summary>
+        protected override void OnStateChange()
+        {
+            if (State == State.SetDefaults) Name = "JT_v5_DepthSales_Live";
+            else if (State == State.DataLoaded)
+            {
+                instrumentName = Instrument.FullName; volumeProfile = new long[7002];
+                marketDepth = new MarketDepth<MarketDepthRow>(Instrument); marketDepth.Update += MarketDepthUpdated;
+            }
+            else if (State == State.Realtime)
+            {
+                CreateLadder(); startingUp = false;
+                hideTimer.Tick += OnHideTimerTick; hideTimer.Start();
+            }
+            else if (State == State.Terminated)
+            {
+                isDisposed = true; hideTimer.Stop();
+                if (marketDepth != null) marketDepth.Update -= MarketDepthUpdated;
+                if (account != null)
+                {
+                    account.OrderUpdate -= new EventHandler<OrderEventArgs>(AccountOrderUpdate);
+                    account.PositionUpdate -= new EventHandler<PositionEventArgs>(AccountPositionUpdate);
+                }
+                if (ladderReady) { ladder.CloseGrid(); ladder.Dispose(); }
+            }
+        }
+
         private void OnHideTimerTick(object sender, EventArgs e)
         {
             if (ladderReady) windowHideProcess();

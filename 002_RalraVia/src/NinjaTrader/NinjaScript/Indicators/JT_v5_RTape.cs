@@ -301,6 +301,31 @@ namespace NinjaTrader.NinjaScript.Indicators
 			// get a handle on the reconTape
             reconTape = new JTRTConsolidator(this,this,this,this.Instrument.FullName, "JT_v5_STape", this,this,this);			
 		}
+
+		/// <summary>
+		/// The consolidator is built when realtime data starts, which ends the bypass; termination
+		/// closes its window.
+		/// </summary>
+		protected override void OnStateChange()
+		{
+			if (State == State.SetDefaults)
+			{
+				Name = "JT_v5_RTape";
+			}
+			else if (State == State.Realtime)
+			{
+				setupRecon();
+				bypassIndicator = false;
+				bypassSetVisibility = false;
+				timer.Tick += form_timer;
+				timer.Start();
+			}
+			else if (State == State.Terminated)
+			{
+				timer.Stop();
+				if (reconTape != null) reconTape.CloseView();
+			}
+		}
 	}
 
 }

@@ -238,5 +238,29 @@ namespace NinjaTrader.NinjaScript.Indicators
 			// get a handle on the sumTape
 	       	 	sumTape = new JTSummary(this, this, this, this, this.Instrument.FullName, "JT_v5_STape");
 		}
+
+		/// <summary>
+		/// The summary is built when realtime data starts, which ends the bypass; termination
+		/// closes its window.
+		/// </summary>
+		protected override void OnStateChange()
+		{
+			if (State == State.SetDefaults)
+			{
+				Name = "JT_v5_STape";
+			}
+			else if (State == State.Realtime)
+			{
+				setupPrem();
+				bypassIndicator = false;
+				timer.Tick += form_timer;
+				timer.Start();
+			}
+			else if (State == State.Terminated)
+			{
+				timer.Stop();
+				if (sumTape != null) sumTape.CloseView();
+			}
+		}
 	}
 }
