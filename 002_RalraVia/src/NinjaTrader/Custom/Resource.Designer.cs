@@ -47,6 +47,12 @@ namespace NinjaTrader.Custom {
             }
         }
         
+        private static global::System.Globalization.CultureInfo SpUsbDELk {
+            get {
+                return resourceCulture;
+            }
+        }
+        
         public static string Acceleration {
             get {
                 return ResourceManager.GetString("Acceleration", resourceCulture);
@@ -398,6 +404,18 @@ namespace NinjaTrader.Custom {
         public static string DrawLines {
             get {
                 return ResourceManager.GetString("DrawLines", resourceCulture);
+            }
+        }
+        
+        public static string DrawPrice1 {
+            get {
+                return ResourceManager.GetString("DrawPrice1", resourceCulture);
+            }
+        }
+        
+        public static string DrawPrice2 {
+            get {
+                return ResourceManager.GetString("DrawPrice2", resourceCulture);
             }
         }
         

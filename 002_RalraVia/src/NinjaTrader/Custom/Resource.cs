@@ -940,5 +940,105 @@ namespace NinjaTrader.Custom {
                 return ResourceManager.GetString("NinjaScriptChartStylePointAndFigureUpColor", SpUsbDELk);
             }
         }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Anchor.
+        /// </summary>
+        public static string NinjaScriptDrawingToolAnchor {
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            get {
+                return ResourceManager.GetString("NinjaScriptDrawingToolAnchor", SpUsbDELk);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Anchor line.
+        /// </summary>
+        public static string NinjaScriptDrawingToolFibonacciLevelsBaseAnchorLineStroke {
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            get {
+                return ResourceManager.GetString("NinjaScriptDrawingToolFibonacciLevelsBaseAnchorLineStroke", SpUsbDELk);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Region highlight X.
+        /// </summary>
+        public static string NinjaScriptDrawingToolRegionHiglightX {
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            get {
+                return ResourceManager.GetString("NinjaScriptDrawingToolRegionHiglightX", SpUsbDELk);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Region highlight Y.
+        /// </summary>
+        public static string NinjaScriptDrawingToolRegionHiglightY {
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            get {
+                return ResourceManager.GetString("NinjaScriptDrawingToolRegionHiglightY", SpUsbDELk);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Arrow down.
+        /// </summary>
+        public static string NinjaScriptDrawingToolsChartArrowDownMarkerName {
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            get {
+                return ResourceManager.GetString("NinjaScriptDrawingToolsChartArrowDownMarkerName", SpUsbDELk);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Arrow up.
+        /// </summary>
+        public static string NinjaScriptDrawingToolsChartArrowUpMarkerName {
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            get {
+                return ResourceManager.GetString("NinjaScriptDrawingToolsChartArrowUpMarkerName", SpUsbDELk);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Diamond.
+        /// </summary>
+        public static string NinjaScriptDrawingToolsChartDiamondMarkerName {
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            get {
+                return ResourceManager.GetString("NinjaScriptDrawingToolsChartDiamondMarkerName", SpUsbDELk);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Square.
+        /// </summary>
+        public static string NinjaScriptDrawingToolsChartSquareMarkerName {
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            get {
+                return ResourceManager.GetString("NinjaScriptDrawingToolsChartSquareMarkerName", SpUsbDELk);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Triangle down.
+        /// </summary>
+        public static string NinjaScriptDrawingToolsChartTriangleDownMarkerName {
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            get {
+                return ResourceManager.GetString("NinjaScriptDrawingToolsChartTriangleDownMarkerName", SpUsbDELk);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Triangle up.
+        /// </summary>
+        public static string NinjaScriptDrawingToolsChartTriangleUpMarkerName {
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            get {
+                return ResourceManager.GetString("NinjaScriptDrawingToolsChartTriangleUpMarkerName", SpUsbDELk);
+            }
+        }
     }
 }

@@ -52,7 +52,7 @@ namespace NinjaTrader.NinjaScript.DrawingTools
 			RenderTarget.AntialiasMode = AntialiasMode.Aliased;
 			RenderTarget.Transform			= transform;
 			
-			PathGeometry geometry = new SharpDX.Direct2D1.PathGeometry(NinjaTrader.Core.Globals.D2DFactory);
+			SharpDX.Direct2D1.PathGeometry geometry = new SharpDX.Direct2D1.PathGeometry(NinjaTrader.Core.Globals.D2DFactory);
 			GeometrySink geometrySink = geometry.Open();
 			
 			// Size is the triangle's height and half its base width, never below MinimumSize. With
