@@ -109,7 +109,7 @@ namespace NinjaTrader.NinjaScript
 			{
 				SkipOnCopyToAttribute skip = (SkipOnCopyToAttribute)Attribute.GetCustomAttribute(property, typeof(SkipOnCopyToAttribute));
 				PropertyInfo target = ninjaScript.GetType().GetProperty(property.Name);
-				if ((skip == null || !skip.Skip) && property.CanRead && target != null && target.CanWrite && target.PropertyType.IsAssignableFrom(property.PropertyType))
+				if ((skip == null || !skip.Skip) && property.GetGetMethod() != null && target != null && target.GetSetMethod() != null && target.PropertyType.IsAssignableFrom(property.PropertyType))
 					target.SetValue(ninjaScript, property.GetValue(this));
 			}
 		}
