@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Windows.Forms;
 using System.Reflection;
 using RalraVia.QualaVia;
@@ -21,7 +22,18 @@ namespace AssemblyBridge
         private object[] noArgs = new object[] { };
         private bool messageShown = false;
         
-        private static byte[] embeddedAssembly;
+        private static byte[] embeddedAssembly = ReadEmbeddedAssembly();
+
+        // The built Final.dll, embedded in this assembly as the resource "Final.dll".
+        private static byte[] ReadEmbeddedAssembly()
+        {
+            using (Stream stream = typeof(LicenseClient).Assembly.GetManifestResourceStream("Final.dll"))
+            using (MemoryStream bytes = new MemoryStream())
+            {
+                stream.CopyTo(bytes);
+                return bytes.ToArray();
+            }
+        }
 
         public LicenseClient(string a, string b, string c, string d, string e, string f)
         {
@@ -32,7 +44,7 @@ namespace AssemblyBridge
                 // The machine name and the identifier are joined by a tab.
                 machineInfo = Environment.MachineName + "\t" + License.MachineId;
                 Assembly oAssembly = Assembly.Load(embeddedAssembly);
-                loaderType = oAssembly.GetType("ClassLibrary1.Class1");
+                loaderType = oAssembly.GetType("Final.Licensing.LicenseCheck");
             }
 
             // The loaded type needs a constructor taking eight strings: a fixed name, machineInfo,
@@ -63,8 +75,8 @@ namespace AssemblyBridge
 
             // GetMethod returns null when a name is absent, and TryCheck then fails when it
             // invokes it.
-            checkMethod = loaderType.GetMethod("OdyfwDyMZg");
-            messageMethod = loaderType.GetMethod("L01flW8Lek");
+            checkMethod = loaderType.GetMethod("GetStatus");
+            messageMethod = loaderType.GetMethod("GetErrorMessage");
         }
 
         public bool TryCheck(out string message)
