@@ -7,10 +7,6 @@ using System.Xml.Serialization;
 using System.IO;
 using System.Runtime.Serialization;
 
-using NinjaTrader.Data;
-using NinjaTrader.Gui.Tools;
-using NinjaTrader.NinjaScript;
-using NinjaTrader.NinjaScript.Indicators;
 
 namespace RalraVia.SummaryTapeV5
 {

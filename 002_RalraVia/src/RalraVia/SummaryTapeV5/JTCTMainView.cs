@@ -8,6 +8,7 @@ using System.Media;
 using System.IO;
 using System.Runtime.InteropServices;
 using EmbeddedResources;
+using RalraVia.QualaVia;
 
 
 namespace RalraVia.SummaryTapeV5
@@ -296,10 +297,11 @@ namespace RalraVia.SummaryTapeV5
             switch (SoundId)
             {
                 case 1:
-                    // The user's audio file is used only when the wav setting is "(default)", the
-                    // path is not empty, and the file exists. Otherwise the embedded sound plays.
+                    // The user's audio file is used only when the wav setting is Custom (neither
+                    // "" for Default nor "0" for Silent, as JTSTSettings stores it), the path is
+                    // not empty, and the file exists. Otherwise the embedded sound plays.
                     // The same rule applies to ids 1 to 6, and any other id plays nothing.
-                    if (JTS.Data.AskIcebergAlertWav == "(default)" && JTS.Data.IcebergAskAudio != "" && File.Exists(JTS.Data.IcebergAskAudio))
+                    if (JTS.Data.AskIcebergAlertWav != "" && JTS.Data.AskIcebergAlertWav != "0" && JTS.Data.IcebergAskAudio != "" && File.Exists(JTS.Data.IcebergAskAudio))
                     {
                         PlaySound(JTS.Data.IcebergAskAudio);
                     }
@@ -310,7 +312,7 @@ namespace RalraVia.SummaryTapeV5
                     
                     break;
                 case 2:
-                    if (JTS.Data.BidIcebergAlertWav == "(default)"  && JTS.Data.IcebergBidAudio != "" && File.Exists(JTS.Data.IcebergBidAudio))
+                    if (JTS.Data.BidIcebergAlertWav != "" && JTS.Data.BidIcebergAlertWav != "0" && JTS.Data.IcebergBidAudio != "" && File.Exists(JTS.Data.IcebergBidAudio))
                     {
                         PlaySound(JTS.Data.IcebergBidAudio);
                     }
@@ -321,7 +323,7 @@ namespace RalraVia.SummaryTapeV5
                     
                     break;
                 case 3:
-                    if (JTS.Data.AskLargeQtyAlertWav == "(default)" && JTS.Data.LargeQtyAskAudio != "" && File.Exists(JTS.Data.LargeQtyAskAudio))
+                    if (JTS.Data.AskLargeQtyAlertWav != "" && JTS.Data.AskLargeQtyAlertWav != "0" && JTS.Data.LargeQtyAskAudio != "" && File.Exists(JTS.Data.LargeQtyAskAudio))
                     {
                         PlaySound(JTS.Data.LargeQtyAskAudio);
                     }
@@ -332,7 +334,7 @@ namespace RalraVia.SummaryTapeV5
                     
                     break;
                 case 4:
-                    if (JTS.Data.BidLargeQtyAlertWav == "(default)" && JTS.Data.LargeQtyBidAudio != "" && File.Exists(JTS.Data.LargeQtyBidAudio))
+                    if (JTS.Data.BidLargeQtyAlertWav != "" && JTS.Data.BidLargeQtyAlertWav != "0" && JTS.Data.LargeQtyBidAudio != "" && File.Exists(JTS.Data.LargeQtyBidAudio))
                     {
                         PlaySound(JTS.Data.LargeQtyBidAudio);
                     }
@@ -343,7 +345,7 @@ namespace RalraVia.SummaryTapeV5
                     
                     break;
                 case 5:
-                    if (JTS.Data.BearDivAlertWav == "(default)" && JTS.Data.DivergenceBearishAudio != "" && File.Exists(JTS.Data.DivergenceBearishAudio))
+                    if (JTS.Data.BearDivAlertWav != "" && JTS.Data.BearDivAlertWav != "0" && JTS.Data.DivergenceBearishAudio != "" && File.Exists(JTS.Data.DivergenceBearishAudio))
                     {
                         PlaySound(JTS.Data.DivergenceBearishAudio);
                     }
@@ -354,7 +356,7 @@ namespace RalraVia.SummaryTapeV5
 
                     break;
                 case 6:
-                    if (JTS.Data.BullDivAlertWav == "(default)" && JTS.Data.DivergenceBullishAudio != "" && File.Exists(JTS.Data.DivergenceBullishAudio))
+                    if (JTS.Data.BullDivAlertWav != "" && JTS.Data.BullDivAlertWav != "0" && JTS.Data.DivergenceBullishAudio != "" && File.Exists(JTS.Data.DivergenceBullishAudio))
                     {
                         PlaySound(JTS.Data.DivergenceBullishAudio);
                     }

@@ -2,9 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Collections;
 using System.Runtime.CompilerServices;
-using NinjaTrader.Cbi;
-using NinjaTrader.Gui.Chart;
-using RalraVia.SummaryTape;
 
 
 namespace RalraVia.SummaryTapeV5

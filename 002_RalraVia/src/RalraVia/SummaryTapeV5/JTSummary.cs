@@ -5,10 +5,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using NinjaTrader.Cbi;
-using NinjaTrader.Gui.Chart;
-using NinjaTrader.Gui.Tools;
-using AssemblyLoading;
+using AssemblyBridge;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
@@ -132,10 +129,40 @@ namespace RalraVia.SummaryTapeV5
         bool reformat;
         bool checkLicense;
         bool isLicensed;
-        AssemblyProxy licenseProxy;
+        LicenseClient licenseProxy;
         [DllImport("kernel32.dll")]
         static extern void OutputDebugString(string lp);
         #endregion
+        #endregion
+
+        #region Constructor
+        [MethodImplAttribute(MethodImplOptions.NoInlining)]
+        public JTSummary(IJTCTAlert a, IJTCTData d, IJTCTPersistence p, IJTPlatformData pd, string instrument, string platformId)
+        {
+            this.alert = a;
+            this.chartData = d;
+            this.persistence = p;
+            this.platformData = pd;
+            this.instrumentName = instrument;
+            this.platform = platformId;
+            this.decimalSeparator = System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
+            this.stopwatch = Stopwatch.StartNew();
+            LoadData();
+            LoadColors();
+            SetColumnSpacing();
+            this.displayList = new JTCircularList(data.NumRows);
+            this.catchUpTimer = new System.Windows.Forms.Timer();
+            this.catchUpTimer.Interval = 1000;
+            this.catchUpTimer.Tick += CatchUpProcessor;
+            this.icebergTimer = new System.Windows.Forms.Timer();
+            this.icebergTimer.Interval = 100;
+            this.icebergTimer.Tick += IcebergTimerTick;
+            ChangeIcebergTimer();
+            this.mainView = new JTCTMainView(this, persistence, instrumentName);
+            this.mainView.Show();
+            this.catchUpTimer.Start();
+            this.checkLicense = true;
+        }
         #endregion
 
         #region Data
@@ -153,7 +180,7 @@ namespace RalraVia.SummaryTapeV5
                 if (licenseProxy == null) { Initialize(); }
                 checkLicense = false;
                 string errorMsg;
-                if (!licenseProxy.TryGetStatus(out errorMsg))
+                if (!licenseProxy.TryCheck(out errorMsg))
                 {   // There's an error!
                     if (!string.IsNullOrEmpty(errorMsg))
                     {   // Display error message to user.
@@ -729,7 +756,7 @@ namespace RalraVia.SummaryTapeV5
             // check.
             OutputDebugString(StringTable.StringTable.Get(58164));
             string productId = StringTable.StringTable.Get(120492);
-            licenseProxy = new AssemblyProxy(StringTable.StringTable.Get(58284), productId, StringTable.StringTable.Get(58314), StringTable.StringTable.Get(58368), "", "");
+            licenseProxy = new LicenseClient(StringTable.StringTable.Get(58284), productId, StringTable.StringTable.Get(58314), StringTable.StringTable.Get(58368), "", "");
         }
         #endregion
 
