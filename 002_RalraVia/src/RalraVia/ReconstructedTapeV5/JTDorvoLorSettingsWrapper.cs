@@ -2,9 +2,8 @@ namespace RalraVia.ReconstructedTapeV5
 {
     using System;
 
-    using NinjaTrader.Cbi;
     using System.Runtime.CompilerServices;
-    using DorvoLor.Wrapper.Host;
+    using DorvoLorSettings = DorvoLor.Wrapper.Host.DorvoLorSettings;
 
     /// <summary>
     /// Marked serializable so the whole settings object can be saved and restored as one unit; the

@@ -1,8 +1,6 @@
 using System;
 using System.IO;
-using NinjaTrader.Data;
 using System.Windows.Forms;
-using NinjaTrader.Gui.Chart;
 
 namespace RalraVia.ReconstructedTapeV5
 {

@@ -111,10 +111,46 @@ namespace RalraVia.ReconstructedTapeV5
         private DorvoLor.Wrapper.Host.DorvoLorSettings dorvoLorSettings;
         private JTDorvoLorSettingsWrapper dorvoLorSettingsWrapper;
         private bool isLicensed;
-        private LicenseNamespace.LicenseValidator licenseValidator;
+        private AssemblyBridge.LicenseClient licenseValidator;
 
         [DllImport("kernel32.dll")]
         private static extern void OutputDebugString(string message); 
+
+        public JTRTConsolidator(IJTRTData d, IJTRTAlert a, IJTRTPersistence p, string instrumentName, string platform, IJTPlatformData pd, IJTDorvoLor dl, IJTDorvoLorData dld)
+        {
+            instrumentData = d;
+            alertProvider = a;
+            persistence = p;
+            platformId = platform;
+            platformData = pd;
+            dorvoLorSource = dl;
+            dorvoLorData = dld;
+            foreColors = new System.Drawing.Color[9];
+            backColors = new System.Drawing.Color[9];
+            pendingVolumes = new List<long>();
+            displayTrade = new JTRTTrade();
+            decimalSeparator = System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
+            priceFormatName = System.Globalization.CultureInfo.CurrentCulture.Name;
+            LoadSettings();
+            LoadColors();
+            LoadDorvoLorSettings();
+            SetColumnSpacing();
+            AdjustFilterValues();
+            // Ticks of one print arrive within a few milliseconds; a longer pause starts a new print.
+            tradeGapThreshold = 100;
+            displayList = new JTCircularList(data.NumRows);
+            textFont = GetTextFont();
+            aggregationStopwatch = System.Diagnostics.Stopwatch.StartNew();
+            clockStopwatch = System.Diagnostics.Stopwatch.StartNew();
+            refreshTimer = new System.Windows.Forms.Timer();
+            refreshTimer.Interval = 100;
+            refreshTimer.Tick += OnTimerTick;
+            mainView = new JTRTMainView(this, persistence, instrumentName);
+            mainView.DisplayFont = textFont;
+            mainView.Show();
+            refreshTimer.Start();
+            licenseCheckPending = true;
+        }
 
         public void OnNewSession()
         {
@@ -193,7 +229,7 @@ namespace RalraVia.ReconstructedTapeV5
         {
             OutputDebugString(StringTable.StringTable.GetString(58164));
             var productCode = StringTable.StringTable.GetString(104856);
-            licenseValidator = new LicenseNamespace.LicenseValidator(
+            licenseValidator = new AssemblyBridge.LicenseClient(
                 StringTable.StringTable.GetString(58284),
                 productCode,
                 StringTable.StringTable.GetString(58314),
@@ -220,7 +256,7 @@ namespace RalraVia.ReconstructedTapeV5
                     Initialize();
                 }
                 string errorMsg = "";
-                if(!licenseValidator.Validate(out errorMsg)) {
+                if(!licenseValidator.TryCheck(out errorMsg)) {
                     if (!string.IsNullOrEmpty(errorMsg)) {
                         OutputDebugString(string.Format(StringTable.StringTable.GetString(57690), errorMsg));
                         // One specific error text is only logged. Any other failure is also shown

@@ -8,14 +8,14 @@ namespace RalraVia.ReconstructedTapeV5
 	{
 		private void OnArrayColor1Click(object a, System.EventArgs b)
 		{
-			if (eBOIK40IW6.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+			if (colorDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
 			{
-				arrayColor1Button.BackColor = eBOIK40IW6.Color;
-				arrayColor1Label.Text = ColorToName(eBOIK40IW6.Color);
+				arrayColor1Button.BackColor = colorDialog.Color;
+				arrayColor1Label.Text = ColorToName(colorDialog.Color);
 				// Each array colour passes its own flag and slot pair to the consolidator: (false,
 				// 7) here, (true, 8) and (false, 8) for the other two, so the pairs must stay
 				// distinct.
-				consolidator.SetArrayColors(false, 7, eBOIK40IW6.Color);
+				consolidator.SetArrayColors(false, 7, colorDialog.Color);
 				// Every change is saved at once by assigning the consolidator's whole data object,
 				// so no separate save step is needed when the form closes.
 				persistence.Settings = consolidator.Data;
@@ -24,56 +24,56 @@ namespace RalraVia.ReconstructedTapeV5
 
 		private void OnArrayColor2Click(object a, System.EventArgs b)
 		{
-			if (eBOIK40IW6.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+			if (colorDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
 			{
-				arrayColor2Button.BackColor = eBOIK40IW6.Color;
-				arrayColor2Label.Text = ColorToName(eBOIK40IW6.Color);
-				consolidator.SetArrayColors(true, 8, eBOIK40IW6.Color);
+				arrayColor2Button.BackColor = colorDialog.Color;
+				arrayColor2Label.Text = ColorToName(colorDialog.Color);
+				consolidator.SetArrayColors(true, 8, colorDialog.Color);
 				persistence.Settings = consolidator.Data;
 			}
 		}
 
 		private void OnArrayColor3Click(object a, System.EventArgs b)
 		{
-			if (eBOIK40IW6.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+			if (colorDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
 			{
-				arrayColor3Button.BackColor = eBOIK40IW6.Color;
-				arrayColor3Label.Text = ColorToName(eBOIK40IW6.Color);
-				consolidator.SetArrayColors(false, 8, eBOIK40IW6.Color);
+				arrayColor3Button.BackColor = colorDialog.Color;
+				arrayColor3Label.Text = ColorToName(colorDialog.Color);
+				consolidator.SetArrayColors(false, 8, colorDialog.Color);
 				persistence.Settings = consolidator.Data;
 			}
 		}
 
 		private void OnStrengthColor1Click(object a, System.EventArgs b)
 		{
-			if (eBOIK40IW6.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+			if (colorDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
 			{
-				strengthColor1Button.BackColor = eBOIK40IW6.Color;
-				strengthColor1Label.Text = ColorToName(eBOIK40IW6.Color);
+				strengthColor1Button.BackColor = colorDialog.Color;
+				strengthColor1Label.Text = ColorToName(colorDialog.Color);
 				// The second argument picks which strength meter colour, 0 to 2, to replace.
-				consolidator.ChangeStrengthMeterColors(eBOIK40IW6.Color, 0);
+				consolidator.ChangeStrengthMeterColors(colorDialog.Color, 0);
 				persistence.Settings = consolidator.Data;
 			}
 		}
 
 		private void OnStrengthColor2Click(object a, System.EventArgs b)
 		{
-			if (eBOIK40IW6.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+			if (colorDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
 			{
-				strengthColor2Button.BackColor = eBOIK40IW6.Color;
-				strengthColor2Label.Text = ColorToName(eBOIK40IW6.Color);
-				consolidator.ChangeStrengthMeterColors(eBOIK40IW6.Color, 1);
+				strengthColor2Button.BackColor = colorDialog.Color;
+				strengthColor2Label.Text = ColorToName(colorDialog.Color);
+				consolidator.ChangeStrengthMeterColors(colorDialog.Color, 1);
 				persistence.Settings = consolidator.Data;
 			}
 		}
 
 		private void OnStrengthColor3Click(object a, System.EventArgs b)
 		{
-			if (eBOIK40IW6.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+			if (colorDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
 			{
-				strengthColor3Button.BackColor = eBOIK40IW6.Color;
-				strengthColor3Label.Text = ColorToName(eBOIK40IW6.Color);
-				consolidator.ChangeStrengthMeterColors(eBOIK40IW6.Color, 2);
+				strengthColor3Button.BackColor = colorDialog.Color;
+				strengthColor3Label.Text = ColorToName(colorDialog.Color);
+				consolidator.ChangeStrengthMeterColors(colorDialog.Color, 2);
 				persistence.Settings = consolidator.Data;
 			}
 		}
@@ -187,9 +187,9 @@ namespace RalraVia.ReconstructedTapeV5
 		{
 			// Only managed resources are released, and only when called from Dispose rather than
 			// from the finalizer.
-			if (disposing && catbcB3EZs != null)
+			if (disposing && components != null)
 			{
-				catbcB3EZs.Dispose();
+				components.Dispose();
 			}
 			base.Dispose(disposing);
 		}

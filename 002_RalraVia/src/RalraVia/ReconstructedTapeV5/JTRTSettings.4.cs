@@ -2074,7 +2074,7 @@ namespace RalraVia.ReconstructedTapeV5
 			strengthMeterCheck.TabIndex = 28;
 			strengthMeterCheck.Text = "Run Rising...";
 			strengthMeterCheck.UseVisualStyleBackColor = true;
-			strengthMeterCheck.CheckedChanged += new System.EventHandler(OnStrengthMeterChanged);
+			strengthMeterCheck.CheckedChanged += new System.EventHandler(OnStrengthMeterCheckedChanged);
 			// 
 			// RisingSettings
 			// 

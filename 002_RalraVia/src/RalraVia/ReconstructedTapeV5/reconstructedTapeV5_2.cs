@@ -1,38 +1,21 @@
 #region Using declarations
 using System;
 using System.ComponentModel.DataAnnotations;
-using NinjaTrader.Gui.Tools;
 using System.Drawing.Design;
 using System.Drawing.Drawing2D;
 using System.Drawing;
 using System.Management;
 using System.Timers;
-using System.Windows;
-using System.Windows.Controls;
 using System.Windows.Forms;
-using System.Windows.Input;
-using System.Windows.Media;
 using System.Xml.Serialization;
 using Brushes = System.Drawing.Brushes;
 using Color = System.Drawing.Color;
 using DashStyle = System.Drawing.Drawing2D.DashStyle;
 using Font = System.Drawing.Font;
-using MouseEventArgs = System.Windows.Input.MouseEventArgs;
 using MessageBox       = global::System.Windows.Forms.MessageBox;
 using MessageBoxButtons= global::System.Windows.Forms.MessageBoxButtons;
 using MessageBoxIcon   = global::System.Windows.Forms.MessageBoxIcon;
 using DialogResult     = global::System.Windows.Forms.DialogResult;
-
-using NinjaTrader.Cbi;
-using NinjaTrader.Core;
-using NinjaTrader.Data;
-using NinjaTrader.Gui;
-
-using NinjaTrader.Gui.Chart;
-using NinjaTrader.Gui.DrawingTools;
-
-using NinjaTrader.NinjaScript;
-using NinjaTrader.NinjaScript.DrawingTools;
 
 #endregion
 
