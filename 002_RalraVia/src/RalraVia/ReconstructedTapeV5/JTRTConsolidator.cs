@@ -128,7 +128,6 @@ namespace RalraVia.ReconstructedTapeV5
             foreColors = new System.Drawing.Color[9];
             backColors = new System.Drawing.Color[9];
             pendingVolumes = new List<long>();
-            displayTrade = new JTRTTrade();
             decimalSeparator = System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
             priceFormatName = System.Globalization.CultureInfo.CurrentCulture.Name;
             LoadSettings();
