@@ -4,7 +4,6 @@ using System;
 using System.Net;
 using System.Reflection;
 using System.Threading;
-using Forms;
 using ZenvoRix.InstallKey.ClientSide;
 
 /// <summary>

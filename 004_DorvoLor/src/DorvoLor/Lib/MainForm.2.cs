@@ -11,6 +11,7 @@ namespace DorvoLor.Lib
     using System.Windows.Forms;
     using Microsoft.CSharp;
     using Midi;
+    using Message = System.Windows.Forms.Message;
 
     public partial class MainForm : Form
     {

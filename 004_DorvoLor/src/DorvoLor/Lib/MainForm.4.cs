@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Midi;
+using Control = Midi.Control;
 using System.Threading;
 namespace DorvoLor.Lib
 {

@@ -12,11 +12,7 @@ using System.Media;
 using System.Linq;
 using System.Xml.Linq;
 using System.Web.Services.Protocols;
-using NAudio;
-using NAudio.Wave;
-using NAudio.Mixer;
 using System.Management;
-using RalveVex;
 
 namespace DorvoLor.Lib
 {

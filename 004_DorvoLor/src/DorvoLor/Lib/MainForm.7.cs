@@ -6,10 +6,7 @@ using System.Windows.Forms;
 using System.Linq;
 using System.Xml.Serialization;
 using System.Threading;
-using DorvoLor.Lib.Classes;
 using System.Diagnostics;
-using DorvoLor.Lib.DorvoLorDataService;
-using DorvoLor.Lib.Controls;
 using System.Management;
 
 namespace DorvoLor.Lib

@@ -1,17 +1,13 @@
 using System;
-using AmbientEvents;
 using Midi;
-using DorvoLor.Properties;
 using System.ComponentModel;
 using System.Reflection;
 using System.Management;
 using System.Linq;
-using DorvoLor.SettingsHandler;
+using static DorvoLor.Lib.SettingsHandler;
 using System.Collections.Generic;
 using System.Web.Services.Protocols;
 using System.Windows.Forms;
-using DorvoLor.Internal;
-using DorvoLor.PsWebServiceMobile;
 using Timer = System.Timers.Timer;
 using Keys = System.Windows.Forms.Keys;
 
