@@ -62,4 +62,26 @@ public class DorvoLorTests
         Assert.Throws<ArgumentOutOfRangeException>(() => Call("MidiMessageCodec", "EncodeControlChange", new object[] { Channel.Channel1, Control.Pan, 128 }));
         Assert.Throws<ArgumentOutOfRangeException>(() => Call("MidiMessageCodec", "EncodePitchBend", new object[] { Channel.Channel1, 16384 }));
     }
+
+    [Fact]
+    public void PriceWindowGivesMeanMedianAndQuartilesOfTheWindow()
+    {
+        object window = Activator.CreateInstance(DorvoLor.GetType("PriceWindow"));
+        Func<string, object[], object> call = (name, args) => window.GetType().GetMethod(name).Invoke(window, args);
+        foreach (double price in new double[] { 7, 3, 11, 1, 9, 5, 12, 2, 8, 4 })
+            call("AddPrice", new object[] { price });
+        // Ten samples are not enough for the figures.
+        Assert.Equal(0d, call("GetMedian", null));
+        call("AddPrice", new object[] { 10d });
+        call("AddPrice", new object[] { 6d });
+        Assert.Equal(6.5, call("GetMean", null));
+        Assert.Equal(6.5, call("GetMedian", null));
+        Assert.Equal(4d, call("GetLowerQuartile", null));
+        Assert.Equal(10d, call("GetUpperQuartile", null));
+        Assert.Equal(6d, call("GetInterQuartileRange", null));
+
+        call("SetWindowMinutes", new object[] { 0 });
+        call("RemoveExpired", null);
+        Assert.Equal(0, call("GetCount", null));
+    }
 }

@@ -8,8 +8,13 @@ namespace DorvoLor.Lib
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.Button buttonClear;
         private System.Windows.Forms.Label labelDescription;
-        private System.Windows.Forms.TextBox textHotkey;
+        private HotkeyTextBox textHotkey;
         private string hotkeyAction;
+
+        public HotkeyUserControl()
+        {
+            InitializeComponent();
+            }
 
         public string HotkeyAction
         {
@@ -91,7 +96,7 @@ namespace DorvoLor.Lib
         {
             this.buttonClear = new System.Windows.Forms.Button();
             this.labelDescription = new System.Windows.Forms.Label();
-            this.textHotkey = new System.Windows.Forms.TextBox();
+            this.textHotkey = new HotkeyTextBox();
             this.SuspendLayout();
             // 
             // buttonClear

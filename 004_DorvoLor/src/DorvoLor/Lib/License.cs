@@ -82,7 +82,7 @@ namespace DorvoLor.Lib
 
                 this._license = new License();
 
-                _clientLicense = this._license.GetLicense();
+                _clientLicense = this._license.GetClientLicense();
             }
             catch (System.Exception exc)
             {
@@ -186,7 +186,7 @@ namespace DorvoLor.Lib
 
                 // The license is read again at load, replacing the one fetched in the constructor.
                 // A null result leaves the panel empty and the status text unset.
-                this._clientLicense = this._license.GetLicense();
+                this._clientLicense = this._license.GetClientLicense();
 
                 if (this._clientLicense == null)
                     return;
@@ -252,7 +252,7 @@ namespace DorvoLor.Lib
             {
                 // The license is reloaded on every call so that a key just validated by KeyEntry
                 // is seen here rather than the copy read at load time.
-                this._clientLicense = this._license.GetLicense();
+                this._clientLicense = this._license.GetClientLicense();
                 this._licensed = this._license.IsValid(_clientLicense);
 
                 // Print shows only when licensed, while Cut and Paste show only when unlicensed,

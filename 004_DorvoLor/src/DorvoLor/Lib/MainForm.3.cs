@@ -815,7 +815,7 @@ namespace DorvoLor.Lib
 
                 int index = this.alertRows.FindIndex(specificQueueOfAlarm = delegate (AlertItem n)
                  {
-                     return n.GetAlarm() == price;
+                     return n.GetSnapshotPrice() == price;
                  });
                 if (index >= 0)
                 {

@@ -13,6 +13,9 @@ namespace DorvoLor.Lib
         private const int MAX_COUNT1 = 2;
         private const int TUNE_LOW = 3;
         private const int TUNE_HIGH = 4;
+        private bool age;
+        private Func<int, bool> FirstCountPredicate;
+        private Func<int, bool> SecondCountPredicate;
         /// <summary>
         ///   Immediately play specified sound
         /// </summary>

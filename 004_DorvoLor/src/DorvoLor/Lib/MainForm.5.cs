@@ -339,7 +339,7 @@ namespace DorvoLor.Lib
         {
           AlertsList.Remove(rowData.Price);
           // Unchecking a price also removes any alert entries already raised for it.
-          alertRows.RemoveAll(x => x.PriceValue == rowData.Price);
+          alertRows.RemoveAll(x => x.GetSnapshotPrice() == rowData.Price);
           OnSettingsChanged(new SettingsChangedEventArgs(StringLookup.kx(1776937189)));
         }
       }
@@ -687,14 +687,14 @@ namespace DorvoLor.Lib
       {
         if (IsPaused)
         {
-          muteToolButton.Image = (Image)IconProvider.na();
-          muteButton.Image = (Image)IconProvider.na();
+          muteToolButton.Image = (Image)IconProvider.MuteOn();
+          muteButton.Image = (Image)IconProvider.MuteOn();
           IsPaused = false;
         }
         else
         {
-          muteToolButton.Image = (Image)IconProvider.mz();
-          muteButton.Image = (Image)IconProvider.mz();
+          muteToolButton.Image = (Image)IconProvider.MuteOff();
+          muteButton.Image = (Image)IconProvider.MuteOff();
           IsPaused = true;
         }
 
@@ -720,7 +720,7 @@ namespace DorvoLor.Lib
           // Turning stereo on also clears the always-on-top check.
           alwaysOnTopCheck.Checked = false;
           StereoSelected = true;
-          all.Enabled = true;
+          leftSpeakerCombo.Enabled = true;
           leftInstrumentCombo.Enabled = true;
           ScheduleEventTune(5);
         }
@@ -730,7 +730,7 @@ namespace DorvoLor.Lib
           // range. The command is sent only if the output is open.
           if (midiOutput.IsOpen)
             midiOutput.SendControlChange(leftChannel, Midi.Control.Pan, 63);
-          all.Enabled = false;
+          leftSpeakerCombo.Enabled = false;
           leftInstrumentCombo.Enabled = false;
           StereoSelected = false;
         }

@@ -302,7 +302,7 @@ namespace DorvoLor.Lib
     {
       // The switch key is the two selected texts joined, e.g. "C" and "F#" give "CF#". A null
       // selection counts as empty text.
-      string allOptions = String.Concat((string)all.SelectedItem, (string)leftInstrumentCombo.SelectedItem);
+      string allOptions = String.Concat((string)leftSpeakerCombo.SelectedItem, (string)leftInstrumentCombo.SelectedItem);
       // With channels disabled the mapping is fixed at 3/3, whatever the selections are.
       if (!enableChannelsCheckBox.Checked)
       {

@@ -96,6 +96,8 @@ namespace DorvoLor.Lib
 		/// the largest AnimationVolume. Aggregate without a seed throws on an empty group, but a
 		/// group from GroupBy always holds at least one cell.
 		/// </summary>
+		private static Func<AnimationCell, AnimationCell, AnimationCell> aggregateCallback;
+
 		private static AnimationCell ReduceCellGroup(IGrouping<double, AnimationCell> group)
 		{
 			// The delegate is built once on first use and kept in a static field, so later calls
@@ -356,7 +358,7 @@ namespace DorvoLor.Lib
 			{
 				// The three values are truncated to int by the casts, not rounded. For example,
 				// 7.9 becomes 7.
-				Context.owner.ShowVolumeValues((int)Context.owner.settingsStore.hm(), (int)Context.owner.settingsStore.ho(), (int)FifthValue);
+				Context.owner.ShowVolumeValues((int)Context.owner.settingsStore.GetLowerQuartile(), (int)Context.owner.settingsStore.GetUpperQuartile(), (int)FifthValue);
 			}
 
 			public void WriteTimingLog()
@@ -374,16 +376,16 @@ namespace DorvoLor.Lib
 				values[4] = Context.threshold;
 				values[5] = ThirdValue;
 				values[6] = FourthValue;
-				values[7] = Context.owner.settingsStore.hm();
-				values[8] = Context.owner.settingsStore.hu();
-				values[9] = Context.owner.settingsStore.ho();
+				values[7] = Context.owner.settingsStore.GetLowerQuartile();
+				values[8] = Context.owner.settingsStore.GetMedian();
+				values[9] = Context.owner.settingsStore.GetUpperQuartile();
 				values[10] = FifthValue;
-				values[11] = Context.owner.settingsStore.hs();
-				values[12] = Context.owner.settingsStore.hk();
+				values[11] = Context.owner.settingsStore.GetInterQuartileRange();
+				values[12] = Context.owner.settingsStore.GetMean();
 				// ElapsedTicks counts in Stopwatch ticks, whose length depends on
 				// Stopwatch.Frequency; it is not TimeSpan ticks.
 				values[13] = Timer.ElapsedTicks;
-				values[14] = Context.owner.settingsStore.ic();
+				values[14] = Context.owner.settingsStore.GetTimingReport();
 				MainForm.logger.AddLog(LogEntryType.Debug, string.Format(format, values));
 			}
 		}
@@ -464,6 +466,12 @@ namespace DorvoLor.Lib
 			private double price;
 			private bool isActive;
 			private DateTime timestamp;
+
+			public AlertItem(double price, bool isActive)
+			{
+				this.price = price;
+				this.isActive = isActive;
+			}
 
 			public double GetSnapshotPrice()
 			{

@@ -277,6 +277,7 @@ namespace DorvoLor.Lib
 		/// <summary>
 		/// The lastsale/volume display style in datagrid
 		/// </summary>
+		[Flags]
 		public enum EqualizerMode
 		{
 			/// <summary>
@@ -294,7 +295,16 @@ namespace DorvoLor.Lib
 			/// <summary>
 			/// print and bars & table
 			/// </summary>
-			Equalizer = 4
+			Equalizer = 4,
+			/// <summary>
+			/// the volume profile bars under their other names
+			/// </summary>
+			VP = VPBar,
+			VolumeProfile = VPBar,
+			/// <summary>
+			/// the time and sales text, as VPText
+			/// </summary>
+			TimeAndSales = VPText
 		}
 	     
 		/// <summary>

@@ -498,10 +498,10 @@ namespace DorvoLor.Lib
                             }
                         }
 
-                        if (settingsStore.hw() != userOptions.VolumeMode)
+                        if (settingsStore.GetVolumeMode() != userOptions.VolumeMode)
                         {
-                            settingsStore.ii();
-                            settingsStore.hx(userOptions.VolumeMode);
+                            settingsStore.Reset();
+                            settingsStore.SetVolumeMode(userOptions.VolumeMode);
                         }
                     }
                     catch (Exception ex)
@@ -612,7 +612,7 @@ namespace DorvoLor.Lib
             // 
             // muteButton
             // 
-            this.muteButton.Image = ((System.Drawing.Image)(IconProvider.na()));
+            this.muteButton.Image = ((System.Drawing.Image)(IconProvider.MuteOn()));
             this.muteButton.Location = new System.Drawing.Point(193, 589);
             this.muteButton.Name = "btnResetMaster";
             this.muteButton.Size = new System.Drawing.Size(32, 31);
@@ -1381,7 +1381,7 @@ namespace DorvoLor.Lib
             // muteToolButton
             // 
             this.muteToolButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.muteToolButton.Image = ((System.Drawing.Image)(IconProvider.na()));
+            this.muteToolButton.Image = ((System.Drawing.Image)(IconProvider.MuteOn()));
             this.muteToolButton.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.muteToolButton.Name = "Mute";
             this.muteToolButton.Size = new System.Drawing.Size(23, 22);
@@ -1792,7 +1792,7 @@ namespace DorvoLor.Lib
                             {
                                 if (timeBasedVolume && (int)userOptions.VolumeMode >= 4)
                                 {
-                                    settingsStore.ih();
+                                    settingsStore.RemoveExpired();
                                 }
 
                                 if (cooldownSeconds >= 10)

@@ -32,10 +32,10 @@ namespace DorvoLor.Lib
 			LoadAlertInstrumentList(AlertSound);
 		else
 			rightSpeakerBox.SelectedItem = AlertSound;
-	if (leftOutputBox.Items.Count == 0)
+	if (leftSpeakerCombo.Items.Count == 0)
 			LoadLeftSpeakerList(LeftSpeaker);
 		else
-			leftOutputBox.SelectedItem = LeftSpeaker;
+			leftSpeakerCombo.SelectedItem = LeftSpeaker;
 	if (leftInstrumentCombo.Items.Count == 0)
 			LoadRightSpeakerList(RightSpeaker);
 		else
@@ -520,13 +520,13 @@ namespace DorvoLor.Lib
 	
 	void LoadLeftSpeakerList(string soundBox) {
 	try {
-	leftOutputBox.Items.Add("Left");
-	leftOutputBox.Items.Add("Right");
-	leftOutputBox.Items.Add("Stereo");
+	leftSpeakerCombo.Items.Add("Left");
+	leftSpeakerCombo.Items.Add("Right");
+	leftSpeakerCombo.Items.Add("Stereo");
 	if(soundBox != null) {
-	leftOutputBox.SelectedItem = soundBox;
+	leftSpeakerCombo.SelectedItem = soundBox;
 	} else {
-	leftOutputBox.SelectedIndex = 0;
+	leftSpeakerCombo.SelectedIndex = 0;
 	}
 	} catch(Exception ex) {
 	logger.AddLog(LogEntryType.Error, MethodInfo.GetCurrentMethod(), ex);

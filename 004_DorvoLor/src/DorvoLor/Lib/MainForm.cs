@@ -30,7 +30,7 @@ namespace DorvoLor.Lib
     private Dictionary<int, GlobalHotkey> HotkeyMap = new Dictionary<int, GlobalHotkey>();
     private List<HotkeySerializable> hotkeySettings = new List<HotkeySerializable>();
 
-    private VolumeAnalyzer settingsStore = new VolumeAnalyzer();
+    private PriceWindow settingsStore = new PriceWindow();
     private AbortableBackgroundWorker abortableWorker;
     private int acknowledgeMs = 300, aggregateVolumeLimit = 50, ProgramVolume = 50;
     private bool accumulateVolume;
@@ -219,6 +219,7 @@ namespace DorvoLor.Lib
     private Label maxLabel;
     private NumericUpDown soundVolumeInput;
     private ComboBox leftInstrumentCombo;
+    private ComboBox leftSpeakerCombo;
     private ComboBox rightInstrumentCombo;
     private Label bidLabel;
     private Label askLabel;
