@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using NinjaTrader.Cbi;
 
 namespace RalraVia.QualaVia
 {

@@ -7,6 +7,7 @@ namespace RalraVia.QualaVia
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
     using System.Windows.Forms;
+    using AssemblyBridge;
 
     /// <summary>
     /// DepthAndSales is the main class for building and controlling the entrypoint for interacting with the trading software
@@ -363,7 +364,7 @@ namespace RalraVia.QualaVia
                         Initialize();
 
                     //Check the licence
-                    if (!licenseClient.RnYf1JuKgX(out licenseMessage))
+                    if (!licenseClient.TryCheck(out licenseMessage))
                     {
                         if (!string.IsNullOrEmpty(licenseMessage))
                         {
@@ -1624,7 +1625,7 @@ namespace RalraVia.QualaVia
             if (jtGrid != null)
             {
                 jtGrid.Close();
-                jtGrid.I1k3TougUf();
+                jtGrid.ReleaseGridResources();
             }
             // The timer is stopped even when no grid was built.
             catchUpTimer.Stop();

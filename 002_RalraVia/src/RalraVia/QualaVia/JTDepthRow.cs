@@ -1,12 +1,6 @@
 using System.ComponentModel.DataAnnotations;
 using System.Windows;
-using System.Windows.Controls;
 using System.Xml.Serialization;
-using NinjaTrader.Cbi;
-using NinjaTrader.Data;
-using NinjaTrader.Gui;
-using NinjaTrader.Gui.Chart;
-using NinjaTrader.Gui.Tools;
 
 namespace RalraVia.QualaVia
 {

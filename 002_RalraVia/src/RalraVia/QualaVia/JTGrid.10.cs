@@ -12,7 +12,7 @@ namespace RalraVia.QualaVia
         {
             // Bid/ask profile cells are rewritten only when profiles reset on each new bar;
             // otherwise the running totals already hold this trade and the call does nothing.
-            if (gridState.ResetBidAskProfilesOnNewBar)
+            if (theAppearance.ResetBidAskProfilesOnNewBar)
             {
                 // Each ColumnPositions entry is a 1-based screen column, and 0 means the column is
                 // hidden. That is why every access checks for 0 and then subtracts 1 to index
@@ -25,16 +25,16 @@ namespace RalraVia.QualaVia
                     // than adding to it.
                     if (direction)
                     {
-                        if (gridState.ColumnPositions[3] != 0)
+                        if (theAppearance.ColumnPositions[3] != 0)
                         {
-                            cells[rowFromPrice, gridState.ColumnPositions[3] - 1].Contents = volume.ToString();
+                            cells[rowFromPrice, theAppearance.ColumnPositions[3] - 1].Contents = volume.ToString();
                         }
                     }
                     else
                     {
-                        if (gridState.ColumnPositions[10] != 0)
+                        if (theAppearance.ColumnPositions[10] != 0)
                         {
-                            cells[rowFromPrice, gridState.ColumnPositions[10] - 1].Contents = volume.ToString();
+                            cells[rowFromPrice, theAppearance.ColumnPositions[10] - 1].Contents = volume.ToString();
                         }
                     }
                 }
@@ -58,34 +58,34 @@ namespace RalraVia.QualaVia
             {
                 if (direction)
                 {
-                    if (gridState.ColumnPositions[3] != 0)
+                    if (theAppearance.ColumnPositions[3] != 0)
                     {
-                        cells[rowFromPrice, gridState.ColumnPositions[3] - 1].Contents = volume.ToString();
+                        cells[rowFromPrice, theAppearance.ColumnPositions[3] - 1].Contents = volume.ToString();
                     }
 
-                    if (gridState.ColumnPositions[6] != 0)
+                    if (theAppearance.ColumnPositions[6] != 0)
                     {
-                        cells[rowFromPrice, gridState.ColumnPositions[6] - 1].Contents = volume.ToString();
+                        cells[rowFromPrice, theAppearance.ColumnPositions[6] - 1].Contents = volume.ToString();
                     }
                 }
                 else
                 {
-                    if (gridState.ColumnPositions[10] != 0)
+                    if (theAppearance.ColumnPositions[10] != 0)
                     {
-                        cells[rowFromPrice, gridState.ColumnPositions[10] - 1].Contents = volume.ToString();
+                        cells[rowFromPrice, theAppearance.ColumnPositions[10] - 1].Contents = volume.ToString();
                     }
 
-                    if (gridState.ColumnPositions[7] != 0)
+                    if (theAppearance.ColumnPositions[7] != 0)
                     {
-                        cells[rowFromPrice, gridState.ColumnPositions[7] - 1].Contents = volume.ToString();
+                        cells[rowFromPrice, theAppearance.ColumnPositions[7] - 1].Contents = volume.ToString();
                     }
                 }
 
                 // The profile column is written for both directions because it holds volume at the
                 // price regardless of side.
-                if (gridState.ColumnPositions[11] != 0)
+                if (theAppearance.ColumnPositions[11] != 0)
                 {
-                    cells[rowFromPrice, gridState.ColumnPositions[11] - 1].Contents = volume.ToString();
+                    cells[rowFromPrice, theAppearance.ColumnPositions[11] - 1].Contents = volume.ToString();
                 }
             }
             catch (Exception e)
@@ -105,30 +105,30 @@ namespace RalraVia.QualaVia
                 bool flag = false;
                 if (direction)
                 {
-                    if (gridState.ColumnPositions[10] != 0)
+                    if (theAppearance.ColumnPositions[10] != 0)
                     {
                         // lastVisibleRow and askTotal are passed as the row argument, and the bool
                         // selects the side to clear. Both directions clear the same two columns
                         // and differ only in that flag.
-                        ClearColumnCell(true, lastVisibleRow, gridState.ColumnPositions[10]);
+                        ClearColumnCell(true, lastVisibleRow, theAppearance.ColumnPositions[10]);
                         flag = true;
                     }
-                    if (gridState.ColumnPositions[3] != 0)
+                    if (theAppearance.ColumnPositions[3] != 0)
                     {
-                        ClearColumnCell(true, askTotal, gridState.ColumnPositions[3]);
+                        ClearColumnCell(true, askTotal, theAppearance.ColumnPositions[3]);
                         flag = true;
                     }
                 }
                 else
                 {
-                    if (gridState.ColumnPositions[10] != 0)
+                    if (theAppearance.ColumnPositions[10] != 0)
                     {
-                        ClearColumnCell(false, lastVisibleRow, gridState.ColumnPositions[10]);
+                        ClearColumnCell(false, lastVisibleRow, theAppearance.ColumnPositions[10]);
                         flag = true;
                     }
-                    if (gridState.ColumnPositions[3] != 0)
+                    if (theAppearance.ColumnPositions[3] != 0)
                     {
-                        ClearColumnCell(false, askTotal, gridState.ColumnPositions[3]);
+                        ClearColumnCell(false, askTotal, theAppearance.ColumnPositions[3]);
                         flag = true;
                     }
                 }
@@ -156,28 +156,28 @@ namespace RalraVia.QualaVia
                 bool flag = false;
                 if (direction)
                 {
-                    if (gridState.ColumnPositions[7] != 0)
+                    if (theAppearance.ColumnPositions[7] != 0)
                     {
-                        ClearColumnCell(true, lastVisibleRow, gridState.ColumnPositions[7]);
+                        ClearColumnCell(true, lastVisibleRow, theAppearance.ColumnPositions[7]);
                         flag = true;
                     }
-                    if (gridState.ColumnPositions[6] != 0)
+                    if (theAppearance.ColumnPositions[6] != 0)
                     {
-                        ClearColumnCell(true, askTotal, gridState.ColumnPositions[6]);
+                        ClearColumnCell(true, askTotal, theAppearance.ColumnPositions[6]);
                         flag = true;
                     }
                 }
                 else
                 {
-                    if (gridState.ColumnPositions[7] != 0)
+                    if (theAppearance.ColumnPositions[7] != 0)
                     {
-                        ClearColumnCell(false, lastVisibleRow, gridState.ColumnPositions[7]);
+                        ClearColumnCell(false, lastVisibleRow, theAppearance.ColumnPositions[7]);
                         flag = true;
                     }
 
-                    if (gridState.ColumnPositions[6] != 0)
+                    if (theAppearance.ColumnPositions[6] != 0)
                     {
-                        ClearColumnCell(false, askTotal, gridState.ColumnPositions[6]);
+                        ClearColumnCell(false, askTotal, theAppearance.ColumnPositions[6]);
                         flag = true;
                     }
                 }
@@ -201,13 +201,13 @@ namespace RalraVia.QualaVia
             {
                 // Alerts are cleared only when the alert column is shown. With the column hidden,
                 // AlertDictionary keeps its entries.
-                if (gridState.ColumnPositions[0] != 0)
+                if (theAppearance.ColumnPositions[0] != 0)
                 {
                     // The cells are cleared and repainted before the dictionary is emptied, so the
                     // painted column and the stored alerts are reset in one call.
-                    ColumnIteratorClear(gridState.ColumnPositions[0]);
+                    ColumnIteratorClear(theAppearance.ColumnPositions[0]);
                     RefreshOnUiThread();
-                    gridState.AlertDictionary.Clear();
+                    theAppearance.AlertDictionary.Clear();
                 }
             }
             catch (Exception e)
@@ -225,9 +225,9 @@ namespace RalraVia.QualaVia
 
                 // Needs both a visible profile column and histogram mode. With either one off,
                 // profile values stay in the cells.
-                if (gridState.ColumnPositions[11] != 0 && gridState.VolumeHistogram)
+                if (theAppearance.ColumnPositions[11] != 0 && theAppearance.VolumeHistogram)
                 {
-                    int colA = gridState.ColumnPositions[11];
+                    int colA = theAppearance.ColumnPositions[11];
 
                     // The loop runs from the row of UpperPrice to the row of LowerPrice, so the
                     // upper price must map to the smaller row index. If startRow is greater than
@@ -296,7 +296,7 @@ namespace RalraVia.QualaVia
                 {
                     strengthMeter = new JTStrengthMeter(this);
                     strengthMeter.Show();
-                    if (gridState.StrengthMeterOrientation)
+                    if (theAppearance.StrengthMeterOrientation)
                     {
                         strengthMeter.DrawVertical();
                     }
@@ -306,8 +306,8 @@ namespace RalraVia.QualaVia
                     }
                     // Marks the meter as open and stores the appearance, so the open state is
                     // persisted.
-                    gridState.StrengthMeterState = true;
-                    persistence.CurrentAppearance = gridState;
+                    theAppearance.StrengthMeterState = true;
+                    persistence.CurrentAppearance = theAppearance;
                 }
                 else
                 {
@@ -361,7 +361,7 @@ namespace RalraVia.QualaVia
         public bool VolumeProfileColumnState()
         {
             bool ret = false;
-            if (gridState.ColumnPositions[11] != 0)
+            if (theAppearance.ColumnPositions[11] != 0)
             {
                 ret = true;
             }
@@ -380,7 +380,7 @@ namespace RalraVia.QualaVia
         {
             // The trading window is shown or hidden with the grid only when its state flag is on.
             // The strength meter follows only if it has been created.
-            if (gridState.TradingWindowState)
+            if (theAppearance.TradingWindowState)
             {
                 JTTradingInterface.Visible = false;
             }
@@ -394,7 +394,7 @@ namespace RalraVia.QualaVia
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void JTAppear()
         {
-            if (gridState.TradingWindowState)
+            if (theAppearance.TradingWindowState)
             {
                 JTTradingInterface.Visible = true;
             }
@@ -428,7 +428,7 @@ namespace RalraVia.QualaVia
                     p = new JTOrderItem(quantity, bidAsk, orderType, queuePos);
                     // Queue tracking is set up only for new limit orders while QueuePosition is
                     // enabled.
-                    if (gridState.QueuePosition && orderType == "Limit")
+                    if (theAppearance.QueuePosition && orderType == "Limit")
                     {
                         InitializeOrder(ref p, price);
                     }
@@ -469,7 +469,7 @@ namespace RalraVia.QualaVia
                 {
                     price = CleanUpPrice(price);
                     SerializableDictionary<string, JTOrderItem> dict = ordersByPrice[price];
-                    if (gridState.QueuePosition)
+                    if (theAppearance.QueuePosition)
                     {
                         int position = 0;
                         // The aggregated order is read before the removal, so its side picks the
@@ -542,7 +542,7 @@ namespace RalraVia.QualaVia
                         }
                         // Queue tracking is re-initialised only when the move creates a new price
                         // bucket. The queue volume is cleared on the old price's row.
-                        if (gridState.QueuePosition && order.OrderType == "Limit")
+                        if (theAppearance.QueuePosition && order.OrderType == "Limit")
                         {
                             InitializeOrder(ref order, newPrice);
                             int position = 0;
@@ -589,11 +589,11 @@ namespace RalraVia.QualaVia
                 // recenters only on the first fill of a position, not on additions to it.
                 if (currentPositionPrice == 0)
                 {
-                    if (gridState.ResetNewPosition && strengthMeter != null)
+                    if (theAppearance.ResetNewPosition && strengthMeter != null)
                     {
                         strengthMeter.ResetTradeStrength();
                     }
-                    if (gridState.ActivePositionOn)
+                    if (theAppearance.ActivePositionOn)
                     {
                         if (strengthMeter != null)
                         {
@@ -603,23 +603,23 @@ namespace RalraVia.QualaVia
                     }
                     // The AllWin flags widen the clear and recenter to every tracked grid instead
                     // of only this one.
-                    if (gridState.ClearCurrentTradesNewPosition
-                    && !gridState.ClearCurrentTradesNewPositionAllWin)
+                    if (theAppearance.ClearCurrentTradesNewPosition
+                    && !theAppearance.ClearCurrentTradesNewPositionAllWin)
                     {
                         ClearTotalColumns(false);
                     }
-                    else if (gridState.ClearCurrentTradesNewPosition
-                    && gridState.ClearCurrentTradesNewPositionAllWin)
+                    else if (theAppearance.ClearCurrentTradesNewPosition
+                    && theAppearance.ClearCurrentTradesNewPositionAllWin)
                     {
                         JTGridTracker.ClearAll();
                     }
-                    if (gridState.ReCenterNewPosition
-                    && !gridState.ReCenterNewPositionAllWin)
+                    if (theAppearance.ReCenterNewPosition
+                    && !theAppearance.ReCenterNewPositionAllWin)
                     {
                         AutoCenter();
                     }
-                    else if (gridState.ReCenterNewPosition
-                    && gridState.ReCenterNewPositionAllWin)
+                    else if (theAppearance.ReCenterNewPosition
+                    && theAppearance.ReCenterNewPositionAllWin)
                     {
                         JTGridTracker.AutoCenterAll();
                     }
@@ -636,14 +636,14 @@ namespace RalraVia.QualaVia
                 currentPositionDirection = bidAsk;
                 if (bidAsk)
                 {
-                    cells[row, gridState.ColumnPositions[1] - 1].BackColor = bidPositionColor;
+                    cells[row, theAppearance.ColumnPositions[1] - 1].BackColor = bidPositionColor;
                 }
                 else
                 {
-                    cells[row, gridState.ColumnPositions[1] - 1].BackColor = askPositionColor;
+                    cells[row, theAppearance.ColumnPositions[1] - 1].BackColor = askPositionColor;
                 }
-                cells[row, gridState.ColumnPositions[1] - 1].ForeColor = clearedForeColor;
-                System.Drawing.Rectangle g1 = cells[row, gridState.ColumnPositions[1] - 1].Coordinates;
+                cells[row, theAppearance.ColumnPositions[1] - 1].ForeColor = clearedForeColor;
+                System.Drawing.Rectangle g1 = cells[row, theAppearance.ColumnPositions[1] - 1].Coordinates;
                 GetInvalidateArea(g1);
                 Invalidate(gridBounds);
                 UpdateOnUiThread();
@@ -683,18 +683,18 @@ namespace RalraVia.QualaVia
                         // colours.
                         if (currentPositionPrice == marketPrice)
                         {
-                            cells[oldRow, gridState.ColumnPositions[1] - 1].ForeColor = askBackColor;
-                            cells[oldRow, gridState.ColumnPositions[1] - 1].BackColor = bidVolumeColor;
+                            cells[oldRow, theAppearance.ColumnPositions[1] - 1].ForeColor = askBackColor;
+                            cells[oldRow, theAppearance.ColumnPositions[1] - 1].BackColor = bidVolumeColor;
                         }
                         else if (currentPositionPrice > UpperPrice || currentPositionPrice < LowerPrice)
                         {
-                            cells[oldRow, gridState.ColumnPositions[1] - 1].BackColor = outOfRangeBackColor;
-                            cells[oldRow, gridState.ColumnPositions[1] - 1].ForeColor = askVolumeColor;
+                            cells[oldRow, theAppearance.ColumnPositions[1] - 1].BackColor = outOfRangeBackColor;
+                            cells[oldRow, theAppearance.ColumnPositions[1] - 1].ForeColor = askVolumeColor;
                         }
                         else
                         {
-                            cells[oldRow, gridState.ColumnPositions[1] - 1].BackColor = PositionBackColor;
-                            cells[oldRow, gridState.ColumnPositions[1] - 1].ForeColor = PositionTextColor;
+                            cells[oldRow, theAppearance.ColumnPositions[1] - 1].BackColor = PositionBackColor;
+                            cells[oldRow, theAppearance.ColumnPositions[1] - 1].ForeColor = PositionTextColor;
                         }
                     }
                     int row = GetRowFromPrice(newPrice);
@@ -706,17 +706,17 @@ namespace RalraVia.QualaVia
                     currentPositionDirection = bidAsk;
                     if (bidAsk)
                     {
-                        cells[row, gridState.ColumnPositions[1] - 1].BackColor = bidPositionColor;
+                        cells[row, theAppearance.ColumnPositions[1] - 1].BackColor = bidPositionColor;
                     }
                     else
                     {
-                        cells[row, gridState.ColumnPositions[1] - 1].BackColor = askPositionColor;
+                        cells[row, theAppearance.ColumnPositions[1] - 1].BackColor = askPositionColor;
                     }
-                    cells[row, gridState.ColumnPositions[1] - 1].ForeColor = Color.White;
+                    cells[row, theAppearance.ColumnPositions[1] - 1].ForeColor = Color.White;
                     // The area between the old and new position cells is invalidated so both
                     // repaint.
-                    System.Drawing.Rectangle g1 = cells[oldRow, gridState.ColumnPositions[1] - 1].Coordinates;
-                    System.Drawing.Rectangle g2 = cells[row, gridState.ColumnPositions[1] - 1].Coordinates;
+                    System.Drawing.Rectangle g1 = cells[oldRow, theAppearance.ColumnPositions[1] - 1].Coordinates;
+                    System.Drawing.Rectangle g2 = cells[row, theAppearance.ColumnPositions[1] - 1].Coordinates;
                     InvalidateArea(g1, g2, false);
                     Invalidate(gridBounds);
                     UpdateOnUiThread();
@@ -742,11 +742,11 @@ namespace RalraVia.QualaVia
             try
             {
                 isStarted = false;
-                if (gridState.ResetClearPosition && strengthMeter != null)
+                if (theAppearance.ResetClearPosition && strengthMeter != null)
                 {
                     strengthMeter.ResetTradeStrength();
                 }
-                if (gridState.ActivePositionOn)
+                if (theAppearance.ActivePositionOn)
                 {
                     isActivePosition = false;
                     if (strengthMeter != null)
@@ -759,25 +759,25 @@ namespace RalraVia.QualaVia
                 int row = GetRowFromPrice(currentPositionPrice);
                 if (currentPositionPrice == marketPrice)
                 {
-                    cells[row, gridState.ColumnPositions[1] - 1].BackColor = bidVolumeColor;
-                    cells[row, gridState.ColumnPositions[1] - 1].ForeColor = askBackColor;
+                    cells[row, theAppearance.ColumnPositions[1] - 1].BackColor = bidVolumeColor;
+                    cells[row, theAppearance.ColumnPositions[1] - 1].ForeColor = askBackColor;
                 }
                 else if (currentPositionPrice > UpperPrice || currentPositionPrice < LowerPrice)
                 {
-                    cells[row, gridState.ColumnPositions[1] - 1].BackColor = outOfRangeBackColor;
-                    cells[row, gridState.ColumnPositions[1] - 1].ForeColor = askVolumeColor;
+                    cells[row, theAppearance.ColumnPositions[1] - 1].BackColor = outOfRangeBackColor;
+                    cells[row, theAppearance.ColumnPositions[1] - 1].ForeColor = askVolumeColor;
                 }
                 else
                 {
-                    cells[row, gridState.ColumnPositions[1] - 1].BackColor = PositionBackColor;
-                    cells[row, gridState.ColumnPositions[1] - 1].ForeColor = PositionTextColor;
+                    cells[row, theAppearance.ColumnPositions[1] - 1].BackColor = PositionBackColor;
+                    cells[row, theAppearance.ColumnPositions[1] - 1].ForeColor = PositionTextColor;
                 }
                 // The pending and current prices go to 0 together so later calls see the account
                 // as flat.
                 currentPositionPrice = pendingPositionPrice = 0;
                 meterStep = 0;
                 isMeterEnabled = true;
-                System.Drawing.Rectangle g1 = cells[row, gridState.ColumnPositions[1] - 1].Coordinates;
+                System.Drawing.Rectangle g1 = cells[row, theAppearance.ColumnPositions[1] - 1].Coordinates;
                 GetInvalidateArea(g1);
                 Invalidate(gridBounds);
                 UpdateOnUiThread();
@@ -811,7 +811,7 @@ namespace RalraVia.QualaVia
                 LowerPrice = UpperPrice = lowPrice = dailyHigh = anchorPrice = myPrice;
                 InitializeGrid(false);
                 ChangeStaticDom(isResizing);
-                if (gridState.ResetMeterNewSession && strengthMeter != null)
+                if (theAppearance.ResetMeterNewSession && strengthMeter != null)
                 {
                     strengthMeter.ResetTradeStrength();
                 }
@@ -850,8 +850,8 @@ namespace RalraVia.QualaVia
 
                 for (int i = hiRow; i <= loRow; i++)
                 {
-                    cells[i, gridState.ColumnPositions[1] - 1].BackColor = PositionBackColor;
-                    cells[i, gridState.ColumnPositions[1] - 1].ForeColor = PositionTextColor;
+                    cells[i, theAppearance.ColumnPositions[1] - 1].BackColor = PositionBackColor;
+                    cells[i, theAppearance.ColumnPositions[1] - 1].ForeColor = PositionTextColor;
                 }
                 RefreshOnUiThread();
             }
@@ -868,8 +868,8 @@ namespace RalraVia.QualaVia
             // Leaving DOM mode forces auto-centering, which triggers after 20 ticks.
             if (!isDomMode)
             {
-                gridState.AutoCenter = true;
-                gridState.TicksBeforeAutoCenter = 20;
+                theAppearance.AutoCenter = true;
+                theAppearance.TicksBeforeAutoCenter = 20;
             }
         }
 

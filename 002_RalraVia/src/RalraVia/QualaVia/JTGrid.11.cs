@@ -2,17 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using NinjaTrader.Data;
-using NinjaTrader.Gui.Tools;
-using NinjaTrader.Cbi;
 using System.Linq;
 using System.Runtime.CompilerServices;
-using SharpDX.Direct2D1;
-using SharpDX;
-using NinjaTrader.Gui.Chart;
 using System.Drawing.Drawing2D;
 using System.Xml.Serialization;
-using RalraVia.ExceptionHandling;
 
 
 namespace RalraVia.QualaVia
@@ -42,7 +35,7 @@ namespace RalraVia.QualaVia
                 // Bails out before touching any cell while the column layout, the row markers or
                 // both histogram switches are unset, because the clear loop below indexes cells
                 // from these values and a zero would address the wrong rows.
-                if (gridData.ColumnPositions[0] == 0 || (!gridData.OrderOverviewOrdersHistogram && !gridData.OrderOverviewSnapshotHistogram) ||
+                if (theAppearance.ColumnPositions[0] == 0 || (!theAppearance.OrderOverviewOrdersHistogram && !theAppearance.OrderOverviewSnapshotHistogram) ||
                     MiddleRow == 0 || bidTotal == 0 || TopEndRow == 0 || maxBidVolume == 0)
                 {
                     return;
@@ -50,19 +43,19 @@ namespace RalraVia.QualaVia
 
                 // The histograms are written into the column just left of the first column
                 // position, hence every cell access uses column - 1.
-                int column = gridData.ColumnPositions[0];
+                int column = theAppearance.ColumnPositions[0];
 
                 // A scaling volume of zero means automatic scaling: every bar is divided by the
                 // largest absolute value on screen. For example, with a largest value of 400, a
                 // row holding 100 gets a ratio of 0.25.
-                if (gridData.OrderOverviewOrdersHistogram && gridData.RelativeHistogramScalingVolume == 0)
+                if (theAppearance.OrderOverviewOrdersHistogram && theAppearance.RelativeHistogramScalingVolume == 0)
                 {
                     LargestVolume = GetMaxAbsValue();
                 }
                 // Manual Scaling
-                else if (gridData.OrderOverviewOrdersHistogram && gridData.RelativeHistogramScalingVolume != 0)
+                else if (theAppearance.OrderOverviewOrdersHistogram && theAppearance.RelativeHistogramScalingVolume != 0)
                 {
-                    LargestVolume = gridData.RelativeHistogramScalingVolume;
+                    LargestVolume = theAppearance.RelativeHistogramScalingVolume;
                 }
 
                 // The cleared span reaches from the lower to the higher of two row markers, padded
@@ -81,7 +74,7 @@ namespace RalraVia.QualaVia
 
                 for (int i = MiddleRow + 1; i <= BottomEndRow; i++)
                 {
-                    if (gridData.OrderOverviewOrdersHistogram && gridData.RelativeHistogramScalingVolume == 0)
+                    if (theAppearance.OrderOverviewOrdersHistogram && theAppearance.RelativeHistogramScalingVolume == 0)
                     {
                         TempVol = RowValues[i, 3];
 
@@ -89,7 +82,7 @@ namespace RalraVia.QualaVia
 
                         cells[i, column - 1].AskDepthHistogramRatio = TempRatio;
                     }
-                    else if (gridData.OrderOverviewOrdersHistogram && gridData.RelativeHistogramScalingVolume != 0)
+                    else if (theAppearance.OrderOverviewOrdersHistogram && theAppearance.RelativeHistogramScalingVolume != 0)
                     {
                         TempVol = RowValues[i, 3];
 
@@ -109,7 +102,7 @@ namespace RalraVia.QualaVia
                     // ordersHistogram switch having set it, so with the orders histogram off it
                     // stays at zero and the division gives infinity or NaN in floating point
                     // instead of throwing.
-                    if (gridData.OrderOverviewSnapshotHistogram && gridData.RelativeHistogramScalingVolume == 0)
+                    if (theAppearance.OrderOverviewSnapshotHistogram && theAppearance.RelativeHistogramScalingVolume == 0)
                     {
                         // The snapshot value is signed, and its magnitude sets the bar length
                         // while its sign picks the bar: a negative value is drawn as pulled orders
@@ -129,7 +122,7 @@ namespace RalraVia.QualaVia
                             cells[i, column - 1].AddOrdersHistogramRatio = TempSnapshotRatio;
                         }
                     }
-                    else if (gridData.OrderOverviewSnapshotHistogram && gridData.RelativeHistogramScalingVolume != 0)
+                    else if (theAppearance.OrderOverviewSnapshotHistogram && theAppearance.RelativeHistogramScalingVolume != 0)
                     {
                         TempSnapshotVol = Math.Abs(RowValues[i, 2]);
 
@@ -157,7 +150,7 @@ namespace RalraVia.QualaVia
                 // of 3 and 2.
                 for (int i = TopStartRow; i < TopEndRow; i++)
                 {
-                    if (gridData.OrderOverviewOrdersHistogram && gridData.RelativeHistogramScalingVolume == 0)
+                    if (theAppearance.OrderOverviewOrdersHistogram && theAppearance.RelativeHistogramScalingVolume == 0)
                     {
                         TempVol = RowValues[i, 1];
 
@@ -165,7 +158,7 @@ namespace RalraVia.QualaVia
 
                         cells[i, column - 1].BidDepthHistogramRatio = TempRatio;
                     }
-                    else if (gridData.OrderOverviewOrdersHistogram && gridData.RelativeHistogramScalingVolume != 0)
+                    else if (theAppearance.OrderOverviewOrdersHistogram && theAppearance.RelativeHistogramScalingVolume != 0)
                     {
                         TempVol = RowValues[i, 1];
 
@@ -181,7 +174,7 @@ namespace RalraVia.QualaVia
                         cells[i, column - 1].BidDepthHistogramRatio = TempRatio;
                     }
 
-                    if (gridData.OrderOverviewSnapshotHistogram && gridData.RelativeHistogramScalingVolume == 0)
+                    if (theAppearance.OrderOverviewSnapshotHistogram && theAppearance.RelativeHistogramScalingVolume == 0)
                     {
                         TempSnapshotVol = Math.Abs(RowValues[i, 0]);
 
@@ -196,7 +189,7 @@ namespace RalraVia.QualaVia
                             cells[i, column - 1].AddOrdersHistogramRatio = TempSnapshotRatio;
                         }
                     }
-                    else if (gridData.OrderOverviewSnapshotHistogram && gridData.RelativeHistogramScalingVolume != 0)
+                    else if (theAppearance.OrderOverviewSnapshotHistogram && theAppearance.RelativeHistogramScalingVolume != 0)
                     {
                         TempSnapshotVol = Math.Abs(RowValues[i, 0]);
 
@@ -237,7 +230,7 @@ namespace RalraVia.QualaVia
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool GetResetOnStartup()
         {
-            return gridData.ResetNewSession;
+            return theAppearance.ResetNewSession;
         }
 
         /// <summary>
@@ -250,7 +243,7 @@ namespace RalraVia.QualaVia
         {
             try
             {
-                if (!gridData.TradingWindowState)
+                if (!theAppearance.TradingWindowState)
                 {
                     if (JTTradingInterface.Orientation)
                     {
@@ -263,7 +256,7 @@ namespace RalraVia.QualaVia
 
                     // The open flag is set only after drawing succeeds; if drawing throws, the
                     // flag stays false and the next call draws the panel again.
-                    gridData.TradingWindowState = true;
+                    theAppearance.TradingWindowState = true;
                 }
                 else
                 {
@@ -338,7 +331,7 @@ namespace RalraVia.QualaVia
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool CloseOutstandingOrdersState()
         {
-            return gridData.CancelOutstandingOrders;
+            return theAppearance.CancelOutstandingOrders;
         }
 
         /// <summary>
@@ -350,9 +343,9 @@ namespace RalraVia.QualaVia
         {
             try
             {
-                if (strengthMeter == null || !gridData.StrengthMeterOn) return;
+                if (strengthMeter == null || !theAppearance.StrengthMeterOn) return;
 
-                if (!gridData.ActivePositionOn || isActivePosition)
+                if (!theAppearance.ActivePositionOn || isActivePosition)
                 {
                     strengthMeter.CalculateTradeStrength();
                 }
@@ -368,7 +361,7 @@ namespace RalraVia.QualaVia
         {
             try
             {
-                if (strengthMeter == null || !gridData.BidAskMeterOn) return;
+                if (strengthMeter == null || !theAppearance.BidAskMeterOn) return;
 
                 strengthMeter.CalculateLevelStrength();
             }
@@ -387,7 +380,7 @@ namespace RalraVia.QualaVia
         {
             try
             {
-                if (strengthMeter == null || !gridData.SnapshotMeterOn) return;
+                if (strengthMeter == null || !theAppearance.SnapshotMeterOn) return;
                 UpdateSnapshotMeters();
 
                 strengthMeter.CalculateSnapshotStrength();
@@ -504,12 +497,12 @@ namespace RalraVia.QualaVia
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return gridData;
+                return theAppearance;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                gridData = value;
+                theAppearance = value;
             }
         }
 

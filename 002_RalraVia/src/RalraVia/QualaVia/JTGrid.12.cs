@@ -1,6 +1,5 @@
 namespace RalraVia.QualaVia
 {
-    using NinjaTrader.Data;
 	using System;
 	using System.Collections.Generic;
 	using System.Drawing;
@@ -119,7 +118,7 @@ Exception lastError = null;
 try{toolStrip.Dispose();}catch(Exception e){lastError = e;}
 // The trading interface is shut down before it is disposed, and each call has its own guard so a
 // failed shutdown still lets dispose run.
-try{this.JTTradingInterface.Shutdown();}catch(Exception e){lastError = e;}
+try{this.JTTradingInterface.ClearReferences();}catch(Exception e){lastError = e;}
 try{this.JTTradingInterface.Dispose();}catch(Exception e){lastError = e;}
 // The timer is stopped before the reference is dropped. If Stop throws, the field keeps its value.
 try{clearLevelTimer.Stop();clearLevelTimer = null;}catch(Exception e){lastError = e;}
@@ -128,7 +127,7 @@ try{clearLevelTimer.Stop();clearLevelTimer = null;}catch(Exception e){lastError 
 // of them fails.
 if(depthParameters != null){
 try{depthParameters.Close();}catch(Exception e){lastError = e;}
-try{depthParameters.ReleaseResources();}catch(Exception e){lastError = e;}
+try{depthParameters.ReleaseReferences();}catch(Exception e){lastError = e;}
 try{depthParameters.Dispose();}catch(Exception e){lastError = e;}
 depthParameters = null;}
 
@@ -163,8 +162,8 @@ i++;}
 columnBuffer = null;
 // All three steps share one try, so a failing ReleaseResources leaves displayOptions set for the
 // second check further down.
-if(displayOptions != null){try{displayOptions.ReleaseResources();displayOptions.Dispose();displayOptions = null;}catch(Exception e){lastError = e;}}
-orderSettings = null;
+if(displayOptions != null){try{displayOptions.ResetReferences();displayOptions.Dispose();displayOptions = null;}catch(Exception e){lastError = e;}}
+depthParameters = null;
 
 // From here the references are only dropped, not disposed or closed.
 dataService = null;
@@ -223,7 +222,7 @@ if(JTGridPaintBox != null)JTGridPaintBox.Dispose();
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]private void UpdateOnUiThread(){
 Action a = null;
 // A new delegate is built on every call, because the local always starts as null.
-if(this.InvokeRequired){if(a == null)a = new Action(ReloadLayout);this.BeginInvoke(a);}else this.Update();}
+if(this.InvokeRequired){if(a == null)a = new Action(InvokeUpdateOnUiThread);this.BeginInvoke(a);}else this.Update();}
 /// <summary>
 /// Same pattern as UpdateOnUiThread, but it queues ReloadView off-thread and calls Refresh on the
 /// UI thread.
@@ -231,7 +230,7 @@ if(this.InvokeRequired){if(a == null)a = new Action(ReloadLayout);this.BeginInvo
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]private void RefreshOnUiThread()
 {
 Action a = null;
-if(this.InvokeRequired){if(a == null)a = new Action(ReloadView);this.BeginInvoke(a);}else this.Refresh();}
+if(this.InvokeRequired){if(a == null)a = new Action(InvokeRefreshOnUiThread);this.BeginInvoke(a);}else this.Refresh();}
 /// <summary>
 /// Standard Form disposal: the designer container is disposed only on an explicit dispose, and the
 /// base class always runs.

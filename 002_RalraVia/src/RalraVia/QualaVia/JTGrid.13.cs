@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Jacaranda.HJS;
-using NinjaTrader.Cbi;
-using RalraVia.CustomToolStrip;
 
 
 namespace RalraVia.QualaVia
@@ -14,10 +11,31 @@ namespace RalraVia.QualaVia
     {
         static JTGrid()
         {
-            LNDgrVtJf5 = null;
-            isqgcBMZC2 = new object();
-            Vy2gHNC9uJ = null;
+            activeSymbol = null;
+            syncLock = new object();
+            debugLogger = null;
         }
+
+        // Tool strip items that JTGrid.cs has no field for
+        private ToolStripSeparator No5Y17QA6k;
+        private ToolStripButton OJpYX2XuaT;
+        private ToolStripSeparator QdPYnBsOM5;
+        private ToolStripButton GNTAJv82pg;
+        private ToolStripSeparator rOoANZuiKS;
+        private ToolStripButton lGtAZVP3gs;
+        private ToolStripSeparator LnoAuELImn;
+        private ToolStripButton COPYhG1Gn9;
+        private ToolStripSeparator vkVYwQete3;
+        private ToolStripButton ao9Y2HWRvu;
+        private ToolStripSeparator SjPYiH3URA;
+        private ToolStripButton REKYt7FQn5;
+        private ToolStripSeparator oA9Ye9XWaU;
+        private ToolStripButton AOHY4wHowo;
+        private ToolStripSeparator fLFYaXEsvF;
+        private ToolStripButton AUTABcRyxj;
+        private ToolStripSeparator BBfALUhO49;
+        private ToolStripButton vKcYM6b5nS;
+        private ToolStripButton aR2A9ieshp;
 
         #region InitializeComponent
 
@@ -29,8 +47,8 @@ namespace RalraVia.QualaVia
         private void InitializeComponent()
         {
             ComponentResourceManager resources = new ComponentResourceManager(typeof(JTGrid));
-            hWfYmZtPMp = new ToolStripEx();
-            gRaY8tLuG6 = new ToolStripButton();
+            toolStrip = new ToolStripEx();
+            centerButton = new ToolStripButton();
             No5Y17QA6k = new ToolStripSeparator();
             OJpYX2XuaT = new ToolStripButton();
             QdPYnBsOM5 = new ToolStripSeparator();
@@ -48,44 +66,44 @@ namespace RalraVia.QualaVia
             fLFYaXEsvF = new ToolStripSeparator();
             AUTABcRyxj = new ToolStripButton();
             BBfALUhO49 = new ToolStripSeparator();
-            ieAYzDKVgk = new ToolStripButton();
-            N0AYxIn3Bx = new ToolStripSeparator();
-            AJfYj8V2Ll = new ToolStripButton();
-            vGtYVE5vDX = new ToolStripSeparator();
+            strengthMeterButton = new ToolStripButton();
+            separatorBeforeSettings = new ToolStripSeparator();
+            settingsButton = new ToolStripButton();
+            separatorAfterSettings = new ToolStripSeparator();
             vKcYM6b5nS = new ToolStripButton();
-            hC1YTGNawo = new ToolStripButton();
-            YlMA7HYqBl = new ToolStripSeparator();
+            armButton = new ToolStripButton();
+            separatorBeforeHelp = new ToolStripSeparator();
             aR2A9ieshp = new ToolStripButton();
-            hWfYmZtPMp.SuspendLayout();
+            toolStrip.SuspendLayout();
             SuspendLayout();
 
             // Tool strip
-            hWfYmZtPMp.AllowItemReorder = true;
-            hWfYmZtPMp.BackColor = SystemColors.Control;
-            hWfYmZtPMp.Items.AddRange(new ToolStripItem[]
+            toolStrip.AllowItemReorder = true;
+            toolStrip.BackColor = SystemColors.Control;
+            toolStrip.Items.AddRange(new ToolStripItem[]
             {
-                gRaY8tLuG6, No5Y17QA6k, OJpYX2XuaT, QdPYnBsOM5, GNTAJv82pg, rOoANZuiKS, lGtAZVP3gs, LnoAuELImn,
+                centerButton, No5Y17QA6k, OJpYX2XuaT, QdPYnBsOM5, GNTAJv82pg, rOoANZuiKS, lGtAZVP3gs, LnoAuELImn,
                 COPYhG1Gn9, vkVYwQete3, ao9Y2HWRvu, SjPYiH3URA, REKYt7FQn5, oA9Ye9XWaU, AOHY4wHowo, fLFYaXEsvF,
-                AUTABcRyxj, BBfALUhO49, ieAYzDKVgk, N0AYxIn3Bx, AJfYj8V2Ll, vGtYVE5vDX, vKcYM6b5nS, hC1YTGNawo,
-                YlMA7HYqBl, aR2A9ieshp
+                AUTABcRyxj, BBfALUhO49, strengthMeterButton, separatorBeforeSettings, settingsButton, separatorAfterSettings, vKcYM6b5nS, armButton,
+                separatorBeforeHelp, aR2A9ieshp
             });
-            hWfYmZtPMp.Location = new Point(0, 0);
-            hWfYmZtPMp.Name = StringTable.StringTable.GetString(90794);
-            hWfYmZtPMp.Size = new Size(542, 31);
-            hWfYmZtPMp.TabIndex = 0;
-            hWfYmZtPMp.KeyDown += HandleKeyDown;
-            hWfYmZtPMp.KeyUp += HandleKeyUp;
-            hWfYmZtPMp.MouseEnter += HandleCursorReset;
+            toolStrip.Location = new Point(0, 0);
+            toolStrip.Name = StringTable.StringTable.GetString(90794);
+            toolStrip.Size = new Size(542, 31);
+            toolStrip.TabIndex = 0;
+            toolStrip.KeyDown += HandleKeyDown;
+            toolStrip.KeyUp += HandleKeyUp;
+            toolStrip.MouseEnter += HandleCursorReset;
 
             // Auto center
-            gRaY8tLuG6.DisplayStyle = ToolStripItemDisplayStyle.Image;
-            gRaY8tLuG6.Image = (Image)resources.GetObject(StringTable.StringTable.GetString(90816));
-            gRaY8tLuG6.ImageScaling = ToolStripItemImageScaling.None;
-            gRaY8tLuG6.ImageTransparentColor = Color.Transparent;
-            gRaY8tLuG6.Name = StringTable.StringTable.GetString(90856);
-            gRaY8tLuG6.Size = new Size(28, 28);
-            gRaY8tLuG6.ToolTipText = StringTable.StringTable.GetString(90884);
-            gRaY8tLuG6.MouseDown += OnAutoCenterClick;
+            centerButton.DisplayStyle = ToolStripItemDisplayStyle.Image;
+            centerButton.Image = (Image)resources.GetObject(StringTable.StringTable.GetString(90816));
+            centerButton.ImageScaling = ToolStripItemImageScaling.None;
+            centerButton.ImageTransparentColor = Color.Transparent;
+            centerButton.Name = StringTable.StringTable.GetString(90856);
+            centerButton.Size = new Size(28, 28);
+            centerButton.ToolTipText = StringTable.StringTable.GetString(90884);
+            centerButton.MouseDown += OnAutoCenterClick;
 
             No5Y17QA6k.ForeColor = SystemColors.Control;
             No5Y17QA6k.Name = StringTable.StringTable.GetString(90900);
@@ -196,30 +214,30 @@ namespace RalraVia.QualaVia
             BBfALUhO49.Size = new Size(6, 31);
 
             // Strength meter
-            ieAYzDKVgk.DisplayStyle = ToolStripItemDisplayStyle.Image;
-            ieAYzDKVgk.Image = (Image)resources.GetObject(StringTable.StringTable.GetString(92020));
-            ieAYzDKVgk.ImageScaling = ToolStripItemImageScaling.None;
-            ieAYzDKVgk.ImageTransparentColor = Color.Transparent;
-            ieAYzDKVgk.Name = StringTable.StringTable.GetString(92064);
-            ieAYzDKVgk.Size = new Size(28, 28);
-            ieAYzDKVgk.ToolTipText = StringTable.StringTable.GetString(92096);
-            ieAYzDKVgk.Click += OnStrengthMeterClick;
+            strengthMeterButton.DisplayStyle = ToolStripItemDisplayStyle.Image;
+            strengthMeterButton.Image = (Image)resources.GetObject(StringTable.StringTable.GetString(92020));
+            strengthMeterButton.ImageScaling = ToolStripItemImageScaling.None;
+            strengthMeterButton.ImageTransparentColor = Color.Transparent;
+            strengthMeterButton.Name = StringTable.StringTable.GetString(92064);
+            strengthMeterButton.Size = new Size(28, 28);
+            strengthMeterButton.ToolTipText = StringTable.StringTable.GetString(92096);
+            strengthMeterButton.Click += OnStrengthMeterClick;
 
-            N0AYxIn3Bx.Name = StringTable.StringTable.GetString(92128);
-            N0AYxIn3Bx.Size = new Size(6, 31);
+            separatorBeforeSettings.Name = StringTable.StringTable.GetString(92128);
+            separatorBeforeSettings.Size = new Size(6, 31);
 
             // Settings
-            AJfYj8V2Ll.DisplayStyle = ToolStripItemDisplayStyle.Image;
-            AJfYj8V2Ll.Image = (Image)resources.GetObject(StringTable.StringTable.GetString(92170));
-            AJfYj8V2Ll.ImageScaling = ToolStripItemImageScaling.None;
-            AJfYj8V2Ll.ImageTransparentColor = Color.Transparent;
-            AJfYj8V2Ll.Name = StringTable.StringTable.GetString(92214);
-            AJfYj8V2Ll.Size = new Size(28, 28);
-            AJfYj8V2Ll.ToolTipText = StringTable.StringTable.GetString(92246);
-            AJfYj8V2Ll.Click += OnSettingsClick;
+            settingsButton.DisplayStyle = ToolStripItemDisplayStyle.Image;
+            settingsButton.Image = (Image)resources.GetObject(StringTable.StringTable.GetString(92170));
+            settingsButton.ImageScaling = ToolStripItemImageScaling.None;
+            settingsButton.ImageTransparentColor = Color.Transparent;
+            settingsButton.Name = StringTable.StringTable.GetString(92214);
+            settingsButton.Size = new Size(28, 28);
+            settingsButton.ToolTipText = StringTable.StringTable.GetString(92246);
+            settingsButton.Click += OnSettingsClick;
 
-            vGtYVE5vDX.Name = StringTable.StringTable.GetString(92266);
-            vGtYVE5vDX.Size = new Size(6, 31);
+            separatorAfterSettings.Name = StringTable.StringTable.GetString(92266);
+            separatorAfterSettings.Size = new Size(6, 31);
 
             // Trading window
             vKcYM6b5nS.DisplayStyle = ToolStripItemDisplayStyle.Image;
@@ -232,23 +250,23 @@ namespace RalraVia.QualaVia
             vKcYM6b5nS.Click += OnTradingWindowClick;
 
             // Arm button
-            hC1YTGNawo.Alignment = ToolStripItemAlignment.Right;
-            hC1YTGNawo.BackColor = SystemColors.Control;
-            hC1YTGNawo.Checked = true;
-            hC1YTGNawo.CheckOnClick = true;
-            hC1YTGNawo.CheckState = CheckState.Checked;
-            hC1YTGNawo.DisplayStyle = ToolStripItemDisplayStyle.Image;
-            hC1YTGNawo.Font = new Font(StringTable.StringTable.GetString(92408), 9f, FontStyle.Bold);
-            hC1YTGNawo.ForeColor = SystemColors.ControlText;
-            hC1YTGNawo.ImageScaling = ToolStripItemImageScaling.None;
-            hC1YTGNawo.ImageTransparentColor = Color.Transparent;
-            hC1YTGNawo.Name = StringTable.StringTable.GetString(57600);
-            hC1YTGNawo.Size = new Size(23, 28);
-            hC1YTGNawo.ToolTipText = StringTable.StringTable.GetString(92428);
-            hC1YTGNawo.Click += HandleArmButtonCheckedChanged;
+            armButton.Alignment = ToolStripItemAlignment.Right;
+            armButton.BackColor = SystemColors.Control;
+            armButton.Checked = true;
+            armButton.CheckOnClick = true;
+            armButton.CheckState = CheckState.Checked;
+            armButton.DisplayStyle = ToolStripItemDisplayStyle.Image;
+            armButton.Font = new Font(StringTable.StringTable.GetString(92408), 9f, FontStyle.Bold);
+            armButton.ForeColor = SystemColors.ControlText;
+            armButton.ImageScaling = ToolStripItemImageScaling.None;
+            armButton.ImageTransparentColor = Color.Transparent;
+            armButton.Name = StringTable.StringTable.GetString(57600);
+            armButton.Size = new Size(23, 28);
+            armButton.ToolTipText = StringTable.StringTable.GetString(92428);
+            armButton.Click += HandleArmButtonCheckedChanged;
 
-            YlMA7HYqBl.Name = StringTable.StringTable.GetString(92490);
-            YlMA7HYqBl.Size = new Size(6, 31);
+            separatorBeforeHelp.Name = StringTable.StringTable.GetString(92490);
+            separatorBeforeHelp.Size = new Size(6, 31);
 
             // Help
             aR2A9ieshp.DisplayStyle = ToolStripItemDisplayStyle.Image;
@@ -264,7 +282,7 @@ namespace RalraVia.QualaVia
             AutoScaleDimensions = new SizeF(6f, 13f);
             AutoScaleMode = AutoScaleMode.Font;
             ClientSize = new Size(542, 581);
-            Controls.Add(hWfYmZtPMp);
+            Controls.Add(toolStrip);
             Icon = (Icon)resources.GetObject(StringTable.StringTable.GetString(84218));
             Name = StringTable.StringTable.GetString(92640);
             FormClosing += OnGridClosing;
@@ -278,8 +296,8 @@ namespace RalraVia.QualaVia
             MouseMove += HandleMouseMove;
             MouseUp += HandleMouseUp;
             Move += OnGridMove;
-            hWfYmZtPMp.ResumeLayout(false);
-            hWfYmZtPMp.PerformLayout();
+            toolStrip.ResumeLayout(false);
+            toolStrip.PerformLayout();
             ResumeLayout(false);
             PerformLayout();
         }
@@ -361,5 +379,13 @@ namespace RalraVia.QualaVia
         }
 
         #endregion Enum: MouseHitCodes
+
+        // Whether orders at a price are on the side asked for, the other side, or absent
+        protected internal enum OrderMatchState
+        {
+            NoOrder,
+            SameSide,
+            OppositeSide
+        }
     }
 }

@@ -7,17 +7,9 @@ using System.Drawing.Drawing2D;
 using System.Management;
 using System.Runtime.CompilerServices;
 using System.IO;
-using System.Windows.Controls;
 using System.Windows.Forms;
 using System.Windows;
-using System.Windows.Media;
 using System.Security.Cryptography;
-using NinjaTrader;
-using NinjaTrader.Cbi;
-using NinjaTrader.Gui;
-using NinjaTrader.Gui.Chart;
-using NinjaTrader.Data;
-using NinjaTrader.NinjaScript;
 
 namespace RalraVia.QualaVia
 {
@@ -557,21 +549,21 @@ namespace RalraVia.QualaVia
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void ClampMarketDepthSettings()
 		{
-			if (depthSettings.MarketDepth < 1)
+			if (theAppearance.MarketDepth < 1)
 			{
-				depthSettings.MarketDepth = 1;
+				theAppearance.MarketDepth = 1;
 			}
 
-			if (depthSettings.MarketDepth > 20)
+			if (theAppearance.MarketDepth > 20)
 			{
-				depthSettings.MarketDepth = 20;
+				theAppearance.MarketDepth = 20;
 			}
 
 			// If this ran before the two MarketDepth checks, an out-of-range MarketDepth could
 			// leave SnapshotDepth above the final limit.
-			if (depthSettings.SnapshotDepth > depthSettings.MarketDepth)
+			if (theAppearance.SnapshotDepth > theAppearance.MarketDepth)
 			{
-				depthSettings.SnapshotDepth = depthSettings.MarketDepth;
+				theAppearance.SnapshotDepth = theAppearance.MarketDepth;
 			}
 		}
 	}

@@ -12,84 +12,84 @@ namespace RalraVia.QualaVia
 
         private void LoadColors()
         {
-            gridBackColor = settings.GridLineColor.GetColor();
-            headerBackColor = settings.CenterLineColor.GetColor();
-            headerTextColor = settings.AlertFore.GetColor();
-            priceTextColor = settings.AlertBack.GetColor();
-            bidTextColor = settings.AlertHighlight.GetColor();
-            PositionTextColor = settings.TradedPriceFore.GetColor();
-            PositionBackColor = settings.TradedPriceBack.GetColor();
-            askBackColor = settings.LastTradedPriceFore.GetColor();
-            bidVolumeColor = settings.LastTradedPriceBack.GetColor();
-            askVolumeColor = settings.NonTradedPriceFore.GetColor();
-            outOfRangeBackColor = settings.NonTradedPriceBack.GetColor();
-            selectedTextColor = settings.BidTotalFore.GetColor();
-            hoverBackColor = settings.BidTotalBack.GetColor();
-            hoverTextColor = settings.BidTotalHighlight.GetColor();
-            lineColor = settings.BidSnapshotFore.GetColor();
-            borderColor = settings.BidSnapshotBack.GetColor();
-            positionBackColor = settings.BidSnapshotInsideBack.GetColor();
-            positionTextColor = settings.BidDepthFore.GetColor();
-            profitColor = settings.BidDepthBack.GetColor();
-            lossColor = settings.BidDepthHighlight.GetColor();
-            neutralColor = settings.BidDepthTotalFore.GetColor();
-            highlightColor = settings.BidCurrentFore.GetColor();
-            shadowColor = settings.BidCurrentBack.GetColor();
-            gridLineColor = settings.BidCurrentInsideBack.GetColor();
-            tickMarkColor = settings.BidCurrentHighlight.GetColor();
-            axisColor = settings.AskCurrentFore.GetColor();
-            askCurrentBackColor = settings.AskCurrentBack.GetColor();
-            tooltipTextColor = settings.AskCurrentInsideBack.GetColor();
-            strengthBarColor = settings.AskCurrentHighlight.GetColor();
-            strengthTrackColor = settings.AskDepthFore.GetColor();
-            alertColor = settings.AskDepthBack.GetColor();
-            infoColor = settings.AskDepthHighlight.GetColor();
-            warningColor = settings.AskDepthTotalFore.GetColor();
-            buyColor = settings.AskSnapshotFore.GetColor();
-            sellColor = settings.AskSnapshotBack.GetColor();
-            volumeBarColor = settings.AskSnapshotInsideBack.GetColor();
-            volumeBarAltColor = settings.AskTotalFore.GetColor();
-            askTotalBackColor = settings.AskTotalBack.GetColor();
-            spreadColor = settings.AskTotalHighlight.GetColor();
-            cursorColor = settings.VolProfileFore.GetColor();
-            focusColor = settings.VolProfileBack.GetColor();
-            disabledColor = settings.VolProfileHighlight.GetColor();
+            gridBackColor = theAppearance.GridLineColor.GetColor();
+            headerBackColor = theAppearance.CenterLineColor.GetColor();
+            headerTextColor = theAppearance.AlertFore.GetColor();
+            priceTextColor = theAppearance.AlertBack.GetColor();
+            bidTextColor = theAppearance.AlertHighlight.GetColor();
+            PositionTextColor = theAppearance.TradedPriceFore.GetColor();
+            PositionBackColor = theAppearance.TradedPriceBack.GetColor();
+            askBackColor = theAppearance.LastTradedPriceFore.GetColor();
+            bidVolumeColor = theAppearance.LastTradedPriceBack.GetColor();
+            askVolumeColor = theAppearance.NonTradedPriceFore.GetColor();
+            outOfRangeBackColor = theAppearance.NonTradedPriceBack.GetColor();
+            selectedTextColor = theAppearance.BidTotalFore.GetColor();
+            hoverBackColor = theAppearance.BidTotalBack.GetColor();
+            hoverTextColor = theAppearance.BidTotalHighlight.GetColor();
+            lineColor = theAppearance.BidSnapshotFore.GetColor();
+            borderColor = theAppearance.BidSnapshotBack.GetColor();
+            positionBackColor = theAppearance.BidSnapshotInsideBack.GetColor();
+            positionTextColor = theAppearance.BidDepthFore.GetColor();
+            profitColor = theAppearance.BidDepthBack.GetColor();
+            lossColor = theAppearance.BidDepthHighlight.GetColor();
+            neutralColor = theAppearance.BidDepthTotalFore.GetColor();
+            highlightColor = theAppearance.BidCurrentFore.GetColor();
+            shadowColor = theAppearance.BidCurrentBack.GetColor();
+            gridLineColor = theAppearance.BidCurrentInsideBack.GetColor();
+            tickMarkColor = theAppearance.BidCurrentHighlight.GetColor();
+            axisColor = theAppearance.AskCurrentFore.GetColor();
+            askCurrentBackColor = theAppearance.AskCurrentBack.GetColor();
+            tooltipTextColor = theAppearance.AskCurrentInsideBack.GetColor();
+            strengthBarColor = theAppearance.AskCurrentHighlight.GetColor();
+            strengthTrackColor = theAppearance.AskDepthFore.GetColor();
+            alertColor = theAppearance.AskDepthBack.GetColor();
+            infoColor = theAppearance.AskDepthHighlight.GetColor();
+            warningColor = theAppearance.AskDepthTotalFore.GetColor();
+            buyColor = theAppearance.AskSnapshotFore.GetColor();
+            sellColor = theAppearance.AskSnapshotBack.GetColor();
+            volumeBarColor = theAppearance.AskSnapshotInsideBack.GetColor();
+            volumeBarAltColor = theAppearance.AskTotalFore.GetColor();
+            askTotalBackColor = theAppearance.AskTotalBack.GetColor();
+            spreadColor = theAppearance.AskTotalHighlight.GetColor();
+            cursorColor = theAppearance.VolProfileFore.GetColor();
+            focusColor = theAppearance.VolProfileBack.GetColor();
+            disabledColor = theAppearance.VolProfileHighlight.GetColor();
             // These pens are built from colours assigned just above, so they must come after those
             // assignments. A pen made earlier would keep the old colour.
             bidPen = new System.Drawing.Pen(headerBackColor, 2f);
             askPen = new System.Drawing.Pen(gridBackColor, 1f);
-            openColor = settings.Histogram.GetColor();
-            closedColor = settings.BidTotalHistogram.GetColor();
-            highVolumeColor = settings.AskTotalHistogram.GetColor();
-            lowVolumeColor = settings.BidCurrentHistogram.GetColor();
-            gridTextColor = settings.AskCurrentHistogram.GetColor();
-            subtleTextColor = settings.OrderGridLine.GetColor();
-            emptyBackColor = settings.OrderDataBack.GetColor();
-            clearedForeColor = settings.OrderDataFore.GetColor();
-            bidPositionColor = settings.OrderDataBuyBack.GetColor();
-            buyForeColor = settings.OrderDataBuyFore.GetColor();
-            askPositionColor = settings.OrderDataSellBack.GetColor();
-            cancelledColor = settings.OrderDataSellFore.GetColor();
-            highlightBackColor = settings.OrderDataHighlight.GetColor();
-            subtleTextColor = settings.OrderGridLine.GetColor();
-            markerColor = settings.BuyButtonBack.GetColor();
-            outlineColor = settings.BuyButtonFore.GetColor();
-            fillColor = settings.SellButtonBack.GetColor();
-            glowColor = settings.SellButtonFore.GetColor();
-            ribbonColor = settings.FlatButtonBack.GetColor();
-            hatchColor = settings.FlatButtonFore.GetColor();
-            dividerColor = settings.CancelButtonBack.GetColor();
-            scrollColor = settings.CancelButtonFore.GetColor();
+            openColor = theAppearance.Histogram.GetColor();
+            closedColor = theAppearance.BidTotalHistogram.GetColor();
+            highVolumeColor = theAppearance.AskTotalHistogram.GetColor();
+            lowVolumeColor = theAppearance.BidCurrentHistogram.GetColor();
+            gridTextColor = theAppearance.AskCurrentHistogram.GetColor();
+            subtleTextColor = theAppearance.OrderGridLine.GetColor();
+            emptyBackColor = theAppearance.OrderDataBack.GetColor();
+            clearedForeColor = theAppearance.OrderDataFore.GetColor();
+            bidPositionColor = theAppearance.OrderDataBuyBack.GetColor();
+            buyForeColor = theAppearance.OrderDataBuyFore.GetColor();
+            askPositionColor = theAppearance.OrderDataSellBack.GetColor();
+            cancelledColor = theAppearance.OrderDataSellFore.GetColor();
+            highlightBackColor = theAppearance.OrderDataHighlight.GetColor();
+            subtleTextColor = theAppearance.OrderGridLine.GetColor();
+            markerColor = theAppearance.BuyButtonBack.GetColor();
+            outlineColor = theAppearance.BuyButtonFore.GetColor();
+            fillColor = theAppearance.SellButtonBack.GetColor();
+            glowColor = theAppearance.SellButtonFore.GetColor();
+            ribbonColor = theAppearance.FlatButtonBack.GetColor();
+            hatchColor = theAppearance.FlatButtonFore.GetColor();
+            dividerColor = theAppearance.CancelButtonBack.GetColor();
+            scrollColor = theAppearance.CancelButtonFore.GetColor();
             // The alpha from the settings is applied on load. The colour later written back by
             // SaveColors therefore carries this alpha, not the original stored alpha.
-            stopColor = WithAlpha(settings.AddAlpha, settings.AddOrderHistogram.GetColor());
-            separatorColor = WithAlpha(settings.PullAlpha, settings.PullOrderHistogram.GetColor());
-            thumbColor = settings.SimBackColor.GetColor();
-            tickColor = WithAlpha(settings.AskAlpha, settings.AskOrderHistogram.GetColor());
-            trackColor = WithAlpha(settings.BidAlpha, settings.BidOrderHistogram.GetColor());
-            labelColor = settings.ValueAreaColor.GetColor();
-            captionColor = settings.PointOfControlColor.GetColor();
-            captionTextColor = settings.VWAPColor.GetColor();
+            stopColor = WithAlpha(theAppearance.AddAlpha, theAppearance.AddOrderHistogram.GetColor());
+            separatorColor = WithAlpha(theAppearance.PullAlpha, theAppearance.PullOrderHistogram.GetColor());
+            thumbColor = theAppearance.SimBackColor.GetColor();
+            tickColor = WithAlpha(theAppearance.AskAlpha, theAppearance.AskOrderHistogram.GetColor());
+            trackColor = WithAlpha(theAppearance.BidAlpha, theAppearance.BidOrderHistogram.GetColor());
+            labelColor = theAppearance.ValueAreaColor.GetColor();
+            captionColor = theAppearance.PointOfControlColor.GetColor();
+            captionTextColor = theAppearance.VWAPColor.GetColor();
             // This pen uses subtleTextColor, so it has to come after that field is loaded from
             // OrderGridLine.
             GridPen2 = new System.Drawing.Pen(subtleTextColor, 1f);
@@ -101,77 +101,77 @@ namespace RalraVia.QualaVia
             // Each line here writes a field back to the same settings entry it was read from in
             // LoadColors. When a mapping changes, it has to change in both methods or colours will
             // move between entries after a save and reload.
-            settings.GridLineColor.SetColor(gridBackColor);
-            settings.CenterLineColor.SetColor(headerBackColor);
-            settings.AlertFore.SetColor(headerTextColor);
-            settings.AlertBack.SetColor(priceTextColor);
-            settings.AlertHighlight.SetColor(bidTextColor);
-            settings.TradedPriceFore.SetColor(PositionTextColor);
-            settings.TradedPriceBack.SetColor(PositionBackColor);
-            settings.LastTradedPriceFore.SetColor(askBackColor);
-            settings.LastTradedPriceBack.SetColor(bidVolumeColor);
-            settings.NonTradedPriceFore.SetColor(askVolumeColor);
-            settings.NonTradedPriceBack.SetColor(outOfRangeBackColor);
-            settings.BidTotalFore.SetColor(selectedTextColor);
-            settings.BidTotalBack.SetColor(hoverBackColor);
-            settings.BidTotalHighlight.SetColor(hoverTextColor);
-            settings.BidSnapshotFore.SetColor(lineColor);
-            settings.BidSnapshotBack.SetColor(borderColor);
-            settings.BidSnapshotInsideBack.SetColor(positionBackColor);
-            settings.BidDepthFore.SetColor(positionTextColor);
-            settings.BidDepthBack.SetColor(profitColor);
-            settings.BidDepthHighlight.SetColor(lossColor);
-            settings.BidDepthTotalFore.SetColor(neutralColor);
-            settings.BidCurrentFore.SetColor(highlightColor);
-            settings.BidCurrentBack.SetColor(shadowColor);
-            settings.BidCurrentInsideBack.SetColor(gridLineColor);
-            settings.BidCurrentHighlight.SetColor(tickMarkColor);
-            settings.AskCurrentFore.SetColor(axisColor);
-            settings.AskCurrentBack.SetColor(askCurrentBackColor);
-            settings.AskCurrentInsideBack.SetColor(tooltipTextColor);
-            settings.AskCurrentHighlight.SetColor(strengthBarColor);
-            settings.AskDepthFore.SetColor(strengthTrackColor);
-            settings.AskDepthBack.SetColor(alertColor);
-            settings.AskDepthHighlight.SetColor(infoColor);
-            settings.AskDepthTotalFore.SetColor(warningColor);
-            settings.AskSnapshotFore.SetColor(buyColor);
-            settings.AskSnapshotBack.SetColor(sellColor);
-            settings.AskSnapshotInsideBack.SetColor(volumeBarColor);
-            settings.AskTotalFore.SetColor(volumeBarAltColor);
-            settings.AskTotalBack.SetColor(askTotalBackColor);
-            settings.AskTotalHighlight.SetColor(spreadColor);
-            settings.VolProfileFore.SetColor(cursorColor);
-            settings.VolProfileBack.SetColor(focusColor);
-            settings.VolProfileHighlight.SetColor(disabledColor);
-            settings.Histogram.SetColor(openColor);
-            settings.BidTotalHistogram.SetColor(closedColor);
-            settings.AskTotalHistogram.SetColor(highVolumeColor);
-            settings.BidCurrentHistogram.SetColor(lowVolumeColor);
-            settings.AskCurrentHistogram.SetColor(gridTextColor);
-            settings.OrderGridLine.SetColor(subtleTextColor);
-            settings.OrderDataFore.SetColor(clearedForeColor);
-            settings.OrderDataBack.SetColor(emptyBackColor);
-            settings.OrderDataHighlight.SetColor(highlightBackColor);
-            settings.OrderDataBuyBack.SetColor(bidPositionColor);
-            settings.OrderDataBuyFore.SetColor(buyForeColor);
-            settings.OrderDataSellBack.SetColor(askPositionColor);
-            settings.OrderDataSellFore.SetColor(cancelledColor);
-            settings.BuyButtonBack.SetColor(markerColor);
-            settings.BuyButtonFore.SetColor(outlineColor);
-            settings.SellButtonBack.SetColor(fillColor);
-            settings.SellButtonFore.SetColor(glowColor);
-            settings.FlatButtonBack.SetColor(ribbonColor);
-            settings.FlatButtonFore.SetColor(hatchColor);
-            settings.CancelButtonBack.SetColor(dividerColor);
-            settings.CancelButtonFore.SetColor(scrollColor);
-            settings.SimBackColor.SetColor(thumbColor);
-            settings.PullOrderHistogram.SetColor(separatorColor);
-            settings.AddOrderHistogram.SetColor(stopColor);
-            settings.AskOrderHistogram.SetColor(tickColor);
-            settings.BidOrderHistogram.SetColor(trackColor);
-            settings.ValueAreaColor.SetColor(labelColor);
-            settings.PointOfControlColor.SetColor(captionColor);
-            settings.VWAPColor.SetColor(captionTextColor);
+            theAppearance.GridLineColor.SetColor(gridBackColor);
+            theAppearance.CenterLineColor.SetColor(headerBackColor);
+            theAppearance.AlertFore.SetColor(headerTextColor);
+            theAppearance.AlertBack.SetColor(priceTextColor);
+            theAppearance.AlertHighlight.SetColor(bidTextColor);
+            theAppearance.TradedPriceFore.SetColor(PositionTextColor);
+            theAppearance.TradedPriceBack.SetColor(PositionBackColor);
+            theAppearance.LastTradedPriceFore.SetColor(askBackColor);
+            theAppearance.LastTradedPriceBack.SetColor(bidVolumeColor);
+            theAppearance.NonTradedPriceFore.SetColor(askVolumeColor);
+            theAppearance.NonTradedPriceBack.SetColor(outOfRangeBackColor);
+            theAppearance.BidTotalFore.SetColor(selectedTextColor);
+            theAppearance.BidTotalBack.SetColor(hoverBackColor);
+            theAppearance.BidTotalHighlight.SetColor(hoverTextColor);
+            theAppearance.BidSnapshotFore.SetColor(lineColor);
+            theAppearance.BidSnapshotBack.SetColor(borderColor);
+            theAppearance.BidSnapshotInsideBack.SetColor(positionBackColor);
+            theAppearance.BidDepthFore.SetColor(positionTextColor);
+            theAppearance.BidDepthBack.SetColor(profitColor);
+            theAppearance.BidDepthHighlight.SetColor(lossColor);
+            theAppearance.BidDepthTotalFore.SetColor(neutralColor);
+            theAppearance.BidCurrentFore.SetColor(highlightColor);
+            theAppearance.BidCurrentBack.SetColor(shadowColor);
+            theAppearance.BidCurrentInsideBack.SetColor(gridLineColor);
+            theAppearance.BidCurrentHighlight.SetColor(tickMarkColor);
+            theAppearance.AskCurrentFore.SetColor(axisColor);
+            theAppearance.AskCurrentBack.SetColor(askCurrentBackColor);
+            theAppearance.AskCurrentInsideBack.SetColor(tooltipTextColor);
+            theAppearance.AskCurrentHighlight.SetColor(strengthBarColor);
+            theAppearance.AskDepthFore.SetColor(strengthTrackColor);
+            theAppearance.AskDepthBack.SetColor(alertColor);
+            theAppearance.AskDepthHighlight.SetColor(infoColor);
+            theAppearance.AskDepthTotalFore.SetColor(warningColor);
+            theAppearance.AskSnapshotFore.SetColor(buyColor);
+            theAppearance.AskSnapshotBack.SetColor(sellColor);
+            theAppearance.AskSnapshotInsideBack.SetColor(volumeBarColor);
+            theAppearance.AskTotalFore.SetColor(volumeBarAltColor);
+            theAppearance.AskTotalBack.SetColor(askTotalBackColor);
+            theAppearance.AskTotalHighlight.SetColor(spreadColor);
+            theAppearance.VolProfileFore.SetColor(cursorColor);
+            theAppearance.VolProfileBack.SetColor(focusColor);
+            theAppearance.VolProfileHighlight.SetColor(disabledColor);
+            theAppearance.Histogram.SetColor(openColor);
+            theAppearance.BidTotalHistogram.SetColor(closedColor);
+            theAppearance.AskTotalHistogram.SetColor(highVolumeColor);
+            theAppearance.BidCurrentHistogram.SetColor(lowVolumeColor);
+            theAppearance.AskCurrentHistogram.SetColor(gridTextColor);
+            theAppearance.OrderGridLine.SetColor(subtleTextColor);
+            theAppearance.OrderDataFore.SetColor(clearedForeColor);
+            theAppearance.OrderDataBack.SetColor(emptyBackColor);
+            theAppearance.OrderDataHighlight.SetColor(highlightBackColor);
+            theAppearance.OrderDataBuyBack.SetColor(bidPositionColor);
+            theAppearance.OrderDataBuyFore.SetColor(buyForeColor);
+            theAppearance.OrderDataSellBack.SetColor(askPositionColor);
+            theAppearance.OrderDataSellFore.SetColor(cancelledColor);
+            theAppearance.BuyButtonBack.SetColor(markerColor);
+            theAppearance.BuyButtonFore.SetColor(outlineColor);
+            theAppearance.SellButtonBack.SetColor(fillColor);
+            theAppearance.SellButtonFore.SetColor(glowColor);
+            theAppearance.FlatButtonBack.SetColor(ribbonColor);
+            theAppearance.FlatButtonFore.SetColor(hatchColor);
+            theAppearance.CancelButtonBack.SetColor(dividerColor);
+            theAppearance.CancelButtonFore.SetColor(scrollColor);
+            theAppearance.SimBackColor.SetColor(thumbColor);
+            theAppearance.PullOrderHistogram.SetColor(separatorColor);
+            theAppearance.AddOrderHistogram.SetColor(stopColor);
+            theAppearance.AskOrderHistogram.SetColor(tickColor);
+            theAppearance.BidOrderHistogram.SetColor(trackColor);
+            theAppearance.ValueAreaColor.SetColor(labelColor);
+            theAppearance.PointOfControlColor.SetColor(captionColor);
+            theAppearance.VWAPColor.SetColor(captionTextColor);
         }
 
         /// <summary>
@@ -188,7 +188,7 @@ namespace RalraVia.QualaVia
         {
             // The base font must be loaded before GetRowHeight and before any width is measured,
             // because both read BaseFont.
-            BaseFont = settings.DisplayFont.GetFont();
+            BaseFont = theAppearance.DisplayFont.GetFont();
             smallFont = ScaleFont(BaseFont, 2);
             // The row height is fixed here and then reused by CreateCellColumn and
             // UpdateCellColumn to place each row, so a font change needs this recomputed before
@@ -198,28 +198,28 @@ namespace RalraVia.QualaVia
             // those entries are measured here; widths the user already set are kept as they are.
             for (int i = 0; i < 12; i++)
             {
-                if (settings.ColumnWidths[i] == -1)
+                if (theAppearance.ColumnWidths[i] == -1)
                 {
                     // This compares the loop index with the value stored in ColumnPositions[2].
                     // Only the column whose index equals that value can be measured with the
                     // smaller font.
-                    if (i == settings.ColumnPositions[2])
+                    if (i == theAppearance.ColumnPositions[2])
                     {
                         // Both branches of this test depend only on ReduceOrderFont, so the base
                         // font is used whenever ReduceOrderFont is off, whichever way orders are
                         // displayed.
-                        if ((!settings.DisplayOrdersVertical && !settings.ReduceOrderFont) || (settings.DisplayOrdersVertical && !settings.ReduceOrderFont))
+                        if ((!theAppearance.DisplayOrdersVertical && !theAppearance.ReduceOrderFont) || (theAppearance.DisplayOrdersVertical && !theAppearance.ReduceOrderFont))
                         {
-                            settings.ColumnWidths[i] = MeasureTextWidth(defaultColumnWidths[i], BaseFont);
+                            theAppearance.ColumnWidths[i] = MeasureTextWidth(defaultColumnWidths[i], BaseFont);
                         }
                         else
                         {
-                            settings.ColumnWidths[i] = MeasureTextWidth(defaultColumnWidths[i], smallFont);
+                            theAppearance.ColumnWidths[i] = MeasureTextWidth(defaultColumnWidths[i], smallFont);
                         }
                     }
                     else
                     {
-                        settings.ColumnWidths[i] = MeasureTextWidth(defaultColumnWidths[i], BaseFont);
+                        theAppearance.ColumnWidths[i] = MeasureTextWidth(defaultColumnWidths[i], BaseFont);
                     }
                 }
             }
@@ -239,12 +239,12 @@ namespace RalraVia.QualaVia
             // hidden column give 2 columns and 100.
             ColumnCount = 0;
             lineSpacing = 0;
-            for (int i = 0; i < settings.ColumnPositions.Length; i++)
+            for (int i = 0; i < theAppearance.ColumnPositions.Length; i++)
             {
-                if (settings.ColumnPositions[i] != 0)
+                if (theAppearance.ColumnPositions[i] != 0)
                 {
                     ColumnCount++;
-                    lineSpacing = lineSpacing + settings.ColumnWidths[i];
+                    lineSpacing = lineSpacing + theAppearance.ColumnWidths[i];
                 }
             }
         }
@@ -279,9 +279,9 @@ namespace RalraVia.QualaVia
                 // Only one branch matches per slot. The slot's width is added to xPos, so columns
                 // lie left to right in position order; for example, widths 60, 40 and 80 start at
                 // x = 0, 60 and 100.
-                if (z == settings.ColumnPositions[0])
+                if (z == theAppearance.ColumnPositions[0])
                 {
-                    Width = settings.ColumnWidths[0];
+                    Width = theAppearance.ColumnWidths[0];
                     if (num == 2)
                         CreateCellColumn(xPos, Width, z, 0);
                     else
@@ -300,7 +300,7 @@ namespace RalraVia.QualaVia
                             {
                                 // The overview histograms are cleared in the slot of the column
                                 // with index 0, which at this point is the last slot.
-                                cells[j, settings.ColumnPositions[0] - 1].ClearOrderbookOverviewHistograms();
+                                cells[j, theAppearance.ColumnPositions[0] - 1].ClearOrderbookOverviewHistograms();
                             }
                         }
                     if (num == 2)
@@ -316,9 +316,9 @@ namespace RalraVia.QualaVia
                     xPos = xPos + Width;
                 }
                 else
-                    if (z == settings.ColumnPositions[1])
+                    if (z == theAppearance.ColumnPositions[1])
                     {
-                        Width = settings.ColumnWidths[1];
+                        Width = theAppearance.ColumnWidths[1];
                         if (num == 2)
                             CreateCellColumn(xPos, Width, z, 1);
                         else
@@ -330,9 +330,9 @@ namespace RalraVia.QualaVia
                     }
                     else
 
-                        if (z == settings.ColumnPositions[2])
+                        if (z == theAppearance.ColumnPositions[2])
                         {
-                            Width = settings.ColumnWidths[2];
+                            Width = theAppearance.ColumnWidths[2];
                             if (num == 2)
                                 CreateCellColumn(xPos, Width, z, 2);
                             else
@@ -345,9 +345,9 @@ namespace RalraVia.QualaVia
                             xPos = xPos + Width;
                         }
                         else
-                            if (z == settings.ColumnPositions[3])
+                            if (z == theAppearance.ColumnPositions[3])
                             {
-                                Width = settings.ColumnWidths[3];
+                                Width = theAppearance.ColumnWidths[3];
                                 if (num == 2)
                                     CreateCellColumn(xPos, Width, z, 3);
                                 else
@@ -370,9 +370,9 @@ namespace RalraVia.QualaVia
                                 CalculateVolumeVisuals();
                             }
                             else
-                                if (z == settings.ColumnPositions[4])
+                                if (z == theAppearance.ColumnPositions[4])
                                 {
-                                    Width = settings.ColumnWidths[4];
+                                    Width = theAppearance.ColumnWidths[4];
                                     if (num == 2)
                                         CreateCellColumn(xPos, Width, z, 4);
                                     else
@@ -394,9 +394,9 @@ namespace RalraVia.QualaVia
                                     xPos = xPos + Width;
                                 }
                                 else
-                                    if (z == settings.ColumnPositions[5])
+                                    if (z == theAppearance.ColumnPositions[5])
                                     {
-                                        Width = settings.ColumnWidths[5];
+                                        Width = theAppearance.ColumnWidths[5];
                                         if (num == 2)
                                             CreateCellColumn(xPos, Width, z, 5);
                                         else
@@ -413,9 +413,9 @@ namespace RalraVia.QualaVia
                                         xPos = xPos + Width;
                                     }
                                     else
-                                        if (z == settings.ColumnPositions[6])
+                                        if (z == theAppearance.ColumnPositions[6])
                                         {
-                                            Width = settings.ColumnWidths[6];
+                                            Width = theAppearance.ColumnWidths[6];
                                             if (num == 2)
                                                 CreateCellColumn(xPos, Width, z, 6);
                                             else
@@ -437,9 +437,9 @@ namespace RalraVia.QualaVia
                                             CalculateVolumeVisuals();
                                         }
                                         else
-                                            if (z == settings.ColumnPositions[7])
+                                            if (z == theAppearance.ColumnPositions[7])
                                             {
-                                                Width = settings.ColumnWidths[7];
+                                                Width = theAppearance.ColumnWidths[7];
                                                 if (num == 2)
                                                     CreateCellColumn(xPos, Width, z, 7);
                                                 else
@@ -461,9 +461,9 @@ namespace RalraVia.QualaVia
                                                 CalculateVolumeVisuals();
                                             }
                                             else
-                                                if (z == settings.ColumnPositions[8])
+                                                if (z == theAppearance.ColumnPositions[8])
                                                 {
-                                                    Width = settings.ColumnWidths[8];
+                                                    Width = theAppearance.ColumnWidths[8];
                                                     if (num == 2)
                                                         CreateCellColumn(xPos, Width, z, 8);
                                                     else
@@ -482,9 +482,9 @@ namespace RalraVia.QualaVia
                                                     xPos = xPos + Width;
                                                 }
                                                 else
-                                                    if (z == settings.ColumnPositions[9])
+                                                    if (z == theAppearance.ColumnPositions[9])
                                                     {
-                                                        Width = settings.ColumnWidths[9];
+                                                        Width = theAppearance.ColumnWidths[9];
                                                         if (num == 2)
                                                             CreateCellColumn(xPos, Width, z, 9);
                                                         else
@@ -503,9 +503,9 @@ namespace RalraVia.QualaVia
                                                         xPos = xPos + Width;
                                                     }
                                                     else
-                                                        if (z == settings.ColumnPositions[10])
+                                                        if (z == theAppearance.ColumnPositions[10])
                                                         {
-                                                            Width = settings.ColumnWidths[10];
+                                                            Width = theAppearance.ColumnWidths[10];
                                                             if (num == 2)
                                                                 CreateCellColumn(xPos, Width, z, 10);
                                                             else
@@ -527,9 +527,9 @@ namespace RalraVia.QualaVia
                                                             CalculateVolumeVisuals();
                                                         }
                                                         else
-                                                            if (z == settings.ColumnPositions[11])
+                                                            if (z == theAppearance.ColumnPositions[11])
                                                             {
-                                                                Width = settings.ColumnWidths[11];
+                                                                Width = theAppearance.ColumnWidths[11];
                                                                 if (num == 2)
                                                                     CreateCellColumn(xPos, Width, z, 11);
                                                                 else
@@ -592,11 +592,11 @@ namespace RalraVia.QualaVia
         private void TotalColumnWidth()
         {
             lineSpacing = 0;
-            for (int i = 0; i < settings.ColumnPositions.Length; i++)
+            for (int i = 0; i < theAppearance.ColumnPositions.Length; i++)
             {
-                if (settings.ColumnPositions[i] != 0)
+                if (theAppearance.ColumnPositions[i] != 0)
                 {
-                    lineSpacing = lineSpacing + settings.ColumnWidths[i];
+                    lineSpacing = lineSpacing + theAppearance.ColumnWidths[i];
                 }
             }
         }
@@ -631,11 +631,11 @@ namespace RalraVia.QualaVia
             // vertical orders at the reduced font give 15 + 8 = 23, and otherwise the height is 15
             // + 1 = 16.
             int RowHeight = 0;
-            if (settings.DisplayOrdersVertical && !settings.ReduceOrderFont)
+            if (theAppearance.DisplayOrdersVertical && !theAppearance.ReduceOrderFont)
             {
                 RowHeight = (BaseFont.Height + 1) * 2;
             }
-            else if (settings.DisplayOrdersVertical && settings.ReduceOrderFont)
+            else if (theAppearance.DisplayOrdersVertical && theAppearance.ReduceOrderFont)
             {
                 RowHeight = (BaseFont.Height) + 8;
             }

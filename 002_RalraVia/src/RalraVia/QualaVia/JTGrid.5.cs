@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Linq;
-using NinjaTrader.Gui;
-using NinjaTrader.Core;
 
 namespace RalraVia.QualaVia {
     /// <summary>
@@ -134,7 +132,7 @@ namespace RalraVia.QualaVia {
             string tmp = "";
             // This is a reverse lookup. The key of the first entry whose value equals controlName
             // names the action, and entries are walked in dictionary order.
-            foreach (KeyValuePair<string, string> pair in data.ShortcutDictionary) {
+            foreach (KeyValuePair<string, string> pair in theAppearance.ShortcutDictionary) {
                 if (pair.Value == controlName) {
                     tmp = pair.Key;
                     break;
@@ -217,7 +215,7 @@ namespace RalraVia.QualaVia {
                         break;
                     case "Shift + Strength Meter (reset)":
                         // The reset runs only when the meter exists and is switched on.
-                        if (strengthMeter != null && data.StrengthMeterOn) {
+                        if (strengthMeter != null && theAppearance.StrengthMeterOn) {
                             strengthMeter.ResetTradeStrength();
                         }
                         break;
@@ -312,8 +310,8 @@ namespace RalraVia.QualaVia {
                     if (tmpPrice != currentPositionPrice && row >= 0 && row < 7001) {
                         // The grid column is the one-based value in ColumnPositions[1], shifted to
                         // a zero-based index.
-                        cells[row, data.ColumnPositions[1] - 1].BackColor = PositionBackColor;
-                        cells[row, data.ColumnPositions[1] - 1].ForeColor = PositionTextColor;
+                        cells[row, theAppearance.ColumnPositions[1] - 1].BackColor = PositionBackColor;
+                        cells[row, theAppearance.ColumnPositions[1] - 1].ForeColor = PositionTextColor;
                     }
                     tmpPrice += PriceStep;
                 }
@@ -343,8 +341,8 @@ namespace RalraVia.QualaVia {
                     // The position price row is left as it is, and rows outside 0 to 7000 are
                     // skipped.
                     if (tmpPrice != currentPositionPrice && row >= 0 && row < 7001) {
-                        cells[row, data.ColumnPositions[1] - 1].BackColor = PositionBackColor;
-                        cells[row, data.ColumnPositions[1] - 1].ForeColor = PositionTextColor;
+                        cells[row, theAppearance.ColumnPositions[1] - 1].BackColor = PositionBackColor;
+                        cells[row, theAppearance.ColumnPositions[1] - 1].ForeColor = PositionTextColor;
                     }
                     tmpPrice -= PriceStep;
                 }
@@ -365,8 +363,8 @@ namespace RalraVia.QualaVia {
             if (priceRow >= 0 && priceRow < 7001) {
                 // A ColumnPositions value of 0 means the column is not shown. Any other value is a
                 // one-based grid column, hence the -1.
-                if (data.ColumnPositions[targetColumnPosition] != 0) {
-                    cells[priceRow, data.ColumnPositions[targetColumnPosition] - 1].Contents = stringContents;
+                if (theAppearance.ColumnPositions[targetColumnPosition] != 0) {
+                    cells[priceRow, theAppearance.ColumnPositions[targetColumnPosition] - 1].Contents = stringContents;
                 }
                 
                 // CALL THE OTHER METHOD TO KEEP THE CHART UPDATED.
@@ -385,8 +383,8 @@ namespace RalraVia.QualaVia {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void SetCellTimeUpdated(int priceRow, int targetColumnPosition, long value) {
             if (priceRow >= 0 && priceRow < 7001) {
-                if (data.ColumnPositions[targetColumnPosition] != 0) {
-                    cells[priceRow, data.ColumnPositions[targetColumnPosition] - 1].TimeUpdated = value;
+                if (theAppearance.ColumnPositions[targetColumnPosition] != 0) {
+                    cells[priceRow, theAppearance.ColumnPositions[targetColumnPosition] - 1].TimeUpdated = value;
                 }
             }
         }
@@ -404,7 +402,7 @@ namespace RalraVia.QualaVia {
             if (pRow >= 0 && pRow < 7001) {
                 int newValue = 0;
                 int oldValue = 0;
-                if (data.ColumnPositions[targetColumnPosition] != 0) {
+                if (theAppearance.ColumnPositions[targetColumnPosition] != 0) {
                     // An empty cell counts as 0. Other contents must parse as an int, or a
                     // FormatException leaves this method.
                     if ((GetCellContents(pRow, targetColumnPosition)) != "") {
@@ -436,8 +434,8 @@ namespace RalraVia.QualaVia {
             // result as a number.
             string returnString = "0";
             if (pRow >= 0 && pRow < 7001) {
-                if (data.ColumnPositions[targetColumnPosition] != 0) {
-                    returnString = cells[pRow, data.ColumnPositions[targetColumnPosition] - 1].Contents;
+                if (theAppearance.ColumnPositions[targetColumnPosition] != 0) {
+                    returnString = cells[pRow, theAppearance.ColumnPositions[targetColumnPosition] - 1].Contents;
                 }
             }
 
@@ -455,8 +453,8 @@ namespace RalraVia.QualaVia {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void SetCellForeColor(int pRow, int targetColumnPosition, System.Drawing.Color c) {
             if (pRow >= 0 && pRow < 7001) {
-                if (data.ColumnPositions[targetColumnPosition] != 0) {
-                    cells[pRow, data.ColumnPositions[targetColumnPosition] - 1].ForeColor = c;
+                if (theAppearance.ColumnPositions[targetColumnPosition] != 0) {
+                    cells[pRow, theAppearance.ColumnPositions[targetColumnPosition] - 1].ForeColor = c;
                 }
             }
         }
@@ -472,8 +470,8 @@ namespace RalraVia.QualaVia {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void SetCellBackColor(int pRow, int targetColumnPosition, System.Drawing.Color c) {
             if (pRow >= 0 && pRow < 7001) {
-                if (data.ColumnPositions[targetColumnPosition] != 0) {
-                    cells[pRow, data.ColumnPositions[targetColumnPosition] - 1].BackColor = c;
+                if (theAppearance.ColumnPositions[targetColumnPosition] != 0) {
+                    cells[pRow, theAppearance.ColumnPositions[targetColumnPosition] - 1].BackColor = c;
                 }
             }
         }

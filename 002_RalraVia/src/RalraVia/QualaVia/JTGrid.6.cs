@@ -2,11 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using NinjaTrader.Cbi;
 
 using System.Drawing.Drawing2D;
-using NinjaTrader.Data;
-using NinjaTrader.Gui.Chart;
 using System.Runtime.CompilerServices;
 
 namespace RalraVia.QualaVia
@@ -252,10 +249,10 @@ namespace RalraVia.QualaVia
 
                             // PulledOrders also takes a share of the orders behind off QueuePos,
                             // scaled by PulledOrdersPercentage. Example: 10 behind at 50% gives 5.
-                            if (RfagAjCK9d.PulledOrders)
+                            if (theAppearance.PulledOrders)
                             {
                                 // turn to float percent
-                                float percentage = RfagAjCK9d.PulledOrdersPercentage / 100f;
+                                float percentage = theAppearance.PulledOrdersPercentage / 100f;
 
                                 size = (float)orderData.NumberBehind * percentage;
                                 // Convert.ToInt32 on a float rounds to the nearest integer, with
@@ -286,10 +283,10 @@ namespace RalraVia.QualaVia
                         // qty eaten
                         totalTradeChange = Math.Abs(totalTradeChange);
 
-                        if (RfagAjCK9d.PulledOrders)
+                        if (theAppearance.PulledOrders)
                         {
                             // turn to float percent
-                            float percentage = RfagAjCK9d.PulledOrdersPercentage / 100f;
+                            float percentage = theAppearance.PulledOrdersPercentage / 100f;
                             size = totalTradeChange * percentage;
                             int tpull = System.Convert.ToInt32(size);
 
@@ -417,7 +414,7 @@ namespace RalraVia.QualaVia
          
                  // A column position of 0 means the order column is not shown. Positions are
                  // 1-based, which is why every index subtracts 1.
-                 if (RfagAjCK9d.ColumnPositions[2] != 0)
+                 if (theAppearance.ColumnPositions[2] != 0)
                  {
                      int priceRow = GetRowFromPrice(price);
          
@@ -428,13 +425,13 @@ namespace RalraVia.QualaVia
                      {
                          if (oi.Direction)
                          {
-                             cells[priceRow, RfagAjCK9d.ColumnPositions[2] - 1].BackColor = bidPositionColor;
-                             cells[priceRow, RfagAjCK9d.ColumnPositions[2] - 1].ForeColor = buyForeColor;
+                             cells[priceRow, theAppearance.ColumnPositions[2] - 1].BackColor = bidPositionColor;
+                             cells[priceRow, theAppearance.ColumnPositions[2] - 1].ForeColor = buyForeColor;
                          }
                          else
                          {
-                             cells[priceRow, RfagAjCK9d.ColumnPositions[2] - 1].BackColor = askPositionColor;
-                             cells[priceRow, RfagAjCK9d.ColumnPositions[2] - 1].ForeColor = cancelledColor;
+                             cells[priceRow, theAppearance.ColumnPositions[2] - 1].BackColor = askPositionColor;
+                             cells[priceRow, theAppearance.ColumnPositions[2] - 1].ForeColor = cancelledColor;
                          }
          
                          s = "";
@@ -443,38 +440,38 @@ namespace RalraVia.QualaVia
          
                          // Horizontal layout appends the queue to the label, as in "2LMT - 15".
                          // Vertical layout puts it in LowerContents. Position 0 shows no queue.
-                         if ((oi.QueuePos != 0) && RfagAjCK9d.QueuePosition && (!RfagAjCK9d.DisplayOrdersVertical) )
+                         if ((oi.QueuePos != 0) && theAppearance.QueuePosition && (!theAppearance.DisplayOrdersVertical) )
                          {
                              s = s + " - " + oi.QueuePos.ToString();
          
-                             cells[priceRow, RfagAjCK9d.ColumnPositions[2] - 1].Contents = s;
+                             cells[priceRow, theAppearance.ColumnPositions[2] - 1].Contents = s;
                          }
-                         else if ((oi.QueuePos != 0) && RfagAjCK9d.QueuePosition && 
-                             (RfagAjCK9d.DisplayOrdersVertical))
+                         else if ((oi.QueuePos != 0) && theAppearance.QueuePosition && 
+                             (theAppearance.DisplayOrdersVertical))
                          {
-                             cells[priceRow, RfagAjCK9d.ColumnPositions[2] - 1].Contents = s;
+                             cells[priceRow, theAppearance.ColumnPositions[2] - 1].Contents = s;
          
-                             cells[priceRow, RfagAjCK9d.ColumnPositions[2] - 1].LowerContents = "Queue: " + oi.QueuePos.ToString();
+                             cells[priceRow, theAppearance.ColumnPositions[2] - 1].LowerContents = "Queue: " + oi.QueuePos.ToString();
                          }
                          else
                          {
-                             cells[priceRow, RfagAjCK9d.ColumnPositions[2] - 1].Contents = s;
+                             cells[priceRow, theAppearance.ColumnPositions[2] - 1].Contents = s;
                          }
                      }
                      else
                      {
-                         cells[priceRow, RfagAjCK9d.ColumnPositions[2] - 1].Contents = "";
-                         cells[priceRow, RfagAjCK9d.ColumnPositions[2] - 1].LowerContents = "";
+                         cells[priceRow, theAppearance.ColumnPositions[2] - 1].Contents = "";
+                         cells[priceRow, theAppearance.ColumnPositions[2] - 1].LowerContents = "";
          
                          // An empty row gets the highlight colour only when it is firstVisibleRow.
                          if (priceRow != firstVisibleRow)
          
-                             cells[priceRow, RfagAjCK9d.ColumnPositions[2] - 1].BackColor = emptyBackColor;
+                             cells[priceRow, theAppearance.ColumnPositions[2] - 1].BackColor = emptyBackColor;
                          else
-                             cells[priceRow, RfagAjCK9d.ColumnPositions[2] - 1].BackColor = highlightBackColor;
+                             cells[priceRow, theAppearance.ColumnPositions[2] - 1].BackColor = highlightBackColor;
                      }
          
-                     Rectangle r = cells[priceRow, RfagAjCK9d.ColumnPositions[2] - 1].Coordinates;
+                     Rectangle r = cells[priceRow, theAppearance.ColumnPositions[2] - 1].Coordinates;
                      r.Width = this.ClientRectangle.Width;
                      r.X = 0;
                      // The invalidated band is the full width and two rows tall, starting at this
@@ -500,7 +497,7 @@ namespace RalraVia.QualaVia
                  priceFrom = CleanUpPrice(priceFrom);
                  priceTo = CleanUpPrice(priceTo);
          
-                 if (RfagAjCK9d.ColumnPositions[2] != 0)
+                 if (theAppearance.ColumnPositions[2] != 0)
                  {
                      if (priceFrom == priceTo)
                      {
@@ -519,35 +516,35 @@ namespace RalraVia.QualaVia
          
                      if (oi.Direction)
                      {
-                         cells[fromRow, RfagAjCK9d.ColumnPositions[2] - 1].BackColor = bidPositionColor;
-                         cells[fromRow, RfagAjCK9d.ColumnPositions[2] - 1].ForeColor = buyForeColor;
+                         cells[fromRow, theAppearance.ColumnPositions[2] - 1].BackColor = bidPositionColor;
+                         cells[fromRow, theAppearance.ColumnPositions[2] - 1].ForeColor = buyForeColor;
                      }
                      else
                      {
-                         cells[fromRow, RfagAjCK9d.ColumnPositions[2] - 1].BackColor = askPositionColor;
-                         cells[fromRow, RfagAjCK9d.ColumnPositions[2] - 1].ForeColor = cancelledColor;
+                         cells[fromRow, theAppearance.ColumnPositions[2] - 1].BackColor = askPositionColor;
+                         cells[fromRow, theAppearance.ColumnPositions[2] - 1].ForeColor = cancelledColor;
                      }
          
                      string s = "";
          
                      s = oi.Quantity.ToString() + oi.OrderType;
          
-                     if ((oi.QueuePos != 0) && RfagAjCK9d.QueuePosition && (!RfagAjCK9d.DisplayOrdersVertical) )
+                     if ((oi.QueuePos != 0) && theAppearance.QueuePosition && (!theAppearance.DisplayOrdersVertical) )
                      {
                          s = s + " - " + oi.QueuePos.ToString();
          
-                         cells[fromRow, RfagAjCK9d.ColumnPositions[2] - 1].Contents = s;
+                         cells[fromRow, theAppearance.ColumnPositions[2] - 1].Contents = s;
                      }
-                     else if ((oi.QueuePos != 0) && RfagAjCK9d.QueuePosition && (RfagAjCK9d.DisplayOrdersVertical))
+                     else if ((oi.QueuePos != 0) && theAppearance.QueuePosition && (theAppearance.DisplayOrdersVertical))
                      {
-                         cells[fromRow, RfagAjCK9d.ColumnPositions[2] - 1].Contents = s;
+                         cells[fromRow, theAppearance.ColumnPositions[2] - 1].Contents = s;
          
-                         cells[fromRow, RfagAjCK9d.ColumnPositions[2] - 1].LowerContents = "Queue: " +
+                         cells[fromRow, theAppearance.ColumnPositions[2] - 1].LowerContents = "Queue: " +
                               oi.QueuePos.ToString();
                      }
                      else
                      {
-                         cells[fromRow, RfagAjCK9d.ColumnPositions[2] - 1].Contents = s;
+                         cells[fromRow, theAppearance.ColumnPositions[2] - 1].Contents = s;
                      }
          
                      toRow = GetRowFromPrice(priceTo);
@@ -558,43 +555,43 @@ namespace RalraVia.QualaVia
                      {
                          if (oi.Direction)
                          {
-                             cells[toRow, RfagAjCK9d.ColumnPositions[2] - 1].BackColor = bidPositionColor;
-                             cells[toRow, RfagAjCK9d.ColumnPositions[2] - 1].ForeColor = buyForeColor;
+                             cells[toRow, theAppearance.ColumnPositions[2] - 1].BackColor = bidPositionColor;
+                             cells[toRow, theAppearance.ColumnPositions[2] - 1].ForeColor = buyForeColor;
                          }
                          else
                          {
-                             cells[toRow, RfagAjCK9d.ColumnPositions[2] - 1].BackColor = askPositionColor;
-                             cells[toRow, RfagAjCK9d.ColumnPositions[2] - 1].ForeColor = cancelledColor;
+                             cells[toRow, theAppearance.ColumnPositions[2] - 1].BackColor = askPositionColor;
+                             cells[toRow, theAppearance.ColumnPositions[2] - 1].ForeColor = cancelledColor;
                          }
          
                          s = "";
                          s = oi.Quantity.ToString() + oi.OrderType;
          
-                         if ((oi.QueuePos != 0) && RfagAjCK9d.QueuePosition && (!RfagAjCK9d.DisplayOrdersVertical))
+                         if ((oi.QueuePos != 0) && theAppearance.QueuePosition && (!theAppearance.DisplayOrdersVertical))
                          {
                              s = s + " - " + oi.QueuePos.ToString();
          
-                             cells[toRow, RfagAjCK9d.ColumnPositions[2] - 1].Contents = s;
+                             cells[toRow, theAppearance.ColumnPositions[2] - 1].Contents = s;
                          }
-                         else if ((oi.QueuePos != 0) && RfagAjCK9d.QueuePosition && (RfagAjCK9d.DisplayOrdersVertical))
+                         else if ((oi.QueuePos != 0) && theAppearance.QueuePosition && (theAppearance.DisplayOrdersVertical))
                          {
-                             cells[toRow, RfagAjCK9d.ColumnPositions[2] - 1].Contents = s;
-                             cells[toRow, RfagAjCK9d.ColumnPositions[2] - 1].LowerContents = "Queue: " + oi.QueuePos.ToString();
+                             cells[toRow, theAppearance.ColumnPositions[2] - 1].Contents = s;
+                             cells[toRow, theAppearance.ColumnPositions[2] - 1].LowerContents = "Queue: " + oi.QueuePos.ToString();
                          }
                          else
                          {
-                             cells[toRow, RfagAjCK9d.ColumnPositions[2] - 1].Contents = s;
+                             cells[toRow, theAppearance.ColumnPositions[2] - 1].Contents = s;
                          }
                      }
                      else
                      {
-                         cells[toRow, RfagAjCK9d.ColumnPositions[2] - 1].Contents = "";
-                         cells[toRow, RfagAjCK9d.ColumnPositions[2] - 1].LowerContents = "";
+                         cells[toRow, theAppearance.ColumnPositions[2] - 1].Contents = "";
+                         cells[toRow, theAppearance.ColumnPositions[2] - 1].LowerContents = "";
          
                          if (toRow == firstVisibleRow)
-                             cells[toRow, RfagAjCK9d.ColumnPositions[2] - 1].BackColor = highlightBackColor;
+                             cells[toRow, theAppearance.ColumnPositions[2] - 1].BackColor = highlightBackColor;
                          else
-                             cells[toRow, RfagAjCK9d.ColumnPositions[2] - 1].BackColor = emptyBackColor;
+                             cells[toRow, theAppearance.ColumnPositions[2] - 1].BackColor = emptyBackColor;
                      }
          
                      // Both ends are widened by one row so the redraw also covers the neighbours
@@ -610,8 +607,8 @@ namespace RalraVia.QualaVia
                          toRow--;
                      }
          
-                     Rectangle b = cells[toRow, RfagAjCK9d.ColumnPositions[2] - 1].Coordinates;
-                     Rectangle l = cells[fromRow, RfagAjCK9d.ColumnPositions[2] - 1].Coordinates;
+                     Rectangle b = cells[toRow, theAppearance.ColumnPositions[2] - 1].Coordinates;
+                     Rectangle l = cells[fromRow, theAppearance.ColumnPositions[2] - 1].Coordinates;
                      RedrawCellRange(b, l, true);
          
                      this.Invalidate(gridBounds);
@@ -632,7 +629,7 @@ namespace RalraVia.QualaVia
              int rowDepth = 0;
              bool update = false;
          
-             if (RfagAjCK9d.ColumnPositions[2] != 0)
+             if (theAppearance.ColumnPositions[2] != 0)
              {
                  List<double> keys = new List<double>(ordersByPrice.Keys);
          
@@ -655,24 +652,24 @@ namespace RalraVia.QualaVia
                      if (r < topRow)
                          topRow = r;
          
-                     cells[r, RfagAjCK9d.ColumnPositions[2] - 1].BackColor = emptyBackColor;
-                     cells[r, RfagAjCK9d.ColumnPositions[2] - 1].ForeColor = clearedForeColor;
+                     cells[r, theAppearance.ColumnPositions[2] - 1].BackColor = emptyBackColor;
+                     cells[r, theAppearance.ColumnPositions[2] - 1].ForeColor = clearedForeColor;
          
                      string s = "";
          
-                     if ((oi.QueuePos != 0) && RfagAjCK9d.QueuePosition && (!RfagAjCK9d.DisplayOrdersVertical))
+                     if ((oi.QueuePos != 0) && theAppearance.QueuePosition && (!theAppearance.DisplayOrdersVertical))
                      {
-                         cells[r, RfagAjCK9d.ColumnPositions[2] - 1].Contents = s;
+                         cells[r, theAppearance.ColumnPositions[2] - 1].Contents = s;
                      }
-                     else if ((oi.QueuePos != 0) && RfagAjCK9d.QueuePosition &&
-                         (RfagAjCK9d.DisplayOrdersVertical))
+                     else if ((oi.QueuePos != 0) && theAppearance.QueuePosition &&
+                         (theAppearance.DisplayOrdersVertical))
                      {
-                         cells[r, RfagAjCK9d.ColumnPositions[2] - 1].Contents = s;
-                         cells[r, RfagAjCK9d.ColumnPositions[2] - 1].LowerContents = s;
+                         cells[r, theAppearance.ColumnPositions[2] - 1].Contents = s;
+                         cells[r, theAppearance.ColumnPositions[2] - 1].LowerContents = s;
                      }
                      else
                      {
-                         cells[r, RfagAjCK9d.ColumnPositions[2] - 1].Contents = s;
+                         cells[r, theAppearance.ColumnPositions[2] - 1].Contents = s;
                      }
                  }
          
@@ -704,16 +701,16 @@ namespace RalraVia.QualaVia
                  fillCount = 0;
                  maxAskDepth = 0;
          
-                 if (RfagAjCK9d.BidDepthHistogram && RfagAjCK9d.ColumnPositions[5] != 0)
+                 if (theAppearance.BidDepthHistogram && theAppearance.ColumnPositions[5] != 0)
                  {
                      int ci = bidEndRow;
                      // When depth history is off, the bid scan stops before row DhSKenjpok.
-                     if (!RfagAjCK9d.ShowDepthHistory)
+                     if (!theAppearance.ShowDepthHistory)
                          ci = DhSKenjpok - 1;
                      for (int i = bidStartRow; i <= ci; i++)
                      {
          
-                         string txt = cells[i, RfagAjCK9d.ColumnPositions[5] - 1].Contents;
+                         string txt = cells[i, theAppearance.ColumnPositions[5] - 1].Contents;
                          // "" and "-" mark cells with no number. Any other text that does not
                          // parse throws and ends the whole scan.
                          if (txt != "" && txt != "-")
@@ -722,29 +719,29 @@ namespace RalraVia.QualaVia
          
                              if (val > fillCount)
                              {
-                                 if (RfagAjCK9d.ShowDepthHistory || i != DhSKenjpok)
+                                 if (theAppearance.ShowDepthHistory || i != DhSKenjpok)
                                      fillCount = val;
                              }
                          }
                      }
                  }
          
-                 if (RfagAjCK9d.AskDepthHistogram && RfagAjCK9d.ColumnPositions[8] != 0)
+                 if (theAppearance.AskDepthHistogram && theAppearance.ColumnPositions[8] != 0)
                  {
                      int cil = askStartRow;
                      // When depth history is off, the ask scan starts after askCutoffRow.
-                     if (!RfagAjCK9d.ShowDepthHistory)
+                     if (!theAppearance.ShowDepthHistory)
                          cil = askCutoffRow + 1;
                      for (int i = cil; i <= askEndRow; i++)
                      {
-                         string txt = cells[i, RfagAjCK9d.ColumnPositions[8] - 1].Contents;
+                         string txt = cells[i, theAppearance.ColumnPositions[8] - 1].Contents;
                          if (txt != "" && txt != "-")
                          {
                              int val = Convert.ToInt32(txt);
          
                              if (val > maxAskDepth)
                              {
-                                 if (RfagAjCK9d.ShowDepthHistory || i != askCutoffRow)
+                                 if (theAppearance.ShowDepthHistory || i != askCutoffRow)
                                      maxAskDepth = val;
                              }
                          }
@@ -753,9 +750,9 @@ namespace RalraVia.QualaVia
          
                  for (int i = bi; i <= ai; i++)
                  {
-                     if (RfagAjCK9d.ColumnPositions[11] != 0)
+                     if (theAppearance.ColumnPositions[11] != 0)
                      {
-                         string txt = cells[i, RfagAjCK9d.ColumnPositions[11] - 1].Contents;
+                         string txt = cells[i, theAppearance.ColumnPositions[11] - 1].Contents;
                          if (txt != "" && txt != "-")
                          {
                              int val = Convert.ToInt32(txt);
@@ -772,9 +769,9 @@ namespace RalraVia.QualaVia
                          }
                      }
          
-                     if (RfagAjCK9d.ColumnPositions[3] != 0)
+                     if (theAppearance.ColumnPositions[3] != 0)
                      {
-                         string txt = cells[i, RfagAjCK9d.ColumnPositions[3] - 1].Contents;
+                         string txt = cells[i, theAppearance.ColumnPositions[3] - 1].Contents;
          
                          if (txt != "" && txt != "-")
                          {
@@ -789,9 +786,9 @@ namespace RalraVia.QualaVia
          
                      // Column 10 shares maxTotal with column 3, so both total histograms scale to
                      // one common maximum.
-                     if (RfagAjCK9d.ColumnPositions[10] != 0)
+                     if (theAppearance.ColumnPositions[10] != 0)
                      {
-                         string txt = cells[i, RfagAjCK9d.ColumnPositions[10] - 1].Contents;
+                         string txt = cells[i, theAppearance.ColumnPositions[10] - 1].Contents;
          
                          if (txt != "" && txt != "-")
                          {
@@ -804,9 +801,9 @@ namespace RalraVia.QualaVia
                          }
                      }
          
-                     if (RfagAjCK9d.ColumnPositions[6] != 0)
+                     if (theAppearance.ColumnPositions[6] != 0)
                      {
-                         string txt = cells[i, RfagAjCK9d.ColumnPositions[6] - 1].Contents;
+                         string txt = cells[i, theAppearance.ColumnPositions[6] - 1].Contents;
          
                          if (txt != "" && txt != "-")
                          {
@@ -820,9 +817,9 @@ namespace RalraVia.QualaVia
                      }
          
                      // Columns 6 and 7 share cancelCount as their common maximum.
-                     if (RfagAjCK9d.ColumnPositions[7] != 0)
+                     if (theAppearance.ColumnPositions[7] != 0)
                      {
-                         string txt = cells[i, RfagAjCK9d.ColumnPositions[7] - 1].Contents;
+                         string txt = cells[i, theAppearance.ColumnPositions[7] - 1].Contents;
          
                          if (txt != "" && txt != "-")
                          {
@@ -845,9 +842,9 @@ namespace RalraVia.QualaVia
              {
                  bool fix = false;
          
-                 if (RfagAjCK9d.ColumnPositions[11] != 0 && RfagAjCK9d.VolumeHistogram)
+                 if (theAppearance.ColumnPositions[11] != 0 && theAppearance.VolumeHistogram)
                  {
-                     int c = RfagAjCK9d.ColumnPositions[11];
+                     int c = theAppearance.ColumnPositions[11];
                      int fp = GetRowFromPrice(UpperPrice);
                      int bp = GetRowFromPrice(LowerPrice);
          
@@ -887,9 +884,9 @@ namespace RalraVia.QualaVia
              {
                  bool fix = false;
          
-                 if (RfagAjCK9d.ColumnPositions[3] != 0 && RfagAjCK9d.BidTotalHistogramState)
+                 if (theAppearance.ColumnPositions[3] != 0 && theAppearance.BidTotalHistogramState)
                  {
-                     int c = RfagAjCK9d.ColumnPositions[3];
+                     int c = theAppearance.ColumnPositions[3];
                      int fp = GetRowFromPrice(UpperPrice);
                      int bp = GetRowFromPrice(LowerPrice);
          
@@ -933,9 +930,9 @@ namespace RalraVia.QualaVia
              {
                  bool fix = false;
          
-                 if (RfagAjCK9d.ColumnPositions[10] != 0 && RfagAjCK9d.AskTotalHistogramState)
+                 if (theAppearance.ColumnPositions[10] != 0 && theAppearance.AskTotalHistogramState)
                  {
-                     int c = RfagAjCK9d.ColumnPositions[10];
+                     int c = theAppearance.ColumnPositions[10];
                      int fp = GetRowFromPrice(UpperPrice);
                      int bp = GetRowFromPrice(LowerPrice);
          
@@ -978,20 +975,20 @@ namespace RalraVia.QualaVia
              {
                  bool fix = false;
          
-                 if (RfagAjCK9d.ColumnPositions[5] != 0 && RfagAjCK9d.BidDepthHistogram)
+                 if (theAppearance.ColumnPositions[5] != 0 && theAppearance.BidDepthHistogram)
                  {
-                     int c = RfagAjCK9d.ColumnPositions[5];
+                     int c = theAppearance.ColumnPositions[5];
                      int fp = bidStartRow;
                      int bp = bidEndRow;
                      // When depth history is off, the loop runs through DhSKenjpok, but that row
                      // is forced to a ratio of 0.
-                     if (!RfagAjCK9d.ShowDepthHistory)
+                     if (!theAppearance.ShowDepthHistory)
                          bp = DhSKenjpok;
          
                      for (int row = fp; row <= bp; row++)
                      {
                          string txt = cells[row, c - 1].Contents;
-                         if (txt != "" && fillCount != 0 && (RfagAjCK9d.ShowDepthHistory || row != DhSKenjpok))
+                         if (txt != "" && fillCount != 0 && (theAppearance.ShowDepthHistory || row != DhSKenjpok))
                          {
                              int val = Convert.ToInt32(txt);
                              float percent = (float)val / (float)fillCount;
@@ -1023,20 +1020,20 @@ namespace RalraVia.QualaVia
              {
                  bool fix = false;
          
-                 if (RfagAjCK9d.ColumnPositions[8] != 0 && RfagAjCK9d.AskDepthHistogram)
+                 if (theAppearance.ColumnPositions[8] != 0 && theAppearance.AskDepthHistogram)
                  {
-                     int c = RfagAjCK9d.ColumnPositions[8];
+                     int c = theAppearance.ColumnPositions[8];
                      int fp = askStartRow;
                      // When depth history is off, the range starts at askCutoffRow, whose ratio is
                      // forced to 0 like the bid cutoff row.
-                     if (!RfagAjCK9d.ShowDepthHistory)
+                     if (!theAppearance.ShowDepthHistory)
                          fp = askCutoffRow;
          
                      int bp = askEndRow;
                      for (int row = fp; row <= bp; row++)
                      {
                          string txt = cells[row, c - 1].Contents;
-                         if (txt != "" && maxAskDepth != 0 && (RfagAjCK9d.ShowDepthHistory || row != askCutoffRow))
+                         if (txt != "" && maxAskDepth != 0 && (theAppearance.ShowDepthHistory || row != askCutoffRow))
                          {
                              int val = Convert.ToInt32(txt);
                              float percent = (float)val / (float)maxAskDepth;

@@ -36,11 +36,11 @@ namespace RalraVia.QualaVia
 				// Distance from the hit column's left edge becomes its new width. The width must
 				// exceed the edge tolerance by 5 pixels, so a column cannot be squeezed below its
 				// own grab zone.
-				int dragOffset = e.X - bidDisplay.Value;
+				int dragOffset = e.X - bidDisplay.X;
 				if (dragOffset > columnEdgeTolerance + 5)
 				{
 					int index = GetIndexFromColumn(bidDisplay.GetMinValue());
-					gridData.ColumnWidths[index] = dragOffset;
+					theAppearance.ColumnWidths[index] = dragOffset;
 					BuildCells(3);
 					RefreshOnUiThread();
 				}
@@ -85,7 +85,7 @@ namespace RalraVia.QualaVia
 				// bidDisplay doubles as hit-test state: min value holds the column under the
 				// mouse, max value the row and Value the column's left X. Positions are one-based,
 				// so index 1 matches when its position equals the hit column plus one.
-				if (gridData.ColumnPositions[1] != bidDisplay.GetMinValue() + 1)
+				if (theAppearance.ColumnPositions[1] != bidDisplay.GetMinValue() + 1)
 				{
 					CancelOrderMoving();
 				}
@@ -105,13 +105,13 @@ namespace RalraVia.QualaVia
 				// from this saved position to the one under the mouse.
 				askDisplay.SetMinValue( bidDisplay.GetMinValue() );
 				askDisplay.SetMaxValue( bidDisplay.GetMaxValue() );
-				askDisplay.Value = bidDisplay.Value;										
+				askDisplay.X = bidDisplay.X;										
 			}
 			else if ((mhc == MouseHitCodes.OverCell) && e.Y > 3 * rowHeight)
 			{
 				double price;
 				
-				if (gridData.ColumnPositions[5] == bidDisplay.GetMinValue() + 1 &&
+				if (theAppearance.ColumnPositions[5] == bidDisplay.GetMinValue() + 1 &&
 					hasMarketData == true && isChartVisible == true)
 				{	
 					price = GetPriceFromRow(bidDisplay.GetMaxValue());
@@ -136,7 +136,7 @@ namespace RalraVia.QualaVia
 						}
 					}				
 				}
-				else if (gridData.ColumnPositions[8] == bidDisplay.GetMinValue() + 1 && hasMarketData == true && isChartVisible == true)
+				else if (theAppearance.ColumnPositions[8] == bidDisplay.GetMinValue() + 1 && hasMarketData == true && isChartVisible == true)
 				{	
 					price = GetPriceFromRow(bidDisplay.GetMaxValue());
 					price = CleanUpPrice(price);	
@@ -157,7 +157,7 @@ namespace RalraVia.QualaVia
 					}	
 				}
 					//Sizing of trades
-				else if (gridData.ColumnPositions[2] == bidDisplay.GetMinValue() + 1 && hasMarketData == true && isChartVisible == true)
+				else if (theAppearance.ColumnPositions[2] == bidDisplay.GetMinValue() + 1 && hasMarketData == true && isChartVisible == true)
 				{
 
 					if (e.Button == MouseButtons.Left)
@@ -174,7 +174,7 @@ namespace RalraVia.QualaVia
 								dragPrice = price;
 								this.Cursor = Cursors.Cross;
 
-							JTCell referenceCell = cells[bidDisplay.GetMaxValue(),gridData.ColumnPositions[1] - 1].GetReference();
+							JTCell referenceCell = cells[bidDisplay.GetMaxValue(),theAppearance.ColumnPositions[1] - 1].GetReference();
 
 								SelectCell(referenceCell);
 
@@ -286,14 +286,14 @@ namespace RalraVia.QualaVia
 					MouseHitCodes mhc = MouseHitTest(e);
 					if (mhc == MouseHitCodes.OverCell && e.Y > 3 * rowHeight)
 					{
-						if (gridData.ColumnPositions[0] == bidDisplay.GetMinValue() + 1)
+						if (theAppearance.ColumnPositions[0] == bidDisplay.GetMinValue() + 1)
 						{
 
 							alertCell = cells[bidDisplay.GetMaxValue(),bidDisplay.GetMinValue()].GetReference();
 							BeginAlertEditing();
 							
 						}
-						else if (gridData.ColumnPositions[2] == bidDisplay.GetMinValue() + 1 && hasMarketData == true && isChartVisible == true)
+						else if (theAppearance.ColumnPositions[2] == bidDisplay.GetMinValue() + 1 && hasMarketData == true && isChartVisible == true)
 						{
 
 							double price = GetPriceFromRow(bidDisplay.GetMaxValue());
@@ -325,7 +325,7 @@ namespace RalraVia.QualaVia
 
 						}
 
-						else if (gridData.ColumnPositions[1] == bidDisplay.GetMinValue() + 1 &&
+						else if (theAppearance.ColumnPositions[1] == bidDisplay.GetMinValue() + 1 &&
 							hasMarketData == true && isChartVisible == true)
 						{
 
@@ -656,7 +656,7 @@ namespace RalraVia.QualaVia
 			for (cLoop=0;cLoop<ColumnCount;cLoop++)
 			{
 				int colId = cells[0,cLoop].ColumnID;
-				this.gridData.ColumnPositions[colId] = cLoop + 1;
+				this.theAppearance.ColumnPositions[colId] = cLoop + 1;
 			}
 		}
 
@@ -701,11 +701,11 @@ namespace RalraVia.QualaVia
 		{
 
 			int returnValue = 0;
-			for  (int i=0;i<gridData.ColumnPositions.Length;i++)
+			for  (int i=0;i<theAppearance.ColumnPositions.Length;i++)
 			{
 				// Positions are one-based, so a zero-based column is searched as column + 1. When
 				// nothing matches, 0 is returned, the same as a match at index 0.
-				if (gridData.ColumnPositions[i] == column + 1)
+				if (theAppearance.ColumnPositions[i] == column + 1)
 				{
 					returnValue = i;
 					break;
@@ -723,11 +723,11 @@ namespace RalraVia.QualaVia
 		protected internal void SwitchColumnOff(int columnIndex)
 		{
 			
-			int columnPosition = gridData.ColumnPositions[columnIndex];
+			int columnPosition = theAppearance.ColumnPositions[columnIndex];
 			// When the column is already last, nothing to its right needs shifting.
 			if (columnPosition == ColumnCount)
 			{
-				gridData.ColumnPositions[columnIndex] = 0;
+				theAppearance.ColumnPositions[columnIndex] = 0;
 			}
 			else
 			{
@@ -739,12 +739,12 @@ namespace RalraVia.QualaVia
 				{
 					CopyColumnDetails(source + (i + 1),source + i);
 				}
-				gridData.ColumnPositions[columnIndex] = 0;
+				theAppearance.ColumnPositions[columnIndex] = 0;
 
 				//Subtract one from each possition to the right
 				for  (int i=0;i<loop;i++)
 				{
-					gridData.ColumnPositions[GetIndexFromColumn(columnPosition + i)] = gridData.ColumnPositions[GetIndexFromColumn(columnPosition + i)] - 1;
+					theAppearance.ColumnPositions[GetIndexFromColumn(columnPosition + i)] = theAppearance.ColumnPositions[GetIndexFromColumn(columnPosition + i)] - 1;
 				}
 			}
 
@@ -767,7 +767,7 @@ namespace RalraVia.QualaVia
 			ColumnCount = ColumnCount + 1;
  
 			//Increase the values of the columns in the table
-			gridData.ColumnPositions[columnIndex] = ColumnCount;
+			theAppearance.ColumnPositions[columnIndex] = ColumnCount;
 
 			//First time a column has been used, so initialize it
 			if (cells[0,ColumnCount - 1] != null)
@@ -804,7 +804,7 @@ namespace RalraVia.QualaVia
 			//Reset the hit position
 			this.bidDisplay.SetMaxValue( -1 );
 			this.bidDisplay.SetMinValue( -1 );
-			this.bidDisplay.Value = -1;
+			this.bidDisplay.X = -1;
 			this.Cursor = Cursors.Default; //Actually Arrow
 
 			int rowId = DocumentYtoRow(mea.Y);
@@ -817,19 +817,19 @@ namespace RalraVia.QualaVia
 
 					bidDisplay.SetMinValue( i );
 					bidDisplay.SetMaxValue( rowId );
-					bidDisplay.Value = hitCellBounds.X;
+					bidDisplay.X = hitCellBounds.X;
 
 					JTCell overCell;
 
 					//Give visual cues we are over orderbook items if they 
 					//can be clicked
-					if (gridData.ColumnPositions[5] == bidDisplay.GetMinValue() + 1 || 
-						gridData.ColumnPositions[8] == bidDisplay.GetMinValue() + 1)
+					if (theAppearance.ColumnPositions[5] == bidDisplay.GetMinValue() + 1 || 
+						theAppearance.ColumnPositions[8] == bidDisplay.GetMinValue() + 1)
 					{
 						if (hasMarketData == true && isChartVisible == true)
 						{
 							this.Cursor = Cursors.Hand;
-							overCell = this.cells[bidDisplay.GetMaxValue(),gridData.ColumnPositions[1] - 1].GetReference();
+							overCell = this.cells[bidDisplay.GetMaxValue(),theAppearance.ColumnPositions[1] - 1].GetReference();
 							SelectCell(overCell);
 						}
 						else
@@ -837,13 +837,13 @@ namespace RalraVia.QualaVia
 							ClearSelectedCell();
 						}
 					}
-					else if (gridData.ColumnPositions[0] == bidDisplay.GetMinValue() + 1)
+					else if (theAppearance.ColumnPositions[0] == bidDisplay.GetMinValue() + 1)
 					{
 						this.Cursor = Cursors.Hand;
-						overCell = this.cells[bidDisplay.GetMaxValue(),gridData.ColumnPositions[1] - 1].GetReference();
+						overCell = this.cells[bidDisplay.GetMaxValue(),theAppearance.ColumnPositions[1] - 1].GetReference();
 						SelectCell(overCell);
 					}
-					else if (gridData.ColumnPositions[1] == bidDisplay.GetMinValue() + 1)
+					else if (theAppearance.ColumnPositions[1] == bidDisplay.GetMinValue() + 1)
 					{
 					
 						ClearSelectedCell();
@@ -859,7 +859,7 @@ namespace RalraVia.QualaVia
 						}
 
 					}
-					else if (gridData.ColumnPositions[2] == bidDisplay.GetMinValue() + 1)
+					else if (theAppearance.ColumnPositions[2] == bidDisplay.GetMinValue() + 1)
 					{
 						ClearSelectedCell();
 						double price = GetPriceFromRow(bidDisplay.GetMaxValue());
@@ -921,7 +921,7 @@ namespace RalraVia.QualaVia
 				int _highestRow = 0;
 				bool orders = false;
 
-				if (gridData.ColumnPositions[2] != 0)
+				if (theAppearance.ColumnPositions[2] != 0)
 				{
 
 					//A safely acquired key list
@@ -944,13 +944,13 @@ namespace RalraVia.QualaVia
 
 						if (newOrder.Direction == true)
 						{
-							cells[correctRow,gridData.ColumnPositions[2] - 1].BackColor = bidPositionColor;
-							cells[correctRow,gridData.ColumnPositions[2] - 1].ForeColor = buyForeColor;
+							cells[correctRow,theAppearance.ColumnPositions[2] - 1].BackColor = bidPositionColor;
+							cells[correctRow,theAppearance.ColumnPositions[2] - 1].ForeColor = buyForeColor;
 						}
 						else
 						{
-							cells[correctRow,gridData.ColumnPositions[2] - 1].BackColor = askPositionColor;
-							cells[correctRow,gridData.ColumnPositions[2] - 1].ForeColor = cancelledColor;
+							cells[correctRow,theAppearance.ColumnPositions[2] - 1].BackColor = askPositionColor;
+							cells[correctRow,theAppearance.ColumnPositions[2] - 1].ForeColor = cancelledColor;
 						}
 						
 						
@@ -958,20 +958,20 @@ namespace RalraVia.QualaVia
 						odcString = newOrder.Quantity.ToString() + newOrder.OrderType;
 
 						//Add the queue position if we are displaying it
-						if (newOrder.QueuePos != 0 && gridData.QueuePosition && !gridData.DisplayOrdersVertical)
+						if (newOrder.QueuePos != 0 && theAppearance.QueuePosition && !theAppearance.DisplayOrdersVertical)
 						{
 							odcString = odcString + "|" + newOrder.QueuePos.ToString();
-							cells[correctRow,gridData.ColumnPositions[2] - 1].Contents = odcString;
+							cells[correctRow,theAppearance.ColumnPositions[2] - 1].Contents = odcString;
 						}
-						else if (newOrder.QueuePos != 0 && gridData.QueuePosition && gridData.DisplayOrdersVertical) 
+						else if (newOrder.QueuePos != 0 && theAppearance.QueuePosition && theAppearance.DisplayOrdersVertical) 
 							{
 							
-							cells[correctRow,gridData.ColumnPositions[2] - 1].Contents = odcString;
-							cells[correctRow,gridData.ColumnPositions[2] - 1].LowerContents = "|" + newOrder.QueuePos.ToString();
+							cells[correctRow,theAppearance.ColumnPositions[2] - 1].Contents = odcString;
+							cells[correctRow,theAppearance.ColumnPositions[2] - 1].LowerContents = "|" + newOrder.QueuePos.ToString();
 							}
 						else
 						{
-							cells[correctRow,gridData.ColumnPositions[2] - 1].Contents = odcString;
+							cells[correctRow,theAppearance.ColumnPositions[2] - 1].Contents = odcString;
 						}
 
 					}
@@ -999,12 +999,12 @@ namespace RalraVia.QualaVia
 		{
 			// Trading is disarmed without market data or without the order column. The button is
 			// only disabled in those two cases, so a manual disarm can still be undone.
-			if (hasMarketData == false || gridData.ColumnPositions[2] == 0 ||
+			if (hasMarketData == false || theAppearance.ColumnPositions[2] == 0 ||
 				isChartVisible == false)
 			{
 				this.SetButtonImage("Jigsaw Orderbook - Trading System DISARMED");
 				isChartVisible = false;
-				if (hasMarketData == false ||gridData.ColumnPositions[2] == 0)
+				if (hasMarketData == false ||theAppearance.ColumnPositions[2] == 0)
 				{
 					this.armButton.Enabled = false;
 				}

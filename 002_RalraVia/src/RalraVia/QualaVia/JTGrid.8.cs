@@ -38,7 +38,7 @@ namespace RalraVia.QualaVia
 
 				//Update the font that is displayed fount in the cells.
 				BaseFont = newFont;
-				settings.DisplayFont.StoreFont(newFont);
+				theAppearance.DisplayFont.StoreFont(newFont);
 				// The small font is derived from the new base font and must be refreshed before
 				// column widths are measured.
 				tinyFont = ScaleFont(BaseFont, 2);
@@ -51,23 +51,23 @@ namespace RalraVia.QualaVia
 				{
 					// ColumnPositions[2] gives the index of the column that may use the small
 					// font.
-					if (i == settings.ColumnPositions[2])
+					if (i == theAppearance.ColumnPositions[2])
 					{
 						// This condition reduces to !ReduceOrderFont, since DisplayOrdersVertical
 						// is true in one half and false in the other. The small font is used only
 						// when ReduceOrderFont is set.
-						if ((!settings.DisplayOrdersVertical && !settings.ReduceOrderFont) || (settings.DisplayOrdersVertical && !settings.ReduceOrderFont))
+						if ((!theAppearance.DisplayOrdersVertical && !theAppearance.ReduceOrderFont) || (theAppearance.DisplayOrdersVertical && !theAppearance.ReduceOrderFont))
 						{
-							settings.ColumnWidths[i] = MeasureTextWidth(defaultColumnWidths[i], BaseFont);
+							theAppearance.ColumnWidths[i] = MeasureTextWidth(defaultColumnWidths[i], BaseFont);
 						}
 						else
 						{
-							settings.ColumnWidths[i] = MeasureTextWidth(defaultColumnWidths[i], tinyFont);
+							theAppearance.ColumnWidths[i] = MeasureTextWidth(defaultColumnWidths[i], tinyFont);
 						}
 					}
 					else
 					{
-						settings.ColumnWidths[i] = MeasureTextWidth(defaultColumnWidths[i], BaseFont);
+						theAppearance.ColumnWidths[i] = MeasureTextWidth(defaultColumnWidths[i], BaseFont);
 					}
 				}
 
@@ -94,7 +94,7 @@ namespace RalraVia.QualaVia
             // One colour feeds both the ask pen and the grid back colour, so they always change
             // together.
             askPen.Color = gridBackColor = color;
-            settings.GridLineColor.SetColor(color);
+            theAppearance.GridLineColor.SetColor(color);
 
             // Grid lines are drawn as part of the cells, so the cells are rebuilt instead of
             // filling a single column.
@@ -113,7 +113,7 @@ namespace RalraVia.QualaVia
 		protected internal void ChangeOrderGridColor(System.Drawing.Color color)
 		{
 			subtleTextColor = GridPen2.Color = color;
-			settings.OrderGridLine.SetColor(color);
+			theAppearance.OrderGridLine.SetColor(color);
 
 			BuildCells(0);
 
@@ -124,11 +124,11 @@ namespace RalraVia.QualaVia
 		protected internal void ChangeCenterLineColor(System.Drawing.Color color)
 		{
 			bidPen.Color = headerBackColor = color;
-			settings.CenterLineColor.SetColor(color);
+			theAppearance.CenterLineColor.SetColor(color);
 
 			// A redraw is needed only when the center line is shown. The colour is still saved
 			// when it is hidden.
-			if (settings.CenterLine)
+			if (theAppearance.CenterLine)
 			{
 				RefreshOnUiThread();
 			}
@@ -138,7 +138,7 @@ namespace RalraVia.QualaVia
 		protected internal void ChangeAlertBackColor(System.Drawing.Color color)
 		{
 			priceTextColor = color;
-			settings.AlertBack.SetColor(color);
+			theAppearance.AlertBack.SetColor(color);
 
 			// FillCells appears to take a colour, a column, a start row, an end row and an
 			// attribute index. Rows 0 up to 7001 cover the whole ladder, and the last argument
@@ -156,13 +156,13 @@ namespace RalraVia.QualaVia
 			if (action)
 			{
 				stopColor = color;
-				settings.AddOrderHistogram.SetColor(solidColor);
+				theAppearance.AddOrderHistogram.SetColor(solidColor);
 				FillCells(color, 0, 0, 7001, 6);
 			}
 			else
 			{
 				separatorColor = color;
-				settings.PullOrderHistogram.SetColor(solidColor);
+				theAppearance.PullOrderHistogram.SetColor(solidColor);
 				FillCells(color, 0, 0, 7001, 7);
 			}
 
@@ -178,13 +178,13 @@ namespace RalraVia.QualaVia
 			if (bidAsk)
 			{
 				trackColor = color;
-				settings.BidOrderHistogram.SetColor(solidColor);
+				theAppearance.BidOrderHistogram.SetColor(solidColor);
 				FillCells(color, 0, 0, 7001, 4);
 			}
 			else
 			{
 				tickColor = color;
-				settings.AskOrderHistogram.SetColor(solidColor);
+				theAppearance.AskOrderHistogram.SetColor(solidColor);
 				FillCells(color, 0, 0, 7001, 5);
 			}
 
@@ -196,7 +196,7 @@ namespace RalraVia.QualaVia
 		{
 
 			emptyBackColor = color;
-			settings.OrderDataBack.SetColor(color);
+			theAppearance.OrderDataBack.SetColor(color);
 
 			// Only column 2 back colour is filled. The order data column is then rebuilt so any
 			// order marks are drawn over the new back.
@@ -211,7 +211,7 @@ namespace RalraVia.QualaVia
 		protected internal void ChangeAlertForeColor(System.Drawing.Color color)
 		{
 			headerTextColor = color;
-			settings.AlertFore.SetColor(color);
+			theAppearance.AlertFore.SetColor(color);
 
 			FillCells(color, 0, 0, 7001, 1);
 
@@ -222,7 +222,7 @@ namespace RalraVia.QualaVia
 		protected internal void ChangeOrderDataForeColor(System.Drawing.Color color)
 		{
 			OrderDataFore = color;
-			settings.OrderDataFore.SetColor(color);
+			theAppearance.OrderDataFore.SetColor(color);
 
 			FillCells(color, 2, 0, 7001, 1);
 
@@ -233,7 +233,7 @@ namespace RalraVia.QualaVia
 		protected internal void ChangeBidTotalForeColor(System.Drawing.Color color)
 		{
 			selectedTextColor = color;
-			settings.BidTotalFore.SetColor(color);
+			theAppearance.BidTotalFore.SetColor(color);
 
 			FillCells(color, 3, 0, 7001, 1);
 
@@ -244,7 +244,7 @@ namespace RalraVia.QualaVia
 		protected internal void ChangeBidTotalBackColor(System.Drawing.Color color)
 		{
 			hoverBackColor = color;
-			settings.BidTotalBack.SetColor(color);
+			theAppearance.BidTotalBack.SetColor(color);
 
 			FillCells(color, 3, 0, 7001, 2);
 
@@ -255,7 +255,7 @@ namespace RalraVia.QualaVia
 		protected internal void ChangeAskTotalForeColor(System.Drawing.Color color)
 		{
 			volumeBarAltColor = color;
-			settings.AskTotalFore.SetColor(color);
+			theAppearance.AskTotalFore.SetColor(color);
 
 			FillCells(color, 10, 0, 7001, 1);
 
@@ -266,7 +266,7 @@ namespace RalraVia.QualaVia
 		protected internal void ChangeAskTotalBackColor(System.Drawing.Color color)
 		{
 			totalAskBackColor = color;
-			settings.AskTotalBack.SetColor(color);
+			theAppearance.AskTotalBack.SetColor(color);
 
 			FillCells(color, 10, 0, 7001, 2);
 
@@ -277,7 +277,7 @@ namespace RalraVia.QualaVia
 		protected internal void ChangeBidSnapshotForeColor(System.Drawing.Color color)
 		{
 			lineColor = color;
-			settings.BidSnapshotFore.SetColor(color);
+			theAppearance.BidSnapshotFore.SetColor(color);
 
 			FillCells(color, 4, 0, 7001, 1);
 
@@ -289,7 +289,7 @@ namespace RalraVia.QualaVia
 		protected internal void ChangeBidDepthBackColor(System.Drawing.Color color)
 		{
 			profitColor = color;
-			settings.BidDepthBack.SetColor(color);
+			theAppearance.BidDepthBack.SetColor(color);
 
 			FillCells(color, 5, 0, 7001, 2);
 			
@@ -305,7 +305,7 @@ namespace RalraVia.QualaVia
 		protected internal void ChangeBidCurrentForeColor(System.Drawing.Color color)
 		{
 			highlightColor = color;
-			settings.BidCurrentFore.SetColor(color);
+			theAppearance.BidCurrentFore.SetColor(color);
 
 			FillCells(color, 6, 0, 7001, 1);
 
@@ -316,7 +316,7 @@ namespace RalraVia.QualaVia
 		protected internal void ChangeAskCurrentForeColor(System.Drawing.Color color)
 		{
 			axisColor = color;
-			settings.AskCurrentFore.SetColor(color);
+			theAppearance.AskCurrentFore.SetColor(color);
 
 			FillCells(color, 7, 0, 7001, 1);
 
@@ -327,7 +327,7 @@ namespace RalraVia.QualaVia
 		protected internal void ChangeAskDepthBackColor(System.Drawing.Color color)
 		{
 			alertColor = color;
-			settings.AskDepthBack.SetColor(color);
+			theAppearance.AskDepthBack.SetColor(color);
 
 			FillCells(color, 8, 0, 7001, 2);
 
@@ -343,7 +343,7 @@ namespace RalraVia.QualaVia
 		protected internal void ChangeAskSnapshotForeColor(System.Drawing.Color color)
 		{
 			buyColor = color;
-			settings.AskSnapshotFore.SetColor(color);
+			theAppearance.AskSnapshotFore.SetColor(color);
 
 			FillCells(color, 9, 0, 7001, 1);
 
@@ -354,7 +354,7 @@ namespace RalraVia.QualaVia
 		protected internal void ChangeBidSnapshotBackColor(System.Drawing.Color color)
 		{
 			borderColor = color;
-			settings.BidSnapshotBack.SetColor(color);
+			theAppearance.BidSnapshotBack.SetColor(color);
 
 			// The whole column is filled first, then the inside row at the best bid is repainted.
 			// Reversing these two steps would hide the inside colour.
@@ -369,7 +369,7 @@ namespace RalraVia.QualaVia
 		protected internal void ChangeAskSnapshotBackColor(System.Drawing.Color color)
 		{
 			sellColor = color;
-			settings.AskSnapshotBack.SetColor(color);
+			theAppearance.AskSnapshotBack.SetColor(color);
 
 			FillCells(color, 9, 0, 7001, 2);
 			// The inside ask row comes from minPrice, and the inside bid row comes from maxPrice.
@@ -383,7 +383,7 @@ namespace RalraVia.QualaVia
 		protected internal void ChangeBidSnapshotInsideBackColor(System.Drawing.Color color)
 		{
 			positionBackColor = color;
-			settings.BidSnapshotInsideBack.SetColor(color);
+			theAppearance.BidSnapshotInsideBack.SetColor(color);
 
 			// Only the single inside row is repainted. The range from row to row + 1 covers
 			// exactly one row.
@@ -397,7 +397,7 @@ namespace RalraVia.QualaVia
 		protected internal void ChangeAskSnapshotInsideBackColor(System.Drawing.Color color)
 		{
 			volumeBarColor = color;
-			settings.AskSnapshotInsideBack.SetColor(color);
+			theAppearance.AskSnapshotInsideBack.SetColor(color);
 
 			int row = GetRowFromPrice(minPrice);
 			FillCells(volumeBarColor, 9, row, row + 1, 2);
@@ -409,7 +409,7 @@ namespace RalraVia.QualaVia
 		protected internal void ChangeBidCurrentBackColor(System.Drawing.Color color)
 		{
 			shadowColor = color;
-			settings.BidCurrentBack.SetColor(color);
+			theAppearance.BidCurrentBack.SetColor(color);
 
 			FillCells(color, 6, 0, 7001, 2);
 			int row = GetRowFromPrice(maxPrice);
@@ -422,7 +422,7 @@ namespace RalraVia.QualaVia
 		protected internal void ChangeAskCurrentBackColor(System.Drawing.Color color)
 		{
 			askCurrentBackColor = color;
-			settings.AskCurrentBack.SetColor(color);
+			theAppearance.AskCurrentBack.SetColor(color);
 
 			FillCells(color, 7, 0, 7001, 2);
 			int row = GetRowFromPrice(minPrice);
@@ -435,7 +435,7 @@ namespace RalraVia.QualaVia
 		protected internal void ChangeAskCurrentInsideBackColor(System.Drawing.Color color)
 		{
 			tooltipTextColor = color;
-			settings.AskCurrentInsideBack.SetColor(color);
+			theAppearance.AskCurrentInsideBack.SetColor(color);
 
 			int row = GetRowFromPrice(minPrice);
 			FillCells(tooltipTextColor, 7, row, row + 1, 2);
@@ -447,7 +447,7 @@ namespace RalraVia.QualaVia
 		protected internal void ChangeBidCurrentInsideBackColor(System.Drawing.Color color)
 		{
 			gridLineColor = color;
-			settings.BidCurrentInsideBack.SetColor(color);
+			theAppearance.BidCurrentInsideBack.SetColor(color);
 
 			int row = GetRowFromPrice(maxPrice);
 			FillCells(gridLineColor, 6, row, row + 1, 2);
@@ -459,7 +459,7 @@ namespace RalraVia.QualaVia
 		protected internal void ChangeBidDepthForeColor(System.Drawing.Color color)
 		{
 			positionTextColor = color;
-			settings.BidDepthFore.SetColor(color);
+			theAppearance.BidDepthFore.SetColor(color);
 
 			FillCells(color, 5, 0, 7001, 1);
 			// The total row gets its own fore colour again after the column fill, so it keeps its
@@ -477,7 +477,7 @@ namespace RalraVia.QualaVia
 		protected internal void ChangeAskDepthForeColor(System.Drawing.Color color)
 		{
 			strengthTrackColor = color;
-			settings.AskDepthFore.SetColor(color);
+			theAppearance.AskDepthFore.SetColor(color);
 
 			FillCells(color, 8, 0, 7001, 1);
 			// askCutoffRow holds the ask depth total, which matches the bid side's DepthtotalRow.
@@ -493,7 +493,7 @@ namespace RalraVia.QualaVia
 		protected internal void ChangeBidDepthTotalForeColor(System.Drawing.Color color)
 		{
 			neutralColor = color;
-			settings.BidDepthTotalFore.SetColor(color);
+			theAppearance.BidDepthTotalFore.SetColor(color);
 
 			FillCells(neutralColor, 5, DepthtotalRow, DepthtotalRow + 1, 1);
 
@@ -504,7 +504,7 @@ namespace RalraVia.QualaVia
 		protected internal void ChangeAskDepthTotalForeColor(System.Drawing.Color color)
 		{
 			warningColor = color;
-			settings.AskDepthTotalFore.SetColor(color);
+			theAppearance.AskDepthTotalFore.SetColor(color);
 
 			FillCells(warningColor, 8, askCutoffRow, askCutoffRow + 1, 1);
 
@@ -515,7 +515,7 @@ namespace RalraVia.QualaVia
 		protected internal void ChangeTradedPriceForeColor(System.Drawing.Color color)
 		{
 			PositionTextColor = color;
-			settings.TradedPriceFore.SetColor(color);
+			theAppearance.TradedPriceFore.SetColor(color);
 
 			// UpperPrice maps to the lower row number, so the traded range runs from
 			// BullishProfile through BearishProfile inclusive. For example, rows 120 to 135 fill
@@ -536,7 +536,7 @@ namespace RalraVia.QualaVia
 		protected internal void ChangeTradedPriceBackColor(System.Drawing.Color color)
 		{
 			PositionBackColor = color;
-			settings.TradedPriceBack.SetColor(color);
+			theAppearance.TradedPriceBack.SetColor(color);
 
 			int BullishProfile = GetRowFromPrice(UpperPrice);
 			int BearishProfile = GetRowFromPrice(LowerPrice);
@@ -553,7 +553,7 @@ namespace RalraVia.QualaVia
 		protected internal void ChangeNonTradedPriceForeColor(System.Drawing.Color color)
 		{
 			askVolumeColor = color;
-			settings.NonTradedPriceFore.SetColor(color);
+			theAppearance.NonTradedPriceFore.SetColor(color);
 
 			int BullishProfile = GetRowFromPrice(UpperPrice);
 			int BearishProfile = GetRowFromPrice(LowerPrice);
@@ -570,7 +570,7 @@ namespace RalraVia.QualaVia
 		protected internal void ChangeNonTradedPriceBackColor(System.Drawing.Color color)
 		{
 			outOfRangeBackColor = color;
-			settings.NonTradedPriceBack.SetColor(color);
+			theAppearance.NonTradedPriceBack.SetColor(color);
 
 			int BullishProfile = GetRowFromPrice(UpperPrice);
 			int BearishProfile = GetRowFromPrice(LowerPrice);
@@ -585,7 +585,7 @@ namespace RalraVia.QualaVia
 		protected internal void ChangeLatestTradedPriceForeColor(System.Drawing.Color color)
 		{
 			askBackColor = color;
-			settings.LastTradedPriceFore.SetColor(color);
+			theAppearance.LastTradedPriceFore.SetColor(color);
 
 			int CurrentRow = GetRowFromPrice(marketPrice);
 
@@ -598,7 +598,7 @@ namespace RalraVia.QualaVia
 		protected internal void ChangeLatestTradedPriceBackColor(System.Drawing.Color color)
 		{
 			bidVolumeColor = color;
-			settings.LastTradedPriceBack.SetColor(color);
+			theAppearance.LastTradedPriceBack.SetColor(color);
 
 			int CurrentRow = GetRowFromPrice(marketPrice);
 
@@ -611,7 +611,7 @@ namespace RalraVia.QualaVia
 		protected internal void ChangeAlertHighlightColor(System.Drawing.Color color)
 		{
 			bidTextColor = color;
-			settings.AlertHighlight.SetColor(color);
+			theAppearance.AlertHighlight.SetColor(color);
 
 			int CurrentRow = GetRowFromPrice(marketPrice);
 
@@ -624,7 +624,7 @@ namespace RalraVia.QualaVia
 		protected internal void ChangeOrderDataHighlightColor(System.Drawing.Color color)
 		{
 			highlightBackColor = color;
-			settings.OrderDataHighlight.SetColor(color);
+			theAppearance.OrderDataHighlight.SetColor(color);
 
 			int CurrentRow = GetRowFromPrice(marketPrice);
 
@@ -639,7 +639,7 @@ namespace RalraVia.QualaVia
 			// The value 0 is always overwritten before use.
 			int BidRow = 0;
 			hoverTextColor = color;
-			settings.BidTotalHighlight.SetColor(color);
+			theAppearance.BidTotalHighlight.SetColor(color);
 
 			BidRow = GetRowFromPrice(maxPrice);
 			FillCells(color, 3, BidRow, BidRow + 1, 2);
@@ -651,7 +651,7 @@ namespace RalraVia.QualaVia
 		protected internal void ChangeBidDepthHighlightColor(System.Drawing.Color color)
 		{
 			lossColor = color;
-			settings.BidDepthHighlight.SetColor(color);
+			theAppearance.BidDepthHighlight.SetColor(color);
 
 			int BidRow = GetRowFromPrice(maxPrice);
 			FillCells(color, 5, BidRow, BidRow + 1, 2);
@@ -663,7 +663,7 @@ namespace RalraVia.QualaVia
 		protected internal void ChangeAskDepthHighlightColor(System.Drawing.Color color)
 		{
 			infoColor = color;
-			settings.AskDepthHighlight.SetColor(color);
+			theAppearance.AskDepthHighlight.SetColor(color);
 
 			int AskRow = GetRowFromPrice(minPrice);
 			FillCells(color, 8, AskRow, AskRow + 1, 2);
@@ -675,7 +675,7 @@ namespace RalraVia.QualaVia
 		protected internal void ChangeAskTotalHighlightColor(System.Drawing.Color color)
 		{
 			spreadColor = color;
-			settings.AskTotalHighlight.SetColor(color);
+			theAppearance.AskTotalHighlight.SetColor(color);
 
 			int AskRow = GetRowFromPrice(minPrice);
 			FillCells(color, 10, AskRow, AskRow + 1, 2);
@@ -687,7 +687,7 @@ namespace RalraVia.QualaVia
 		protected internal void ChangeVolumeProfileForeColor(System.Drawing.Color color)
 		{
 			cursorColor = color;
-			settings.VolProfileFore.SetColor(color);
+			theAppearance.VolProfileFore.SetColor(color);
 
 			FillCells(cursorColor, 11, 0, 7001, 1);
 
@@ -698,7 +698,7 @@ namespace RalraVia.QualaVia
 		protected internal void ChangeVolumeProfileBackColor(System.Drawing.Color color)
 		{
 			focusColor = color;
-			settings.VolProfileBack.SetColor(color);
+			theAppearance.VolProfileBack.SetColor(color);
 
 			FillCells(focusColor, 11, 0, 7001, 2);
 
@@ -709,7 +709,7 @@ namespace RalraVia.QualaVia
 		protected internal void ChangeVolumeProfileHighlightColor(System.Drawing.Color color)
 		{
 			disabledColor = color;
-			settings.VolProfileHighlight.SetColor(color);
+			theAppearance.VolProfileHighlight.SetColor(color);
 
 			int VolumeRow = GetRowFromPrice(marketPrice);
 			FillCells(disabledColor, 11, VolumeRow, VolumeRow + 1, 2);
@@ -721,7 +721,7 @@ namespace RalraVia.QualaVia
 		protected internal void ChangeHistogramColor(System.Drawing.Color color)
 		{
 			openColor = color;
-			settings.Histogram.SetColor(color);
+			theAppearance.Histogram.SetColor(color);
 
 			// Histogram colours are stored in attribute 3, and the bars are recalculated instead
 			// of only redrawn.
@@ -734,7 +734,7 @@ namespace RalraVia.QualaVia
 		protected internal void ChangeBidTotalHistogramColor(System.Drawing.Color color)
 		{
 			closedColor = color;
-			settings.BidTotalHistogram.SetColor(color);
+			theAppearance.BidTotalHistogram.SetColor(color);
 
 			FillCells(closedColor, 3, 0, 7001, 3);
 
@@ -745,7 +745,7 @@ namespace RalraVia.QualaVia
 		protected internal void ChangeAskTotalHistogramColor(System.Drawing.Color color)
 		{
 			highVolumeColor = color;
-			settings.AskTotalHistogram.SetColor(color);
+			theAppearance.AskTotalHistogram.SetColor(color);
 
 			FillCells(highVolumeColor, 10, 0, 7001, 3);
 
@@ -756,7 +756,7 @@ namespace RalraVia.QualaVia
 		protected internal void ChangeBidCurrentHistogramColor(System.Drawing.Color color)
 		{
 			lowVolumeColor = color;
-			settings.BidCurrentHistogram.SetColor(color);
+			theAppearance.BidCurrentHistogram.SetColor(color);
 
 			FillCells(lowVolumeColor, 6, 0, 7001, 3);
 
@@ -767,7 +767,7 @@ namespace RalraVia.QualaVia
 		protected internal void ChangeAskCurrentHistogramColor(System.Drawing.Color color)
 		{
 			gridTextColor = color;
-			settings.AskCurrentHistogram.SetColor(color);
+			theAppearance.AskCurrentHistogram.SetColor(color);
 
 			FillCells(gridTextColor, 7, 0, 7001, 3);
 
@@ -778,7 +778,7 @@ namespace RalraVia.QualaVia
 		protected internal void ChangePointOfControlColor(System.Drawing.Color color)
 		{
 			captionColor = color;
-			settings.PointOfControlColor.SetColor(color);
+			theAppearance.PointOfControlColor.SetColor(color);
 
 			// Attribute 9 holds the point of control, 8 the value area and 10 the VWAP in the
 			// volume profile column.
@@ -791,7 +791,7 @@ namespace RalraVia.QualaVia
 		protected internal void ChangeValueAreaColor(System.Drawing.Color color)
 		{
 			labelColor = color;
-			settings.ValueAreaColor.SetColor(color);
+			theAppearance.ValueAreaColor.SetColor(color);
 
 			FillCells(labelColor, 11, 0, 7001, 8);
 
@@ -802,7 +802,7 @@ namespace RalraVia.QualaVia
 		protected internal void ChangeVWAPColor(System.Drawing.Color color)
 		{
 			captionTextColor = color;
-			settings.VWAPColor.SetColor(color);
+			theAppearance.VWAPColor.SetColor(color);
 
 			FillCells(captionTextColor, 11, 0, 7001, 10);
 
@@ -816,12 +816,12 @@ namespace RalraVia.QualaVia
 			if (direction)
 			{
 				bidPositionColor = color;
-				settings.OrderDataBuyBack.SetColor(color);
+				theAppearance.OrderDataBuyBack.SetColor(color);
 			}
 			else
 			{
 				askPositionColor = color;
-				settings.OrderDataSellBack.SetColor(color);
+				theAppearance.OrderDataSellBack.SetColor(color);
 			}
 
 			BuildODCColumn();
@@ -841,12 +841,12 @@ namespace RalraVia.QualaVia
 			if (direction)
 			{
 				buyForeColor = color;
-				settings.OrderDataBuyFore.SetColor(color);
+				theAppearance.OrderDataBuyFore.SetColor(color);
 			}
 			else
 			{
 				cancelledColor = color;
-				settings.OrderDataSellFore.SetColor(color);
+				theAppearance.OrderDataSellFore.SetColor(color);
 			}
 
 			BuildODCColumn();
@@ -865,7 +865,7 @@ namespace RalraVia.QualaVia
 		protected internal void ChangeBuyButtonsBackColor(System.Drawing.Color color)
 		{
 			markerColor = color;
-			settings.BuyButtonBack.SetColor(color);
+			theAppearance.BuyButtonBack.SetColor(color);
 
 			// Order buttons live in the trading interface, so the grid only saves the colour and
 			// passes it on. No cells are refilled.
@@ -876,7 +876,7 @@ namespace RalraVia.QualaVia
 		protected internal void ChangeBuyButtonsForeColor(System.Drawing.Color color)
 		{
 			outlineColor = color;
-			settings.BuyButtonFore.SetColor(color);
+			theAppearance.BuyButtonFore.SetColor(color);
 
 			JTTradingInterface.ChangeBuyButtonsFore(color);
 		}
@@ -885,7 +885,7 @@ namespace RalraVia.QualaVia
 		protected internal void ChangeSellButtonsBackColor(System.Drawing.Color color)
 		{
 			fillColor = color;
-			settings.SellButtonBack.SetColor(color);
+			theAppearance.SellButtonBack.SetColor(color);
 
 			JTTradingInterface.ChangeSellButtonsBack(color);
 		}
@@ -894,7 +894,7 @@ namespace RalraVia.QualaVia
 		protected internal void ChangeSellButtonsForeColor(System.Drawing.Color color)
 		{
 			glowColor = color;
-			settings.SellButtonFore.SetColor(color);
+			theAppearance.SellButtonFore.SetColor(color);
 
 			JTTradingInterface.ChangeSellButtonsFore(color);
 		}
@@ -903,7 +903,7 @@ namespace RalraVia.QualaVia
 		protected internal void ChangeFlatButtonBackColor(System.Drawing.Color color)
 		{
 			ribbonColor = color;
-			settings.FlatButtonBack.SetColor(color);
+			theAppearance.FlatButtonBack.SetColor(color);
 
 			JTTradingInterface.ChangeFlatButtonBack(color);
 		}

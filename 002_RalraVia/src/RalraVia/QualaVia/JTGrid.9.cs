@@ -7,14 +7,7 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using NinjaTrader.Data;
-using NinjaTrader.Core.FloatingPoint;
-using NinjaTrader.Gui;
-using NinjaTrader.Gui.Tools;
-using NinjaTrader.Cbi;
 using System.Drawing.Text;
-using NinjaTrader.NinjaScript;
-using NinjaTrader.Core;
 using InlineEditing;
 using OrderEntryControls;
 
@@ -27,28 +20,28 @@ namespace RalraVia.QualaVia
         protected internal void ChangeFlatButtonForeColor(Color color)
         {
             hatchColor = color;
-            crntDisplayAppearance.FlatButtonFore.SetColor(color);
+            theAppearance.FlatButtonFore.SetColor(color);
             JTTradingInterface.ChangeFlatButtonFore(color);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected internal void ChangeCancelButtonBackColor(Color color)
         {
             dividerColor = color;
-            crntDisplayAppearance.CancelButtonBack.SetColor(color);
+            theAppearance.CancelButtonBack.SetColor(color);
             JTTradingInterface.ChangeCancelButtonBack(color);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected internal void ChangeCancelButtonForeColor(Color color)
         {
             scrollColor = color;
-            crntDisplayAppearance.CancelButtonFore.SetColor(color);
+            theAppearance.CancelButtonFore.SetColor(color);
             JTTradingInterface.ChangeCancelButtonFore(color);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected internal void ChangeSimBackColor(Color color)
         {
             thumbColor = color;
-            crntDisplayAppearance.SimBackColor.SetColor(color);
+            theAppearance.SimBackColor.SetColor(color);
             // The sim background is applied by redrawing the trading mode rather than being set
             // directly.
             ChangeTradingMode(isOrderPending);
@@ -60,10 +53,10 @@ namespace RalraVia.QualaVia
             {
                 // The font and colours are written into the appearance before it is cloned, so the
                 // saved scheme matches what is on screen.
-                crntDisplayAppearance.DisplayFont.StoreFont(BaseFont);
+                theAppearance.DisplayFont.StoreFont(BaseFont);
                 SaveColors();
                 SerializableDictionary<string, JTGridData> forms = GetDisplayForms();
-                JTGridData d = crntDisplayAppearance.DeepClone();
+                JTGridData d = theAppearance.DeepClone();
                 // The saved copy has no alerts, so alerts stay with this window and are not shared
                 // through the scheme.
                 d.AlertDictionary.Clear();
@@ -90,10 +83,10 @@ namespace RalraVia.QualaVia
                 // The outgoing appearance is stored before switching. After the switch,
                 // persistence points to the new scheme's object, and that object is kept as-is
                 // rather than cloned.
-                persistence.CurrentAppearance = crntDisplayAppearance;
+                persistence.CurrentAppearance = theAppearance;
                 persistence.DisplaySchemeV5 = currentSchemeName = scheme;
-                crntDisplayAppearance = gridDataByKey[scheme];
-                persistence.CurrentAppearance = crntDisplayAppearance;
+                theAppearance = gridDataByKey[scheme];
+                persistence.CurrentAppearance = theAppearance;
                 // The cells and column buffer are dropped so InitializeGrid rebuilds them for the
                 // new scheme's layout.
                 cells = null;
@@ -116,9 +109,9 @@ namespace RalraVia.QualaVia
         {
             try
             {
-                crntDisplayAppearance.DisplayFont.StoreFont(BaseFont);
+                theAppearance.DisplayFont.StoreFont(BaseFont);
                 SaveColors();
-                JTGridData d = crntDisplayAppearance.DeepClone();
+                JTGridData d = theAppearance.DeepClone();
                 d.AlertDictionary.Clear();
                 // Dictionary.Add throws if the name already exists. The catch below then logs it,
                 // and neither the persisted forms nor the current scheme change.
@@ -168,7 +161,7 @@ namespace RalraVia.QualaVia
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected internal void ChangeAlwaysOnTop(bool setting)
         {
-            crntDisplayAppearance.AlwaysOnTop = setting;
+            theAppearance.AlwaysOnTop = setting;
             TopMost = setting;
             JTTradingInterface.TopMost = setting;
             if (strengthMeter != null)
@@ -177,13 +170,13 @@ namespace RalraVia.QualaVia
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected internal void ChangeCenterLine(bool setting)
         {
-            crntDisplayAppearance.CenterLine = setting;
+            theAppearance.CenterLine = setting;
             RefreshOnUiThread();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected internal void ChangeAutoCenter(bool setting)
         {
-            crntDisplayAppearance.AutoCenter = setting;
+            theAppearance.AutoCenter = setting;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected internal void ChangeMeterState()
@@ -295,7 +288,7 @@ namespace RalraVia.QualaVia
                 // A placeholder entry is added only for market-type orders with no order already
                 // resting at that price, and only when queue position display is on. Any exception
                 // is swallowed, so a failed estimate never blocks order entry.
-                if ((!HasOrdersAtPrice(price)) && ((type == "Market") || (type == "StopMarket")) && crntDisplayAppearance.QueuePosition)
+                if ((!HasOrdersAtPrice(price)) && ((type == "Market") || (type == "StopMarket")) && theAppearance.QueuePosition)
                 {
                     JTOrderItem details = new JTOrderItem(qty, direction, "Market", 0);
                     InitializeOrder(ref details, price);
@@ -320,7 +313,7 @@ namespace RalraVia.QualaVia
                     // ColumnPositions holds one-based grid columns, and 0 means the column is
                     // hidden. That is why the cell index below is column - 1 and nothing is drawn
                     // for 0.
-                    column = crntDisplayAppearance.ColumnPositions[6];
+                    column = theAppearance.ColumnPositions[6];
                     if (column != 0)
                     {
                         // Records when the previous trade row lost its highlight before moving on.
@@ -341,7 +334,7 @@ namespace RalraVia.QualaVia
                 }
                 else
                 {
-                    column = crntDisplayAppearance.ColumnPositions[7];
+                    column = theAppearance.ColumnPositions[7];
                     if (column != 0)
                     {
                         if (hoveredCellIndex != -1)
@@ -363,15 +356,15 @@ namespace RalraVia.QualaVia
                         // A negative difference means the stored value is ahead of the timer. It
                         // is treated like an expired interval so the level is still cleared. When
                         // ClearLevelInterval is 0, clearing is turned off.
-                        if (clearLevelTimer.ElapsedMilliseconds - levelTimestamp > crntDisplayAppearance.ClearLevelInterval || (clearLevelTimer.ElapsedMilliseconds - levelTimestamp < 0))
-                            if (crntDisplayAppearance.ClearLevelInterval != 0)
+                        if (clearLevelTimer.ElapsedMilliseconds - levelTimestamp > theAppearance.ClearLevelInterval || (clearLevelTimer.ElapsedMilliseconds - levelTimestamp < 0))
+                            if (theAppearance.ClearLevelInterval != 0)
                                 UpdateBidCurrentTrades(price, 0);
                     }
                     else
                     {
                         levelTimestamp = bidVolumes[rowPrice, 1];
-                        if (clearLevelTimer.ElapsedMilliseconds - levelTimestamp > crntDisplayAppearance.ClearLevelInterval || (clearLevelTimer.ElapsedMilliseconds - levelTimestamp < 0))
-                            if (crntDisplayAppearance.ClearLevelInterval != 0)
+                        if (clearLevelTimer.ElapsedMilliseconds - levelTimestamp > theAppearance.ClearLevelInterval || (clearLevelTimer.ElapsedMilliseconds - levelTimestamp < 0))
+                            if (theAppearance.ClearLevelInterval != 0)
                                 UpdateAskCurrentTrades(price, 0);
                     }
                     // Repaints only the span between the inside bid row and the inside ask row,
@@ -401,9 +394,9 @@ namespace RalraVia.QualaVia
                 if (lastVisibleRow == 0)
                 {
                     SetCellBackColor(askEndRow, 9, volumeBarColor);
-                    if (!crntDisplayAppearance.HighlightLargsAsks && !crntDisplayAppearance.AskDepthHistogram)
+                    if (!theAppearance.HighlightLargsAsks && !theAppearance.AskDepthHistogram)
                         FillColumnRange(infoColor, 8, askEndRow, askEndRow + 1, 2);
-                    if(!crntDisplayAppearance.ShowDepthHistory)
+                    if(!theAppearance.ShowDepthHistory)
                         FillColumnRange(spreadColor, 10, askEndRow, askEndRow + 1, 2);
                     lastVisibleRow = askEndRow;
                     isPositionVisible = true;
@@ -416,14 +409,14 @@ namespace RalraVia.QualaVia
                     SetCellBackColor(lastVisibleRow, 9, sellColor);
                     SetCellBackColor(askEndRow, 9, volumeBarColor);
                     SetCellContents(lastVisibleRow, 9, "");
-                    int column = crntDisplayAppearance.ColumnPositions[8] - 1;
+                    int column = theAppearance.ColumnPositions[8] - 1;
                     cells[lastVisibleRow, column].HistogramRatio = 0;
                     FillColumnRange(alertColor, 8, lastVisibleRow, lastVisibleRow + 1, 2);
-                    if (!crntDisplayAppearance.HighlightLargsAsks && !crntDisplayAppearance.AskDepthHistogram)
+                    if (!theAppearance.HighlightLargsAsks && !theAppearance.AskDepthHistogram)
                         FillColumnRange(infoColor, 8, askEndRow, askEndRow + 1, 2);
                     FillColumnRange(askDepthBackColor, 10, lastVisibleRow, lastVisibleRow + 1, 2);
                     FillColumnRange(spreadColor, 10, askEndRow, askEndRow + 1, 2);
-                    if (!crntDisplayAppearance.ShowDepthHistory)
+                    if (!theAppearance.ShowDepthHistory)
                         cells[askCutoffRow, column].HistogramRatio = 0;
                     // Stamps the row being left with the elapsed timer value and the current
                     // up-tick count, so that row's state can be compared later against time and
@@ -456,9 +449,9 @@ namespace RalraVia.QualaVia
                 if (askTotal == 0)
                 {
                     SetCellBackColor(bidStartRow, 4, positionBackColor);
-                    if (!crntDisplayAppearance.HighlightLargeBids && !crntDisplayAppearance.BidDepthHistogram)
+                    if (!theAppearance.HighlightLargeBids && !theAppearance.BidDepthHistogram)
                         FillColumnRange(lossColor, 5, bidStartRow, bidStartRow + 1, 2);
-                    if (!crntDisplayAppearance.ShowDepthHistory)
+                    if (!theAppearance.ShowDepthHistory)
                         FillColumnRange(hoverTextColor, 3, bidStartRow, bidStartRow + 1, 2);
                     askTotal = bidStartRow;
                     isAutoCentering = true;
@@ -476,7 +469,7 @@ namespace RalraVia.QualaVia
                     // as far as the clearing actually got. If askTotal is 3, the write at askTotal
                     // - 4 throws after three decrements, and to ends at its start minus 3.
                     int to = Math.Min(askTotal, GetRowFromPrice(minPrice));
-                    int column = crntDisplayAppearance.ColumnPositions[5] - 1;
+                    int column = theAppearance.ColumnPositions[5] - 1;
                     // Clears the histogram in the ten rows below the old bid row. Near the top of
                     // the grid these indexes go negative. The empty catch stops at the first row
                     // out of range and keeps the rows already cleared.
@@ -507,11 +500,11 @@ namespace RalraVia.QualaVia
                     // reset even when the block above stopped early.
                     cells[askTotal, column].HistogramRatio = 0;
                     FillColumnRange(profitColor, 5, askTotal, askTotal + 1, 2);
-                    if (!crntDisplayAppearance.HighlightLargeBids && !crntDisplayAppearance.BidDepthHistogram)
+                    if (!theAppearance.HighlightLargeBids && !theAppearance.BidDepthHistogram)
                         FillColumnRange(lossColor, 5, bidStartRow, bidStartRow + 1, 2);
                     FillColumnRange(hoverBackColor, 3, askTotal, askTotal + 1, 2);
                     FillColumnRange(hoverTextColor, 3, bidStartRow, bidStartRow + 1, 2);
-                    if (!crntDisplayAppearance.ShowDepthHistory)
+                    if (!theAppearance.ShowDepthHistory)
                         cells[bidCutoffRow, column].HistogramRatio = 0;
                     // Stamps the row being left with the elapsed timer value and the current
                     // down-tick count, matching the ask side.

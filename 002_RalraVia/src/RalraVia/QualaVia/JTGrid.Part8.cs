@@ -1,5 +1,4 @@
 using System;
-using NinjaTrader.Cbi;
 using System.Windows.Forms;
 using Records;
 
@@ -15,9 +14,9 @@ namespace RalraVia.QualaVia
             try
             {
                 bool changed = false;
-                if ((this.currentAppearance.ColumnPositions[6] != 0 && this.currentAppearance.BidCurrentHistogramState))
+                if ((this.theAppearance.ColumnPositions[6] != 0 && this.theAppearance.BidCurrentHistogramState))
                 {
-                    int column = this.currentAppearance.ColumnPositions[6];
+                    int column = this.theAppearance.ColumnPositions[6];
 
                     // GetRowFromPrice(UpperPrice) yields the smaller row index, so rows run from
                     // the highest price at the top down to the lowest price.
@@ -70,9 +69,9 @@ namespace RalraVia.QualaVia
             try
             {
                 bool changed = false;
-                if ((this.currentAppearance.ColumnPositions[7] != 0 && this.currentAppearance.AskCurrentHistogramState))
+                if ((this.theAppearance.ColumnPositions[7] != 0 && this.theAppearance.AskCurrentHistogramState))
                 {
-                    int column = this.currentAppearance.ColumnPositions[7];
+                    int column = this.theAppearance.ColumnPositions[7];
 
                     int topRow = this.GetRowFromPrice(this.UpperPrice);
                     int bottomRow = this.GetRowFromPrice(this.LowerPrice);
@@ -224,11 +223,11 @@ namespace RalraVia.QualaVia
         {
             try
             {
-                if ((this.currentAppearance.ColumnPositions[11] != 0 && this.currentAppearance.VolumeHistogram && this.currentAppearance.ValueArea && this.pendingUpdates != 0))
+                if ((this.theAppearance.ColumnPositions[11] != 0 && this.theAppearance.VolumeHistogram && this.theAppearance.ValueArea && this.pendingUpdates != 0))
                 {
                     this.visibleCount = this.scrollStep = 0;
 
-                    int column = this.currentAppearance.ColumnPositions[11];
+                    int column = this.theAppearance.ColumnPositions[11];
                     double  valueAreaHigh, valueAreaLow;				
 			        valueAreaHigh = valueAreaLow = this.maxVolumePrice;
                     // The area grows two price steps per side per pass, because ComputeFillStep
@@ -306,7 +305,7 @@ namespace RalraVia.QualaVia
         {
             try
             {
-                if ((this.currentAppearance.ColumnPositions[11] != 0 && this.currentAppearance.VolumeHistogram && this.currentAppearance.PointOfControl))
+                if ((this.theAppearance.ColumnPositions[11] != 0 && this.theAppearance.VolumeHistogram && this.theAppearance.PointOfControl))
                 {
                     // A maxVolumePrice of zero means no volume has been seen yet, so the previous
                     // point-of-control row is kept.
@@ -327,7 +326,7 @@ namespace RalraVia.QualaVia
         {
             try
             {
-                if ((this.currentAppearance.ColumnPositions[11] != 0 && this.currentAppearance.VolumeHistogram && this.currentAppearance.VWAP))
+                if ((this.theAppearance.ColumnPositions[11] != 0 && this.theAppearance.VolumeHistogram && this.theAppearance.VWAP))
                 {
                     if ((this.pendingUpdates != 0))
                     {
@@ -394,15 +393,15 @@ namespace RalraVia.QualaVia
             int row = this.GetRowFromPrice(this.currentPositionPrice);
             if ((this.currentPositionDirection))
             {
-                this.cells[row, this.currentAppearance.ColumnPositions[1] - 1].BackColor = this.bidPositionColor;
+                this.cells[row, this.theAppearance.ColumnPositions[1] - 1].BackColor = this.bidPositionColor;
             }
             else
             {
-                this.cells[row, this.currentAppearance.ColumnPositions[1] - 1].BackColor = this.askPositionColor;
+                this.cells[row, this.theAppearance.ColumnPositions[1] - 1].BackColor = this.askPositionColor;
             }
-            this.cells[row, this.currentAppearance.ColumnPositions[1] - 1].ForeColor = this.clearedForeColor;
+            this.cells[row, this.theAppearance.ColumnPositions[1] - 1].ForeColor = this.clearedForeColor;
 
-            System.Drawing.Rectangle cellBounds = this.cells[row, this.currentAppearance.ColumnPositions[1] - 1].Coordinates;
+            System.Drawing.Rectangle cellBounds = this.cells[row, this.theAppearance.ColumnPositions[1] - 1].Coordinates;
 
             this.GetInvalidateArea(cellBounds);
 
@@ -415,18 +414,18 @@ namespace RalraVia.QualaVia
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]private
         OrderMatchState GetOrderMatchState(bool direction, double price)
         {
-            OrderMatchState state = OrderMatchState.None;
+            OrderMatchState state = OrderMatchState.NoOrder;
 
             if ((this.HasOrdersAtPrice(price)))
             {
                 JTOrderItem order = this.GetAggregatedOrder(price);
                 if ((order.Direction != direction))
                 {
-                    state = OrderMatchState.Opposite;
+                    state = OrderMatchState.OppositeSide;
                 }
                 else
                 {
-                    state = OrderMatchState.Same;
+                    state = OrderMatchState.SameSide;
                 }
             }
 
@@ -482,7 +481,7 @@ namespace RalraVia.QualaVia
                 this.UpperPrice = price;
                 if ((price != this.currentPositionPrice))
                 {
-                    this.cells[PosPrice, this.currentAppearance.ColumnPositions[1] - 1].BackColor = this.PositionBackColor;
+                    this.cells[PosPrice, this.theAppearance.ColumnPositions[1] - 1].BackColor = this.PositionBackColor;
                 } // Else leave as is.
             }
             else if ((price < this.LowerPrice))
@@ -490,7 +489,7 @@ namespace RalraVia.QualaVia
                 this.LowerPrice = price;
                 if ((price != this.currentPositionPrice))
                 {
-                    this.cells[PosPrice, this.currentAppearance.ColumnPositions[1] - 1].BackColor = this.PositionBackColor;
+                    this.cells[PosPrice, this.theAppearance.ColumnPositions[1] - 1].BackColor = this.PositionBackColor;
                 } // Else leave as is.
             }
 
@@ -512,7 +511,7 @@ namespace RalraVia.QualaVia
                 }
                 if ((price != this.currentPositionPrice))
                 {
-                    this.cells[this.GetRowFromPrice(price), this.currentAppearance.ColumnPositions[1] - 1].BackColor = this.PositionBackColor;
+                    this.cells[this.GetRowFromPrice(price), this.theAppearance.ColumnPositions[1] - 1].BackColor = this.PositionBackColor;
                 } // Else leave as is.
             }
             return;
@@ -527,13 +526,13 @@ namespace RalraVia.QualaVia
             this.lastTimerTicks = 0;
 
             int levels = 0;
-            if (bidRows.Count < this.currentAppearance.BidAskMeterLevels)
+            if (bidRows.Count < this.theAppearance.BidAskMeterLevels)
             {
                 levels = bidRows.Count;
             }
             else
             {
-                levels = this.currentAppearance.BidAskMeterLevels;
+                levels = this.theAppearance.BidAskMeterLevels;
             }
 
             for (int level = 0; level < levels; ++level)
@@ -549,13 +548,13 @@ namespace RalraVia.QualaVia
             this.lastQuoteTicks = 0;
 
             int levels = 0;
-            if (askRows.Count < this.currentAppearance.BidAskMeterLevels)
+            if (askRows.Count < this.theAppearance.BidAskMeterLevels)
             {
                 levels = askRows.Count;
             }
             else
             {
-                levels = this.currentAppearance.BidAskMeterLevels;
+                levels = this.theAppearance.BidAskMeterLevels;
             }
 
             for (int level = 0; level < levels; ++level)
@@ -575,13 +574,13 @@ namespace RalraVia.QualaVia
                 this.priorSnapshotTicks = this.lastSnapshotTicks = 0;
 
                 int levels = 0;
-                if (this.refreshSeconds < this.currentAppearance.SnapshotMeterLevels)
+                if (this.refreshSeconds < this.theAppearance.SnapshotMeterLevels)
                 {
                     levels = this.refreshSeconds;
                 }
                 else
                 {
-                    levels = this.currentAppearance.SnapshotMeterLevels;
+                    levels = this.theAppearance.SnapshotMeterLevels;
                 }
 
                 // Ask Qty
@@ -627,7 +626,7 @@ namespace RalraVia.QualaVia
         void OnGridMouseDown(System.Windows.Forms.MouseEventArgs e)
         {
             int row = this.DocumentYtoRow(e.Y);
-            JTCell cell = this.cells[row, this.currentAppearance.ColumnPositions[1] - 1].GetReference();			// Center price
+            JTCell cell = this.cells[row, this.theAppearance.ColumnPositions[1] - 1].GetReference();			// Center price
 
             this.SelectCell(cell);
             // The columns are marked dirty only when the clicked row differs from dragStartRow.
@@ -640,10 +639,10 @@ namespace RalraVia.QualaVia
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]private
         void RefreshDockedWindows()
         {
-            if ((this.currentAppearance.TradingWindowState))
+            if ((this.theAppearance.TradingWindowState))
             {
                 // Create full panel
-                if (this.currentAppearance.TradingWindowOrientation)
+                if (this.theAppearance.TradingWindowOrientation)
                 {
                     this.JTTradingInterface.DrawVertical();
                 }
@@ -657,12 +656,12 @@ namespace RalraVia.QualaVia
             this.SetArmedButton();
 
             // StrengthMeter
-            if ((this.currentAppearance.StrengthMeterState))
+            if ((this.theAppearance.StrengthMeterState))
             {
                 this.strengthMeter = new JTStrengthMeter(this);
 
                 // Create panel
-                if (this.currentAppearance.StrengthMeterOrientation)
+                if (this.theAppearance.StrengthMeterOrientation)
                 {
                     // The strength meter is drawn in the other orientation in between and then in
                     // the requested one, so the last call decides the final layout.
@@ -700,7 +699,7 @@ namespace RalraVia.QualaVia
             int minRow = 7001;
             int maxRow = 0;
 
-            if (this.currentAppearance.ColumnPositions[2] != 0)
+            if (this.theAppearance.ColumnPositions[2] != 0)
             {
                 foreach (System.Collections.Generic.KeyValuePair<double, SerializableDictionary<string, JTOrderItem>> priceEntry in this.ordersByPrice)
                 {
@@ -732,13 +731,13 @@ namespace RalraVia.QualaVia
 
                                 if ((order.Direction))
                                 {
-                                    this.cells[row, this.currentAppearance.ColumnPositions[2] - 1].BackColor = this.bidPositionColor;
-                                    this.cells[row, this.currentAppearance.ColumnPositions[2] - 1].ForeColor = this.buyForeColor;
+                                    this.cells[row, this.theAppearance.ColumnPositions[2] - 1].BackColor = this.bidPositionColor;
+                                    this.cells[row, this.theAppearance.ColumnPositions[2] - 1].ForeColor = this.buyForeColor;
                                 }
                                 else
                                 {
-                                    this.cells[row, this.currentAppearance.ColumnPositions[2] - 1].BackColor = this.askPositionColor;
-                                    this.cells[row, this.currentAppearance.ColumnPositions[2] - 1].ForeColor = this.cancelledColor;
+                                    this.cells[row, this.theAppearance.ColumnPositions[2] - 1].BackColor = this.askPositionColor;
+                                    this.cells[row, this.theAppearance.ColumnPositions[2] - 1].ForeColor = this.cancelledColor;
                                 }
 
                                 string text = "";
@@ -750,19 +749,19 @@ namespace RalraVia.QualaVia
 
                                 // Horizontal layout appends the queue position to the same text.
                                 // Vertical layout puts it on the cell's lower line.
-                                if ((order.QueuePos != 0 && this.currentAppearance.QueuePosition && !this.currentAppearance.DisplayOrdersVertical))
+                                if ((order.QueuePos != 0 && this.theAppearance.QueuePosition && !this.theAppearance.DisplayOrdersVertical))
                                 {
                                     text = text + StringTable.Get(86908) + order.QueuePos.ToString();
-                                    this.cells[row, this.currentAppearance.ColumnPositions[2] - 1].Contents = text;
+                                    this.cells[row, this.theAppearance.ColumnPositions[2] - 1].Contents = text;
                                 }
-                                else if ((order.QueuePos != 0 && this.currentAppearance.QueuePosition && this.currentAppearance.DisplayOrdersVertical))
+                                else if ((order.QueuePos != 0 && this.theAppearance.QueuePosition && this.theAppearance.DisplayOrdersVertical))
                                 {
-                                    this.cells[row, this.currentAppearance.ColumnPositions[2] - 1].Contents = text;
-                                    this.cells[row, this.currentAppearance.ColumnPositions[2] - 1].LowerContents = StringTable.Get(86916) + order.QueuePos.ToString();
+                                    this.cells[row, this.theAppearance.ColumnPositions[2] - 1].Contents = text;
+                                    this.cells[row, this.theAppearance.ColumnPositions[2] - 1].LowerContents = StringTable.Get(86916) + order.QueuePos.ToString();
                                 }
                                 else
                                 {
-                                    this.cells[row, this.currentAppearance.ColumnPositions[2] - 1].Contents = text;
+                                    this.cells[row, this.theAppearance.ColumnPositions[2] - 1].Contents = text;
                                 }
                             }
                         }
@@ -833,7 +832,7 @@ namespace RalraVia.QualaVia
                 }
 
                 // Optional center line
-                if ((this.currentAppearance.CenterLine))
+                if ((this.theAppearance.CenterLine))
                 {
                     // The centre line is drawn at the top of the row at maxPriceIndex, across
                     // lineSpacing pixels.
@@ -859,12 +858,12 @@ namespace RalraVia.QualaVia
             if ((delta > 0))
             {
                 // UP
-                this.scrollOffset += this.rowHeight * this.currentAppearance.ScrollWheelCells;
+                this.scrollOffset += this.rowHeight * this.theAppearance.ScrollWheelCells;
             }
             else if ((delta < 0))
             {
                 // DOWN
-                this.scrollOffset -= this.rowHeight * this.currentAppearance.ScrollWheelCells;
+                this.scrollOffset -= this.rowHeight * this.theAppearance.ScrollWheelCells;
             }
 
             this.RefreshOnUiThread();
@@ -1049,10 +1048,10 @@ namespace RalraVia.QualaVia
             if (this.JTTradingInterface == null)
             {
                 this.JTTradingInterface = new JTTradingInterface(this, this.depthAndSales, this.tradingService, this.accountService, this.indicatorId);
-                if ((this.currentAppearance.TradingWindowState))
+                if ((this.theAppearance.TradingWindowState))
                 {
                     // Create full panel
-                    if (this.currentAppearance.TradingWindowOrientation)
+                    if (this.theAppearance.TradingWindowOrientation)
                     {
                         this.JTTradingInterface.DrawVertical();
                     }
@@ -1067,12 +1066,12 @@ namespace RalraVia.QualaVia
             this.SetArmedButton();
 
             // StrengthMeter
-            if ((this.currentAppearance.StrengthMeterState))
+            if ((this.theAppearance.StrengthMeterState))
             {
                 this.strengthMeter = new JTStrengthMeter(this);
 
                 // Create panel
-                if (this.currentAppearance.StrengthMeterOrientation)
+                if (this.theAppearance.StrengthMeterOrientation)
                 {
                     this.strengthMeter.DrawVertical();
                     this.strengthMeter.DrawHorizontal();
@@ -1104,7 +1103,7 @@ namespace RalraVia.QualaVia
 
             // The parameter window is marked closed in the appearance before that appearance is
             // saved below.
-            this.currentAppearance.ParameterWindowState = false;
+            this.theAppearance.ParameterWindowState = false;
 
             // Fold the other windows away
             if ((this.JTTradingInterface != null))
@@ -1124,7 +1123,7 @@ namespace RalraVia.QualaVia
             // The scheme name and appearance are copied into persistence last, so they include the
             // ParameterWindowState change made above.
             this.persistence.DisplaySchemeV5 = this.currentSchemeName;
-            this.persistence.CurrentAppearance = this.currentAppearance;
+            this.persistence.CurrentAppearance = this.theAppearance;
 
             return;
         }

@@ -6,7 +6,6 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
-using NinjaTrader.Core;
 using Ranges;
 using InlineEditing;
 using OrderEntryControls;

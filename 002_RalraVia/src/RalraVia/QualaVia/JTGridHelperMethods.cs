@@ -20,8 +20,8 @@ namespace RalraVia.QualaVia
 		{
 			// Column positions are 1-based and 0 means the column is not in the design, so
 			// subtracting 1 gives the cell array index.
-			int colNum1 = this.gridSettings.ColumnPositions[5] - 1;
-			int colNum2 = this.gridSettings.ColumnPositions[8] - 1;
+			int colNum1 = this.theAppearance.ColumnPositions[5] - 1;
+			int colNum2 = this.theAppearance.ColumnPositions[8] - 1;
 			
 			// When history is being turned on, only the totals cells just outside the bid and ask
 			// ranges are cleared. When it is turned off, every row the history covered is
@@ -71,8 +71,8 @@ namespace RalraVia.QualaVia
 		[MethodImpl(MethodImplOptions.NoInlining)]	
 		public void ChangeShowDepthHistogram(bool myShowDepthHistogram, bool myBidAsk)
 		{
-			int colNum1 = this.gridSettings.ColumnPositions[5] - 1;
-			int colNum2 = this.gridSettings.ColumnPositions[8] - 1;
+			int colNum1 = this.theAppearance.ColumnPositions[5] - 1;
+			int colNum2 = this.theAppearance.ColumnPositions[8] - 1;
 			
 			// Turning the histogram on needs no work here; the next depth update recalculates the
 			// ratios.
@@ -139,8 +139,8 @@ namespace RalraVia.QualaVia
 				// is only restored on other rows.
 				if(firstVisibleRow != this.GetRowFromPrice(currentPositionPrice))
 				{
-					this.cells[firstVisibleRow, this.gridSettings.ColumnPositions[1] - 1].BackColor = this.PositionBackColor;
-					this.cells[firstVisibleRow, this.gridSettings.ColumnPositions[1] - 1].ForeColor = this.PositionTextColor;
+					this.cells[firstVisibleRow, this.theAppearance.ColumnPositions[1] - 1].BackColor = this.PositionBackColor;
+					this.cells[firstVisibleRow, this.theAppearance.ColumnPositions[1] - 1].ForeColor = this.PositionTextColor;
 				}
 				this.changeTotalColor(this.priceTextColor, 0, firstVisibleRow, firstVisibleRow + 1, 2);
 				this.changeTotalColor(this.focusColor, 11, firstVisibleRow, firstVisibleRow + 1, 2);
@@ -161,15 +161,15 @@ namespace RalraVia.QualaVia
 				lastRepaintTicks = askVolumes[firstVisibleRow, 0];
 
 				//invalidate/repaint screen if need be
-				Rectangle priceRect1 = this.cells[previousRow + 1, this.gridSettings.ColumnPositions[1] - 1].Coordinates;
-				Rectangle priceRect2 = this.cells[currRow - 1, this.gridSettings.ColumnPositions[1] - 1].Coordinates;
+				Rectangle priceRect1 = this.cells[previousRow + 1, this.theAppearance.ColumnPositions[1] - 1].Coordinates;
+				Rectangle priceRect2 = this.cells[currRow - 1, this.theAppearance.ColumnPositions[1] - 1].Coordinates;
 
 				// The price highlight is not applied when the market sits exactly at the position
 				// price, so the position colouring stays visible.
 				if(marketPrice != currentPositionPrice)
 				{
-					this.cells[firstVisibleRow, this.gridSettings.ColumnPositions[1] - 1].ForeColor = this.askBackColor;
-					this.cells[firstVisibleRow, this.gridSettings.ColumnPositions[1] - 1].BackColor = this.bidVolumeColor;
+					this.cells[firstVisibleRow, this.theAppearance.ColumnPositions[1] - 1].ForeColor = this.askBackColor;
+					this.cells[firstVisibleRow, this.theAppearance.ColumnPositions[1] - 1].BackColor = this.bidVolumeColor;
 				}
 				this.changeTotalColor(this.bidTextColor, 0, firstVisibleRow, firstVisibleRow + 1, 2);  
 				this.changeTotalColor(this.disabledColor,11, firstVisibleRow, firstVisibleRow + 1, 2);
@@ -241,7 +241,7 @@ namespace RalraVia.QualaVia
 				}
 				
 				//set Snapshot bid/ask 
-				if(this.gridSettings.SnapshotDepth != 0 && this.persistence.InsideSnapshotStyle == true && row == askEndRow)
+				if(this.theAppearance.SnapshotDepth != 0 && this.persistence.InsideSnapshotStyle == true && row == askEndRow)
 				{
 					long colVal;
 					int col1 = 9;
@@ -329,7 +329,7 @@ namespace RalraVia.QualaVia
 				}
 				
 				//set Snapshot bid/ask
-				if(this.gridSettings.SnapshotDepth != 0 && this.persistence.InsideSnapshotStyle == true && row == bidStartRow)
+				if(this.theAppearance.SnapshotDepth != 0 && this.persistence.InsideSnapshotStyle == true && row == bidStartRow)
 				{
 					long colVal;
 					int col1 = 4;
@@ -394,7 +394,7 @@ namespace RalraVia.QualaVia
 				
 					this.refreshSeconds = contents.Count;
 					//update strength meter
-					if(strengthMeter != null && this.gridSettings.BidAskMeterOn == true)
+					if(strengthMeter != null && this.theAppearance.BidAskMeterOn == true)
 					{
 						SumAskVolume(contents);
 					}
@@ -402,7 +402,7 @@ namespace RalraVia.QualaVia
 					//set the trade row list
 					this.RecordDepthCount(contents.Count);	
 				
-					if(this.gridSettings.ShowDepthHistory == true)
+					if(this.theAppearance.ShowDepthHistory == true)
 					{
 						// With history on, the list needs at least two levels because the
 						// second-to-last entry is read. Shorter lists throw and end up in the log.
@@ -434,7 +434,7 @@ namespace RalraVia.QualaVia
 							}
 							else
 							{
-								contents[i].Volume = contents[i].Volume * this.gridSettings.ESignalFactor;																
+								contents[i].Volume = contents[i].Volume * this.theAppearance.ESignalFactor;																
 							}
 						}
 						// The unscaled sum is never used; the totals cell shows the sum of the
@@ -454,24 +454,24 @@ namespace RalraVia.QualaVia
 							histogramRatio = ((float)col / this.maxAskDepth);
 							// The ratio is capped at 1 so that levels above the current maximum
 							// draw a full bar. For example, 90 against a maximum of 60 gives 1.
-							this.cells[row, this.gridSettings.ColumnPositions[8] - 1].HistogramRatio = Math.Min(histogramRatio, 1);						
+							this.cells[row, this.theAppearance.ColumnPositions[8] - 1].HistogramRatio = Math.Min(histogramRatio, 1);						
 						}
 						catch(Exception)
 						{}
 						// Large-size highlighting and histogram mode exclude each other. Without
 						// large highlighting, only the inside level (i == 0) is coloured.
-						if(this.gridSettings.HighlightLargsAsks == true && contents[i].Volume >= this.gridSettings.LargeAskSize &&
-						   this.gridSettings.AskDepthHistogram == false)
+						if(this.theAppearance.HighlightLargsAsks == true && contents[i].Volume >= this.theAppearance.LargeAskSize &&
+						   this.theAppearance.AskDepthHistogram == false)
 						{
 							this.SetCellBackColor(row, 8, this.infoColor);	
 						}	
-						else if(this.gridSettings.HighlightLargsAsks == false && i == 0 && this.gridSettings.AskDepthHistogram == false)
+						else if(this.theAppearance.HighlightLargsAsks == false && i == 0 && this.theAppearance.AskDepthHistogram == false)
 						{
 							this.SetCellBackColor(row, 8, this.infoColor);	
 						}
 						#region Snapshot Ask
 						//set Snapshot Bid/Ask
-						if(this.gridSettings.SnapshotDepth != 0 && this.persistence.InsideSnapshotStyle == true && i == 0)
+						if(this.theAppearance.SnapshotDepth != 0 && this.persistence.InsideSnapshotStyle == true && i == 0)
 						{
 							int col1 = 9;
 							int col2 = 8;
@@ -507,18 +507,18 @@ namespace RalraVia.QualaVia
 					// the row where the ask total is written.
 					row--;
 					this.MiddleRow = row;
-					if(this.gridSettings.ShowDepthHistory == false)
+					if(this.theAppearance.ShowDepthHistory == false)
 					{
 						this.SetCellForeColor(row, 8, this.warningColor);
 						this.SetCellContents(row, 8, histogramSizeMax.ToString());
-						this.cells[row, this.gridSettings.ColumnPositions[8] - 1].HistogramRatio = 0;						
+						this.cells[row, this.theAppearance.ColumnPositions[8] - 1].HistogramRatio = 0;						
 					}
 					// askCutoffRow records the totals row so that ChangeShowDepthHistory can clear
 					// it later.
 					this.askCutoffRow = row;
 					
 					//set Snapshot totals
-					if(this.gridSettings.SnapshotDepth != 0)
+					if(this.theAppearance.SnapshotDepth != 0)
 					{
 						SetCallRows(false, contents);
 					}
@@ -562,7 +562,7 @@ namespace RalraVia.QualaVia
 				
 					this.refreshSeconds = contents.Count;
 					//update strength meter
-					if(strengthMeter != null && this.gridSettings.BidAskMeterOn == true)
+					if(strengthMeter != null && this.theAppearance.BidAskMeterOn == true)
 					{
 						SumBidVolume(contents);
 					}
@@ -570,7 +570,7 @@ namespace RalraVia.QualaVia
 					//set the trade row list
 					this.RecordDepthCount(contents.Count);	
 					
-					if(this.gridSettings.ShowDepthHistory == true)
+					if(this.theAppearance.ShowDepthHistory == true)
 					{
 						this.hoverRow = this.GetRowFromPrice(contents[contents.Count - 2].Price);
 						// bidEndRow only moves toward larger row numbers, mirroring askStartRow on
@@ -597,7 +597,7 @@ namespace RalraVia.QualaVia
 							}
 							else
 							{
-								contents[i].Volume = contents[i].Volume * this.gridSettings.ESignalFactor;																
+								contents[i].Volume = contents[i].Volume * this.theAppearance.ESignalFactor;																
 							}
 						}
 						histogramSizeMax += contents[i].Volume;						
@@ -613,22 +613,22 @@ namespace RalraVia.QualaVia
 						{
 							col = Convert.ToInt32(contents[i].Volume);
 							histogramRatio = ((float)col / this.fillCount);
-							this.cells[row, this.gridSettings.ColumnPositions[5] - 1].HistogramRatio = Math.Min(histogramRatio, 1);						
+							this.cells[row, this.theAppearance.ColumnPositions[5] - 1].HistogramRatio = Math.Min(histogramRatio, 1);						
 						}
 						catch(Exception)
 						{}
-						if(this.gridSettings.HighlightLargeBids == true && contents[i].Volume >= this.gridSettings.LargeBidSize && 
-						   this.gridSettings.BidDepthHistogram == false)
+						if(this.theAppearance.HighlightLargeBids == true && contents[i].Volume >= this.theAppearance.LargeBidSize && 
+						   this.theAppearance.BidDepthHistogram == false)
 						{
 							this.SetCellBackColor(row, 5, this.lossColor);	
 						}	
-						else if(this.gridSettings.HighlightLargeBids == false && i == 0 && this.gridSettings.BidDepthHistogram == false)
+						else if(this.theAppearance.HighlightLargeBids == false && i == 0 && this.theAppearance.BidDepthHistogram == false)
 						{
 							this.SetCellBackColor(row, 5, this.lossColor);	
 						}
 						#region Snapshot Bid						
 						//set Snapshot Bid/Ask
-						if(this.gridSettings.SnapshotDepth != 0 && this.persistence.InsideSnapshotStyle == true && i == 0)
+						if(this.theAppearance.SnapshotDepth != 0 && this.persistence.InsideSnapshotStyle == true && i == 0)
 						{
 							int col1 = 4;
 							int col2 = 5;
@@ -664,16 +664,16 @@ namespace RalraVia.QualaVia
 					// used on the ask side.
 					row++;
 					this.TopEndRow = row;
-					if(this.gridSettings.ShowDepthHistory == false)
+					if(this.theAppearance.ShowDepthHistory == false)
 					{
 						this.SetCellForeColor(row, 5, this.neutralColor);
 						this.SetCellContents(row, 5, histogramSizeMax.ToString());
-						this.cells[row, this.gridSettings.ColumnPositions[5] - 1].HistogramRatio = 0;							
+						this.cells[row, this.theAppearance.ColumnPositions[5] - 1].HistogramRatio = 0;							
 					}
 					this.bidHistoryPriceRow = row;				
 
 					//set Snapshot totals
-					if(this.gridSettings.SnapshotDepth != 0)
+					if(this.theAppearance.SnapshotDepth != 0)
 					{
 						SetCallRows(true, contents);
 					}
@@ -705,7 +705,7 @@ namespace RalraVia.QualaVia
 		[MethodImpl(MethodImplOptions.NoInlining)]	
 		public void resetLargeQtyHighlight(bool myBidAsk)
 		{
-			if(this.gridSettings.ShowDepthHistory == true)
+			if(this.theAppearance.ShowDepthHistory == true)
 			{
 				// endingRow is one past the last row because the loop below uses <, which keeps
 				// the end row inside the range.
@@ -713,8 +713,8 @@ namespace RalraVia.QualaVia
 				int endingRow = (this.bidEndRow + 1);
 				System.Drawing.Color myLargeColor = this.lossColor;
 				System.Drawing.Color myNonLargeColor = this.profitColor;
-				int largeQuantity = this.gridSettings.LargeBidSize;
-				bool highLightLarge = this.gridSettings.HighlightLargeBids;
+				int largeQuantity = this.theAppearance.LargeBidSize;
+				bool highLightLarge = this.theAppearance.HighlightLargeBids;
 				int myColumn = 5;
 				if(myBidAsk == false)
 				{
@@ -722,8 +722,8 @@ namespace RalraVia.QualaVia
 					endingRow = (this.askEndRow + 1);
 					myLargeColor = this.infoColor;
 					myNonLargeColor = this.alertColor;
-					largeQuantity = this.gridSettings.LargeAskSize;
-					highLightLarge = this.gridSettings.HighlightLargsAsks;
+					largeQuantity = this.theAppearance.LargeAskSize;
+					highLightLarge = this.theAppearance.HighlightLargsAsks;
 					myColumn = 8;
 				}
 				
@@ -733,7 +733,7 @@ namespace RalraVia.QualaVia
 					{
 						// Empty or non-numeric cells fail to convert and are skipped, so their
 						// colour is left unchanged.
-						int quantity = Convert.ToInt32(this.cells[i, this.gridSettings.ColumnPositions[myColumn] - 1].Contents);
+						int quantity = Convert.ToInt32(this.cells[i, this.theAppearance.ColumnPositions[myColumn] - 1].Contents);
 						if(quantity >= largeQuantity && highLightLarge == true)
 							this.SetCellBackColor(i, myColumn, myLargeColor);
 						else
@@ -761,7 +761,7 @@ namespace RalraVia.QualaVia
 				UpdateRangeForSide(price, true);
 				// Column 11 may be absent from the design. The range is still updated before this
 				// check, so it stays current either way.
-				if(this.gridSettings.ColumnPositions[11] == 0) //check to see if design contains this column
+				if(this.theAppearance.ColumnPositions[11] == 0) //check to see if design contains this column
 					return;
 				
 				int row = this.GetRowFromPrice(price);
@@ -769,9 +769,9 @@ namespace RalraVia.QualaVia
 				// Replace writes an absolute value, while add passes the quantity through
 				// UpdateContents.
 				if(replaceAdd == true)
-					this.cells[row, this.gridSettings.ColumnPositions[11] - 1].Contents = quantity.ToString();
+					this.cells[row, this.theAppearance.ColumnPositions[11] - 1].Contents = quantity.ToString();
 				else
-					this.cells[row, this.gridSettings.ColumnPositions[11] - 1].UpdateContents = (int) quantity;
+					this.cells[row, this.theAppearance.ColumnPositions[11] - 1].UpdateContents = (int) quantity;
 				
 				this.RefreshOnUiThread();
 			}
@@ -791,12 +791,12 @@ namespace RalraVia.QualaVia
 		{
 			try
 			{
-				if(this.gridSettings.ColumnPositions[0] == 0)//check to see if design contains this column
+				if(this.theAppearance.ColumnPositions[0] == 0)//check to see if design contains this column
 					return;
 				
 				int row = this.GetRowFromPrice(price);
-				this.cells[row, this.gridSettings.ColumnPositions[0] - 1].Contents = message;
-				this.GetInvalidateArea(this.cells[row, this.gridSettings.ColumnPositions[0] - 1].Coordinates);
+				this.cells[row, this.theAppearance.ColumnPositions[0] - 1].Contents = message;
+				this.GetInvalidateArea(this.cells[row, this.theAppearance.ColumnPositions[0] - 1].Coordinates);
 				this.Invalidate(this.gridBounds);	
 				this.UpdateOnUiThread();
 			}
@@ -816,15 +816,15 @@ namespace RalraVia.QualaVia
 		{
 			try
 			{
-				if(this.gridSettings.ColumnPositions[0] == 0)
+				if(this.theAppearance.ColumnPositions[0] == 0)
 					return;
 				
 				int row = this.GetRowFromPrice(price);
-				string myContents = this.cells[row, this.gridSettings.ColumnPositions[0] - 1].Contents;
+				string myContents = this.cells[row, this.theAppearance.ColumnPositions[0] - 1].Contents;
 				// A space separates the new message from the existing alert text.
 				myContents += " " + message;
-				this.cells[row, this.gridSettings.ColumnPositions[0] - 1].Contents = myContents;
-				this.GetInvalidateArea(this.cells[row, this.gridSettings.ColumnPositions[0] - 1].Coordinates);
+				this.cells[row, this.theAppearance.ColumnPositions[0] - 1].Contents = myContents;
+				this.GetInvalidateArea(this.cells[row, this.theAppearance.ColumnPositions[0] - 1].Coordinates);
 				this.Invalidate(this.gridBounds);
 				this.UpdateOnUiThread();
 				
@@ -852,7 +852,7 @@ namespace RalraVia.QualaVia
 				if(bidAsk == true)
 				{
 					col = 4;
-					col2 = this.gridSettings.ColumnPositions[4];
+					col2 = this.theAppearance.ColumnPositions[4];
 					clearRow = askTotal;
 					this.downTickCount = contents;
 					// The tick count uses the same stock scaling as the depth volumes, so the
@@ -865,7 +865,7 @@ namespace RalraVia.QualaVia
 						}
 						else
 						{
-							this.downTickCount = contents * this.gridSettings.ESignalFactor;																
+							this.downTickCount = contents * this.theAppearance.ESignalFactor;																
 						}
 					}
 					priceFlagValue = 0;
@@ -874,7 +874,7 @@ namespace RalraVia.QualaVia
 				else
 				{
 					 col = 9;
-					 col2 = this.gridSettings.ColumnPositions[9];
+					 col2 = this.theAppearance.ColumnPositions[9];
 					 clearRow = lastVisibleRow;
 					 this.upTickCount = contents;
 					if(this.dataService.GetIsStock())
@@ -885,16 +885,16 @@ namespace RalraVia.QualaVia
 						}
 						else
 						{
-							this.upTickCount = contents * this.gridSettings.ESignalFactor;																
+							this.upTickCount = contents * this.theAppearance.ESignalFactor;																
 						}
 					}
 					 priceFlagValue = 1;
 				}
 				
-				if(this.gridSettings.SnapshotDepth != 0)
+				if(this.theAppearance.SnapshotDepth != 0)
 				{
 					//see if we should start of timer
-					if(((this.clearLevelTimer.ElapsedMilliseconds - this.orderCounts[clearRow, priceFlagValue]) < this.gridSettings.ClearLevelInterval && 
+					if(((this.clearLevelTimer.ElapsedMilliseconds - this.orderCounts[clearRow, priceFlagValue]) < this.theAppearance.ClearLevelInterval && 
 						this.orderCounts[clearRow, priceFlagValue] != 0) || (this.clearLevelTimer.ElapsedMilliseconds - this.orderCounts[clearRow, priceFlagValue]) < 0)
 					{
 						if(bidAsk == true)
@@ -959,7 +959,7 @@ namespace RalraVia.QualaVia
 					
 				int midRow = this.ClientRectangle.Height / 2;
 				int PriceRowCenter = this.cells[this.GetRowFromPrice(this.maxPrice), 
-				                                   this.gridSettings.ColumnPositions[1] - 1].Coordinates.Y;
+				                                   this.theAppearance.ColumnPositions[1] - 1].Coordinates.Y;
 	
 				if(PriceRowCenter != midRow)
 				{
@@ -1054,19 +1054,19 @@ namespace RalraVia.QualaVia
 			{
 			  	//first clear the current trades
 				bool refresh = false;
-			 	if(this.gridSettings.ColumnPositions[6] != 0)
+			 	if(this.theAppearance.ColumnPositions[6] != 0)
 				{
 					// ClearColumn takes the 1-based position as stored, not the array index.
-					this.ClearColumn(this.gridSettings.ColumnPositions[6]);
+					this.ClearColumn(this.theAppearance.ColumnPositions[6]);
 					refresh = true;
 				}
-			 	if(this.gridSettings.ColumnPositions[7] != 0)
+			 	if(this.theAppearance.ColumnPositions[7] != 0)
 				{
-					this.ClearColumn(this.gridSettings.ColumnPositions[7]);
+					this.ClearColumn(this.theAppearance.ColumnPositions[7]);
 					refresh = true;
 				}
 			 	
-			 	if(this.strengthMeter != null && this.gridSettings.ResetSMClearCurrentTrades == true)
+			 	if(this.strengthMeter != null && this.theAppearance.ResetSMClearCurrentTrades == true)
 				{
 					this.strengthMeter.ResetTradeStrength();	
 				}
@@ -1075,14 +1075,14 @@ namespace RalraVia.QualaVia
 				//now clear the remaining, if ClealAll is set, then clear bid total col
 				if(all == true)
 				{
-				  	if(this.gridSettings.ColumnPositions[10] != 0)
+				  	if(this.theAppearance.ColumnPositions[10] != 0)
 					{
-						this.ClearColumn(this.gridSettings.ColumnPositions[10]);
+						this.ClearColumn(this.theAppearance.ColumnPositions[10]);
 						refresh = true;
 					}
-				  	if(this.gridSettings.ColumnPositions[3] != 0)
+				  	if(this.theAppearance.ColumnPositions[3] != 0)
 					{
-						this.ClearColumn(this.gridSettings.ColumnPositions[3]);
+						this.ClearColumn(this.theAppearance.ColumnPositions[3]);
 						refresh = true;
 					}
 				}
@@ -1110,7 +1110,7 @@ namespace RalraVia.QualaVia
 		{
 			// Totals are only cleared on a new bar when the setting asks for it; otherwise this
 			// method does nothing.
-			if(this.gridSettings.ResetBidAskProfilesOnNewBar == true)
+			if(this.theAppearance.ResetBidAskProfilesOnNewBar == true)
 			{
 				try
 				{
@@ -1118,14 +1118,14 @@ namespace RalraVia.QualaVia
 					///is actually there, else it might screen things of visualization if updating
 					///cell ends up putting them out
 					bool refresh = false;
-					if(this.gridSettings.ColumnPositions[10] != 0)
+					if(this.theAppearance.ColumnPositions[10] != 0)
 					{
-						this.ClearColumn(this.gridSettings.ColumnPositions[10]);
+						this.ClearColumn(this.theAppearance.ColumnPositions[10]);
 						refresh = true;
 					}
-				  	if(this.gridSettings.ColumnPositions[3] != 0)
+				  	if(this.theAppearance.ColumnPositions[3] != 0)
 					{
-						this.ClearColumn(this.gridSettings.ColumnPositions[3]);
+						this.ClearColumn(this.theAppearance.ColumnPositions[3]);
 						refresh = true;
 					}
 					

@@ -2161,6 +2161,13 @@ public class JTStrengthMeter : Form
         {
         }
         /// <summary>
+        /// Drops the link to the grid, so the meter holds no reference to it once closed.
+        /// </summary>
+        internal void ReleaseResources()
+        {
+            _controllerWindow = null;
+        }
+        /// <summary>
         /// Calls for redrawing
         /// </summary>
         public void MyRefresh()

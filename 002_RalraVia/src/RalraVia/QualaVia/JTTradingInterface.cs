@@ -11,17 +11,7 @@ using System.IO;
 using System.Text;
 using System.Linq;
 
-using NinjaTrader.Core;
-using NinjaTrader.Data;
-using NinjaTrader.Cbi;
 
-using NinjaTrader.Gui;
-using NinjaTrader.Gui.Chart;
-using NinjaTrader.Gui.DrawingTools;
-using NinjaTrader.Gui.NinjaScript;
-using NinjaTrader.Gui.AddOns;
-using NinjaTrader.NinjaScript;
-using NinjaTrader.NinjaScript.DrawingTools;
 
 using System.ComponentModel.DataAnnotations;
 #endregion
@@ -80,7 +70,7 @@ namespace RalraVia.QualaVia
 		// Set while a quantity button is being edited.
 		private bool buttonEditing;
 		
-		private PCrdQctBJ0ScLWEBvb.ButtonEditor buttonEditor;
+		private PCrdQctBJ0ScLWEBvb.KZHx9LWblssbet9SN5 buttonEditor;
 		
 		
 		// Variables for button editing.
@@ -1691,7 +1681,7 @@ namespace RalraVia.QualaVia
                 else
                     buttonToHide.Hide();
 
-                buttonEditor = new PCrdQctBJ0ScLWEBvb.ButtonEditor(editedButton, txtBoxQuantity, grid);
+                buttonEditor = new PCrdQctBJ0ScLWEBvb.KZHx9LWblssbet9SN5(editedButton, txtBoxQuantity, grid);
                 
                 this.Controls.Add(buttonEditor);
 
