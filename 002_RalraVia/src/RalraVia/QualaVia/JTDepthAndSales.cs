@@ -109,6 +109,36 @@ namespace RalraVia.QualaVia
         private static extern void OutputDebugString(string lpOutputString);
 
         /// <summary>
+        /// Keeps the host's interfaces and starts the catch-up timer; the grid is built later by
+        /// SetUpGrid, and the first timer tick checks the licence.
+        /// </summary>
+        public JTDepthAndSales(string instrument, IIJTWindowControl window, IJTDataInterface data, IJTAccountInterface account,
+            IJTTradingInterface trading, IJTPersistence persist, IJTPlatformData platform, string settings, string host,
+            bool option, IJTDebugger debugger)
+        {
+            instrumentName = instrument;
+            windowControl = window;
+            dataInterface = data;
+            accountInterface = account;
+            tradingInterface = trading;
+            persistence = persist;
+            platformData = platform;
+            settingsName = settings;
+            hostName = host;
+            gridOption = option;
+            JTDebugger = debugger;
+
+            orderList = new List<OrderList>();
+            stopwatch = new Stopwatch();
+            stopwatch.Start();
+            // The grid sets the timer's interval while it is built, so the timer exists first.
+            catchUpTimer = new Timer();
+            catchUpTimer.Tick += StartChartInUse;
+            catchUpTimer.Start();
+            licenseCheckPending = true;
+        }
+
+        /// <summary>
         /// Destructor or class
         /// </summary>
         ~JTDepthAndSales()

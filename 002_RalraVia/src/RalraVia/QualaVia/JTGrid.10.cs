@@ -205,7 +205,7 @@ namespace RalraVia.QualaVia
                 {
                     // The cells are cleared and repainted before the dictionary is emptied, so the
                     // painted column and the stored alerts are reset in one call.
-                    ColumnIteratorClear(theAppearance.ColumnPositions[0]);
+                    ClearColumn(theAppearance.ColumnPositions[0]);
                     RefreshOnUiThread();
                     theAppearance.AlertDictionary.Clear();
                 }
@@ -248,7 +248,7 @@ namespace RalraVia.QualaVia
                     {
                         // Only the span between the first and last cleared rows is marked dirty
                         // before the grid repaint.
-                        InvalidateArea(cells[startRow, colA - 1].Coordinates, cells[endRow, colA - 1].Coordinates, false);
+                        GetInvalidateArea(cells[startRow, colA - 1].Coordinates, cells[endRow, colA - 1].Coordinates, false);
                         Invalidate(gridBounds);
                         UpdateOnUiThread();
                     }
@@ -717,7 +717,7 @@ namespace RalraVia.QualaVia
                     // repaint.
                     System.Drawing.Rectangle g1 = cells[oldRow, theAppearance.ColumnPositions[1] - 1].Coordinates;
                     System.Drawing.Rectangle g2 = cells[row, theAppearance.ColumnPositions[1] - 1].Coordinates;
-                    InvalidateArea(g1, g2, false);
+                    GetInvalidateArea(g1, g2, false);
                     Invalidate(gridBounds);
                     UpdateOnUiThread();
                     isStarted = true;
@@ -810,7 +810,7 @@ namespace RalraVia.QualaVia
                 // The whole price range collapses to myPrice before the grid is rebuilt around it.
                 LowerPrice = UpperPrice = lowPrice = dailyHigh = anchorPrice = myPrice;
                 InitializeGrid(false);
-                ChangeStaticDom(isResizing);
+                JTChangeStaticDom(isResizing);
                 if (theAppearance.ResetMeterNewSession && strengthMeter != null)
                 {
                     strengthMeter.ResetTradeStrength();

@@ -217,7 +217,7 @@ namespace RalraVia.QualaVia
                 // may have changed is repainted before the UI thread update is requested.
                 if (invalidate)
                 {
-                    InvalidateCellRange(cells[lowestprice - 4, column - 1].Coordinates, cells[highestprice + 4, column - 1].Coordinates, false);
+                    GetInvalidateArea(cells[lowestprice - 4, column - 1].Coordinates, cells[highestprice + 4, column - 1].Coordinates, false);
                     this.Invalidate(gridBounds);
                     UpdateOnUiThread();
                 }
@@ -612,7 +612,7 @@ namespace RalraVia.QualaVia
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return instrumentName;
+                return title;
             }
         }
 

@@ -292,10 +292,10 @@ namespace RalraVia.QualaVia
                         if (z == ColumnCount)
                         {
                             SetColumnColors(z - 1, priceTextColor, headerTextColor);
-                            SetHistogramColor(trackColor, 0, 0, 7001, 4);
-                            SetHistogramColor(tickColor, 0, 0, 7001, 5);
-                            SetHistogramColor(stopColor, 0, 0, 7001, 6);
-                            SetHistogramColor(separatorColor, 0, 0, 7001, 7);
+                            FillCells(trackColor, 0, 0, 7001, 4);
+                            FillCells(tickColor, 0, 0, 7001, 5);
+                            FillCells(stopColor, 0, 0, 7001, 6);
+                            FillCells(separatorColor, 0, 0, 7001, 7);
                             for (int j = 0; j < 7001; j++)
                             {
                                 // The overview histograms are cleared in the slot of the column
@@ -306,10 +306,10 @@ namespace RalraVia.QualaVia
                     if (num == 2)
                     {
                         SetColumnColors(z - 1, priceTextColor, headerTextColor);
-                        SetHistogramColor(trackColor, 0, 0, 7001, 4);
-                        SetHistogramColor(tickColor, 0, 0, 7001, 5);
-                        SetHistogramColor(stopColor, 0, 0, 7001, 6);
-                        SetHistogramColor(separatorColor, 0, 0, 7001, 7);
+                        FillCells(trackColor, 0, 0, 7001, 4);
+                        FillCells(tickColor, 0, 0, 7001, 5);
+                        FillCells(stopColor, 0, 0, 7001, 6);
+                        FillCells(separatorColor, 0, 0, 7001, 7);
                     }
                     // xPos has to advance after every created or resized column, or later columns
                     // would overlap this one.
@@ -356,12 +356,12 @@ namespace RalraVia.QualaVia
                                     if (z == ColumnCount)
                                     {
                                         SetColumnColors(z - 1, hoverBackColor, selectedTextColor);
-                                        SetHistogramColor(closedColor, 3, 0, 7001, 3);
+                                        FillCells(closedColor, 3, 0, 7001, 3);
                                     }
                                 if (num == 2)
                                 {
                                     SetColumnColors(z - 1, hoverBackColor, selectedTextColor);
-                                    SetHistogramColor(closedColor, 3, 0, 7001, 3);
+                                    FillCells(closedColor, 3, 0, 7001, 3);
                                 }
                                 xPos = xPos + Width;
                                 // The volume visuals are recalculated after each volume-type
@@ -426,12 +426,12 @@ namespace RalraVia.QualaVia
                                                 if (z == ColumnCount)
                                                 {
                                                     SetColumnColors(z - 1, shadowColor, highlightColor);
-                                                    SetHistogramColor(lowVolumeColor, 6, 0, 7001, 3);
+                                                    FillCells(lowVolumeColor, 6, 0, 7001, 3);
                                                 }
                                             if (num == 2)
                                             {
                                                 SetColumnColors(z - 1, shadowColor, highlightColor);
-                                                SetHistogramColor(lowVolumeColor, 6, 0, 7001, 3);
+                                                FillCells(lowVolumeColor, 6, 0, 7001, 3);
                                             }
                                             xPos = xPos + Width;
                                             CalculateVolumeVisuals();
@@ -450,12 +450,12 @@ namespace RalraVia.QualaVia
                                                     if (z == ColumnCount)
                                                     {
                                                         SetColumnColors(z - 1, askCurrentBackColor, axisColor);
-                                                        SetHistogramColor(gridTextColor, 7, 0, 7001, 3);
+                                                        FillCells(gridTextColor, 7, 0, 7001, 3);
                                                     }
                                                 if (num == 2)
                                                 {
                                                     SetColumnColors(z - 1, askCurrentBackColor, axisColor);
-                                                    SetHistogramColor(gridTextColor, 7, 0, 7001, 3);
+                                                    FillCells(gridTextColor, 7, 0, 7001, 3);
                                                 }
                                                 xPos = xPos + Width;
                                                 CalculateVolumeVisuals();
@@ -516,12 +516,12 @@ namespace RalraVia.QualaVia
                                                                 if (z == ColumnCount)
                                                                 {
                                                                     SetColumnColors(z - 1, askTotalBackColor, volumeBarAltColor);
-                                                                    SetHistogramColor(highVolumeColor, 10, 0, 7001, 3);
+                                                                    FillCells(highVolumeColor, 10, 0, 7001, 3);
                                                                 }
                                                             if (num == 2)
                                                             {
                                                                 SetColumnColors(z - 1, askTotalBackColor, volumeBarAltColor);
-                                                                SetHistogramColor(highVolumeColor, 10, 0, 7001, 3);
+                                                                FillCells(highVolumeColor, 10, 0, 7001, 3);
                                                             }
                                                             xPos = xPos + Width;
                                                             CalculateVolumeVisuals();
@@ -540,18 +540,18 @@ namespace RalraVia.QualaVia
                                                                 // column's back and fore colours.
                                                                 if (num == 0)
                                                                 {
-                                                                    SetHistogramColor(openColor, 11, 0, 7001, 3);
-                                                                    SetHistogramColor(labelColor, 11, 0, 7001, 8);
-                                                                    SetHistogramColor(captionColor, 11, 0, 7001, 9);
-                                                                    SetHistogramColor(captionTextColor, 11, 0, 7001, 10);
+                                                                    FillCells(openColor, 11, 0, 7001, 3);
+                                                                    FillCells(labelColor, 11, 0, 7001, 8);
+                                                                    FillCells(captionColor, 11, 0, 7001, 9);
+                                                                    FillCells(captionTextColor, 11, 0, 7001, 10);
                                                                 }
                                                                 if (num == 2)
                                                                 {
                                                                     SetColumnColors(z - 1, focusColor, cursorColor);
-                                                                    SetHistogramColor(openColor, 11, 0, 7001, 3);
-                                                                    SetHistogramColor(labelColor, 11, 0, 7001, 8);
-                                                                    SetHistogramColor(captionColor, 11, 0, 7001, 9);
-                                                                    SetHistogramColor(captionTextColor, 11, 0, 7001, 10);
+                                                                    FillCells(openColor, 11, 0, 7001, 3);
+                                                                    FillCells(labelColor, 11, 0, 7001, 8);
+                                                                    FillCells(captionColor, 11, 0, 7001, 9);
+                                                                    FillCells(captionTextColor, 11, 0, 7001, 10);
                                                                 }
 
                                                                 if (num == 1)
@@ -559,10 +559,10 @@ namespace RalraVia.QualaVia
                                                                     if (z == ColumnCount)
                                                                     {
                                                                         SetColumnColors(z - 1, focusColor, cursorColor);
-                                                                        SetHistogramColor(openColor, 11, 0, 7001, 3);
-                                                                        SetHistogramColor(labelColor, 11, 0, 7001, 8);
-                                                                        SetHistogramColor(captionColor, 11, 0, 7001, 9);
-                                                                        SetHistogramColor(captionTextColor, 11, 0, 7001, 10);
+                                                                        FillCells(openColor, 11, 0, 7001, 3);
+                                                                        FillCells(labelColor, 11, 0, 7001, 8);
+                                                                        FillCells(captionColor, 11, 0, 7001, 9);
+                                                                        FillCells(captionTextColor, 11, 0, 7001, 10);
                                                                         CalculateVolumeVisuals();
                                                                     }
 
@@ -576,7 +576,7 @@ namespace RalraVia.QualaVia
                 // askTotal are all set to the same centre row index.
                 maxPriceIndex = firstVisibleRow = minPriceIndex = askTotal = GetCenterRowIndex();
                 marketPrice = anchorPrice;
-                UpperPrice = highPrice;
+                UpperPrice = dailyHigh;
                 LowerPrice = lowPrice;
             }
             // The total is recomputed here because it is needed after the column widths have been

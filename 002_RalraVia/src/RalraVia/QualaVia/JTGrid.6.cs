@@ -609,7 +609,7 @@ namespace RalraVia.QualaVia
          
                      Rectangle b = cells[toRow, theAppearance.ColumnPositions[2] - 1].Coordinates;
                      Rectangle l = cells[fromRow, theAppearance.ColumnPositions[2] - 1].Coordinates;
-                     RedrawCellRange(b, l, true);
+                     GetInvalidateArea(b, l, true);
          
                      this.Invalidate(gridBounds);
                      UpdateOnUiThread();
@@ -675,7 +675,7 @@ namespace RalraVia.QualaVia
          
                  if (update)
                  {
-                     RedrawRows(topRow, rowDepth);
+                     InvalidateRows(topRow, rowDepth);
          
                      this.Invalidate(gridBounds);
          
@@ -706,7 +706,7 @@ namespace RalraVia.QualaVia
                      int ci = bidEndRow;
                      // When depth history is off, the bid scan stops before row DhSKenjpok.
                      if (!theAppearance.ShowDepthHistory)
-                         ci = DhSKenjpok - 1;
+                         ci = bidHistoryPriceRow - 1;
                      for (int i = bidStartRow; i <= ci; i++)
                      {
          
@@ -719,7 +719,7 @@ namespace RalraVia.QualaVia
          
                              if (val > fillCount)
                              {
-                                 if (theAppearance.ShowDepthHistory || i != DhSKenjpok)
+                                 if (theAppearance.ShowDepthHistory || i != bidHistoryPriceRow)
                                      fillCount = val;
                              }
                          }
@@ -867,7 +867,7 @@ namespace RalraVia.QualaVia
          
                      if (fix)
                      {
-                         RedrawCellRange(cells[fp, c - 1].Coordinates, cells[bp, c - 1].Coordinates, false);
+                         GetInvalidateArea(cells[fp, c - 1].Coordinates, cells[bp, c - 1].Coordinates, false);
          
                          this.Invalidate(gridBounds);
          
@@ -915,7 +915,7 @@ namespace RalraVia.QualaVia
          
                      if (fix)
                      {
-                         RedrawCellRange(cells[fp, c - 1].Coordinates, cells[bp, c - 1].Coordinates, false);
+                         GetInvalidateArea(cells[fp, c - 1].Coordinates, cells[bp, c - 1].Coordinates, false);
          
                          this.Invalidate(gridBounds);
                          UpdateOnUiThread();
@@ -959,7 +959,7 @@ namespace RalraVia.QualaVia
          
                      if (fix)
                      {
-                         RedrawCellRange(cells[fp, c - 1].Coordinates, cells[bp, c - 1].Coordinates, false);
+                         GetInvalidateArea(cells[fp, c - 1].Coordinates, cells[bp, c - 1].Coordinates, false);
          
                          this.Invalidate(gridBounds);
                          UpdateOnUiThread();
@@ -983,12 +983,12 @@ namespace RalraVia.QualaVia
                      // When depth history is off, the loop runs through DhSKenjpok, but that row
                      // is forced to a ratio of 0.
                      if (!theAppearance.ShowDepthHistory)
-                         bp = DhSKenjpok;
+                         bp = bidHistoryPriceRow;
          
                      for (int row = fp; row <= bp; row++)
                      {
                          string txt = cells[row, c - 1].Contents;
-                         if (txt != "" && fillCount != 0 && (theAppearance.ShowDepthHistory || row != DhSKenjpok))
+                         if (txt != "" && fillCount != 0 && (theAppearance.ShowDepthHistory || row != bidHistoryPriceRow))
                          {
                              int val = Convert.ToInt32(txt);
                              float percent = (float)val / (float)fillCount;
@@ -1007,7 +1007,7 @@ namespace RalraVia.QualaVia
          
                      if (fix)
                      {
-                         RedrawCellRange(cells[fp, c - 1].Coordinates, cells[bp, c - 1].Coordinates, false);
+                         GetInvalidateArea(cells[fp, c - 1].Coordinates, cells[bp, c - 1].Coordinates, false);
          
                          this.Invalidate(gridBounds);
                          UpdateOnUiThread();
@@ -1052,7 +1052,7 @@ namespace RalraVia.QualaVia
          
                      if (fix)
                      {
-                         RedrawCellRange(cells[fp, c - 1].Coordinates, cells[bp, c - 1].Coordinates, false);
+                         GetInvalidateArea(cells[fp, c - 1].Coordinates, cells[bp, c - 1].Coordinates, false);
          
                          this.Invalidate(gridBounds);
                          UpdateOnUiThread();

@@ -981,7 +981,7 @@ namespace RalraVia.QualaVia
 
 					if (orders == true)
 					{
-						this.UpdateScrollPositions(_lowestRow, _highestRow);
+						this.InvalidateRows(_lowestRow, _highestRow);
 						this.Invalidate(gridBounds);
 						this.UpdateOnUiThread();
 					}

@@ -41,7 +41,7 @@ namespace RalraVia.QualaVia
 				theAppearance.DisplayFont.StoreFont(newFont);
 				// The small font is derived from the new base font and must be refreshed before
 				// column widths are measured.
-				tinyFont = ScaleFont(BaseFont, 2);
+				smallFont = ScaleFont(BaseFont, 2);
 
 				rowHeight = GetRowHeight();
 
@@ -62,7 +62,7 @@ namespace RalraVia.QualaVia
 						}
 						else
 						{
-							theAppearance.ColumnWidths[i] = MeasureTextWidth(defaultColumnWidths[i], tinyFont);
+							theAppearance.ColumnWidths[i] = MeasureTextWidth(defaultColumnWidths[i], smallFont);
 						}
 					}
 					else
@@ -265,7 +265,7 @@ namespace RalraVia.QualaVia
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected internal void ChangeAskTotalBackColor(System.Drawing.Color color)
 		{
-			totalAskBackColor = color;
+			askTotalBackColor = color;
 			theAppearance.AskTotalBack.SetColor(color);
 
 			FillCells(color, 10, 0, 7001, 2);
@@ -464,7 +464,7 @@ namespace RalraVia.QualaVia
 			FillCells(color, 5, 0, 7001, 1);
 			// The total row gets its own fore colour again after the column fill, so it keeps its
 			// distinct look.
-			FillCells(positionTextColor, 5, DepthtotalRow, DepthtotalRow + 1, 1);
+			FillCells(positionTextColor, 5, bidHistoryPriceRow, bidHistoryPriceRow + 1, 1);
 
 			// The large quantity highlight is recomputed because the column fill above overwrote
 			// it. The argument true selects the bid side.
@@ -495,7 +495,7 @@ namespace RalraVia.QualaVia
 			neutralColor = color;
 			theAppearance.BidDepthTotalFore.SetColor(color);
 
-			FillCells(neutralColor, 5, DepthtotalRow, DepthtotalRow + 1, 1);
+			FillCells(neutralColor, 5, bidHistoryPriceRow, bidHistoryPriceRow + 1, 1);
 
 			RefreshOnUiThread();
 		}

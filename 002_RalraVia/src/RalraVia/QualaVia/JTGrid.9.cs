@@ -55,13 +55,13 @@ namespace RalraVia.QualaVia
                 // saved scheme matches what is on screen.
                 theAppearance.DisplayFont.StoreFont(BaseFont);
                 SaveColors();
-                SerializableDictionary<string, JTGridData> forms = GetDisplayForms();
+                SerializableDictionary<string, JTGridData> forms = ReadXmlFile();
                 JTGridData d = theAppearance.DeepClone();
                 // The saved copy has no alerts, so alerts stay with this window and are not shared
                 // through the scheme.
                 d.AlertDictionary.Clear();
                 forms[scheme] = d;
-                SetDisplayForms(forms);
+                SaveGridCollection(forms);
 
                 JTGridTracker.NotifySchemeUpdate(scheme, d, this);
             } catch (System.Exception ex)
@@ -116,13 +116,13 @@ namespace RalraVia.QualaVia
                 // Dictionary.Add throws if the name already exists. The catch below then logs it,
                 // and neither the persisted forms nor the current scheme change.
                 gridDataByKey.Add(scheme, d);
-                SerializableDictionary<string, JTGridData> forms = GetDisplayForms();
+                SerializableDictionary<string, JTGridData> forms = ReadXmlFile();
                 // The persisted store is updated only when it has no entry keyed by this window's
                 // Name, which is a different key from the scheme name being added.
                 if (!forms.ContainsKey(this.Name))
                 {
                     forms.Add(scheme, d);
-                    SetDisplayForms(forms);
+                    SaveGridCollection(forms);
                     JTGridTracker.NotifySchemeUpdate(scheme, d, this);
                 }
                 ChangeDisplayScheme(scheme);
@@ -140,11 +140,11 @@ namespace RalraVia.QualaVia
         {
             try
             {
-                SerializableDictionary<string, JTGridData> forms = GetDisplayForms();
+                SerializableDictionary<string, JTGridData> forms = ReadXmlFile();
                 if (forms.ContainsKey(scheme))
                 {
                     forms.Remove(scheme);
-                    SetDisplayForms(forms);
+                    SaveGridCollection(forms);
                 }
                 // Deleting the scheme in use switches this window to "Default" before other
                 // windows are told about the deletion.
@@ -340,7 +340,7 @@ namespace RalraVia.QualaVia
                         if (hoveredCellIndex != -1)
                             bidVolumes[hoveredCellIndex, 1] = (int)clearLevelTimer.ElapsedMilliseconds;
                         if ((hoveredCellIndex != -1) && ((7 != selectedLevelIndex) || (hoverLevelIndex != hoveredCellIndex)))
-                            cells[hoveredCellIndex, column - 1].BackColor = askShadowColor;
+                            cells[hoveredCellIndex, column - 1].BackColor = askCurrentBackColor;
                         if ((selectedLevelIndex != 7) || (hoverLevelIndex != rowPrice))
                             cells[rowPrice, column - 1].BackColor = tooltipTextColor;
                     }
@@ -370,7 +370,7 @@ namespace RalraVia.QualaVia
                     // Repaints only the span between the inside bid row and the inside ask row,
                     // looked up from maxPrice and minPrice, then invalidates the grid so the new
                     // highlight is drawn on the next paint.
-                    MergeInvalidRows(cells[GetRowFromPrice(maxPrice), 0].Coordinates, cells[GetRowFromPrice(minPrice), 0].Coordinates, true);
+                    GetInvalidateArea(cells[GetRowFromPrice(maxPrice), 0].Coordinates, cells[GetRowFromPrice(minPrice), 0].Coordinates, true);
                     this.Invalidate(gridBounds);
                     UpdateOnUiThread();
                 }
@@ -395,12 +395,12 @@ namespace RalraVia.QualaVia
                 {
                     SetCellBackColor(askEndRow, 9, volumeBarColor);
                     if (!theAppearance.HighlightLargsAsks && !theAppearance.AskDepthHistogram)
-                        FillColumnRange(infoColor, 8, askEndRow, askEndRow + 1, 2);
+                        FillCells(infoColor, 8, askEndRow, askEndRow + 1, 2);
                     if(!theAppearance.ShowDepthHistory)
-                        FillColumnRange(spreadColor, 10, askEndRow, askEndRow + 1, 2);
+                        FillCells(spreadColor, 10, askEndRow, askEndRow + 1, 2);
                     lastVisibleRow = askEndRow;
                     isPositionVisible = true;
-                    MergeInvalidRows(cells[GetRowFromPrice(maxPrice), 0].Coordinates, cells[GetRowFromPrice(minPrice), 0].Coordinates, true);
+                    GetInvalidateArea(cells[GetRowFromPrice(maxPrice), 0].Coordinates, cells[GetRowFromPrice(minPrice), 0].Coordinates, true);
                     this.Invalidate(gridBounds);
                     UpdateOnUiThread();
                 }
@@ -411,11 +411,11 @@ namespace RalraVia.QualaVia
                     SetCellContents(lastVisibleRow, 9, "");
                     int column = theAppearance.ColumnPositions[8] - 1;
                     cells[lastVisibleRow, column].HistogramRatio = 0;
-                    FillColumnRange(alertColor, 8, lastVisibleRow, lastVisibleRow + 1, 2);
+                    FillCells(alertColor, 8, lastVisibleRow, lastVisibleRow + 1, 2);
                     if (!theAppearance.HighlightLargsAsks && !theAppearance.AskDepthHistogram)
-                        FillColumnRange(infoColor, 8, askEndRow, askEndRow + 1, 2);
-                    FillColumnRange(askDepthBackColor, 10, lastVisibleRow, lastVisibleRow + 1, 2);
-                    FillColumnRange(spreadColor, 10, askEndRow, askEndRow + 1, 2);
+                        FillCells(infoColor, 8, askEndRow, askEndRow + 1, 2);
+                    FillCells(askTotalBackColor, 10, lastVisibleRow, lastVisibleRow + 1, 2);
+                    FillCells(spreadColor, 10, askEndRow, askEndRow + 1, 2);
                     if (!theAppearance.ShowDepthHistory)
                         cells[askCutoffRow, column].HistogramRatio = 0;
                     // Stamps the row being left with the elapsed timer value and the current
@@ -425,7 +425,7 @@ namespace RalraVia.QualaVia
                     tradeCounts[lastVisibleRow, 1] = upTickCount;
                     lastVisibleRow = askEndRow;
                     isPositionVisible = true;
-                    MergeInvalidRows(cells[GetRowFromPrice(maxPrice), 0].Coordinates, cells[GetRowFromPrice(minPrice), 0].Coordinates, true);
+                    GetInvalidateArea(cells[GetRowFromPrice(maxPrice), 0].Coordinates, cells[GetRowFromPrice(minPrice), 0].Coordinates, true);
                     this.Invalidate(gridBounds);
                     UpdateOnUiThread();
                 }
@@ -450,12 +450,12 @@ namespace RalraVia.QualaVia
                 {
                     SetCellBackColor(bidStartRow, 4, positionBackColor);
                     if (!theAppearance.HighlightLargeBids && !theAppearance.BidDepthHistogram)
-                        FillColumnRange(lossColor, 5, bidStartRow, bidStartRow + 1, 2);
+                        FillCells(lossColor, 5, bidStartRow, bidStartRow + 1, 2);
                     if (!theAppearance.ShowDepthHistory)
-                        FillColumnRange(hoverTextColor, 3, bidStartRow, bidStartRow + 1, 2);
+                        FillCells(hoverTextColor, 3, bidStartRow, bidStartRow + 1, 2);
                     askTotal = bidStartRow;
                     isAutoCentering = true;
-                    MergeInvalidRows(cells[GetRowFromPrice(maxPrice), 0].Coordinates, cells[GetRowFromPrice(minPrice), 0].Coordinates, true);
+                    GetInvalidateArea(cells[GetRowFromPrice(maxPrice), 0].Coordinates, cells[GetRowFromPrice(minPrice), 0].Coordinates, true);
                     this.Invalidate(gridBounds);
                     UpdateOnUiThread();
                 }
@@ -499,11 +499,11 @@ namespace RalraVia.QualaVia
                     // The old bid row itself is cleared after the ten rows below it, so it is
                     // reset even when the block above stopped early.
                     cells[askTotal, column].HistogramRatio = 0;
-                    FillColumnRange(profitColor, 5, askTotal, askTotal + 1, 2);
+                    FillCells(profitColor, 5, askTotal, askTotal + 1, 2);
                     if (!theAppearance.HighlightLargeBids && !theAppearance.BidDepthHistogram)
-                        FillColumnRange(lossColor, 5, bidStartRow, bidStartRow + 1, 2);
-                    FillColumnRange(hoverBackColor, 3, askTotal, askTotal + 1, 2);
-                    FillColumnRange(hoverTextColor, 3, bidStartRow, bidStartRow + 1, 2);
+                        FillCells(lossColor, 5, bidStartRow, bidStartRow + 1, 2);
+                    FillCells(hoverBackColor, 3, askTotal, askTotal + 1, 2);
+                    FillCells(hoverTextColor, 3, bidStartRow, bidStartRow + 1, 2);
                     if (!theAppearance.ShowDepthHistory)
                         cells[bidCutoffRow, column].HistogramRatio = 0;
                     // Stamps the row being left with the elapsed timer value and the current
@@ -515,7 +515,7 @@ namespace RalraVia.QualaVia
                     // Unlike the ask side, the lower end of the repaint span is the row reached by
                     // to, not the inside ask row, so the rows whose histogram was cleared are also
                     // repainted.
-                    MergeInvalidRows(cells[GetRowFromPrice(maxPrice), 0].Coordinates, cells[to, 0].Coordinates, true);
+                    GetInvalidateArea(cells[GetRowFromPrice(maxPrice), 0].Coordinates, cells[to, 0].Coordinates, true);
                     this.Invalidate(gridBounds);
                     UpdateOnUiThread();
                 }

@@ -54,7 +54,7 @@ namespace RalraVia.QualaVia
                     {
                         // The range is invalidated first, then the grid bounds, and only then is
                         // the UI-thread refresh requested, so the repaint sees the new ratios.
-                        this.InvalidateRange(this.cells[topRow, column - 1].Coordinates, this.cells[bottomRow, column - 1].Coordinates, false);
+                        this.GetInvalidateArea(this.cells[topRow, column - 1].Coordinates, this.cells[bottomRow, column - 1].Coordinates, false);
                         (this).Invalidate(this.gridBounds);
                         this.UpdateOnUiThread();
                     }
@@ -101,7 +101,7 @@ namespace RalraVia.QualaVia
 
                     if (changed)
                     {
-                        this.InvalidateRange(this.cells[topRow, column - 1].Coordinates, this.cells[bottomRow, column - 1].Coordinates, false);
+                        this.GetInvalidateArea(this.cells[topRow, column - 1].Coordinates, this.cells[bottomRow, column - 1].Coordinates, false);
                         (this).Invalidate(this.gridBounds);
                         this.UpdateOnUiThread();
                     }
@@ -571,7 +571,7 @@ namespace RalraVia.QualaVia
             {
                 // Both totals are reset before summing. The level count is capped by
                 // refreshSeconds as well as SnapshotMeterLevels.
-                this.priorSnapshotTicks = this.lastSnapshotTicks = 0;
+                this.lastBidSnapshotTicks = this.lastSnapshotTicks = 0;
 
                 int levels = 0;
                 if (this.refreshSeconds < this.theAppearance.SnapshotMeterLevels)
@@ -592,7 +592,7 @@ namespace RalraVia.QualaVia
                     // lastSnapshotTicks. The magnitude is always added.
                     if ((this.IsNegative(askValue)))
                     {
-                        this.priorSnapshotTicks += System.Math.Abs(askValue);
+                        this.lastBidSnapshotTicks += System.Math.Abs(askValue);
                     }
                     else
                     {
@@ -610,7 +610,7 @@ namespace RalraVia.QualaVia
                     }
                     else
                     {
-                        this.priorSnapshotTicks += bidValue;
+                        this.lastBidSnapshotTicks += bidValue;
                     }
                 }
             }

@@ -94,6 +94,8 @@ namespace RalraVia.QualaVia
         private int dragStartRow;
         private Font BaseFont;
         private Font secondaryFont;
+        private Font smallFont;
+        private Font orderDataFont;
         private int ColumnCount = 0;
         private JTCell[,] cells = null;
         private JTCell[] columnBuffer;
@@ -107,6 +109,7 @@ namespace RalraVia.QualaVia
         private int rowOffset = 0;
         private int MiddleRow = 0;
         private int bidTotal = 0;
+        private int bidHistoryPriceRow = 0;
         private int askTotal = 0;
         private int lastHighlightRow = -1;
         private double lastPrice = 0d;
@@ -205,11 +208,14 @@ namespace RalraVia.QualaVia
         private Color labelColor;
         private Color captionColor;
         private Color captionTextColor;
+        private Color askCurrentBackColor;
+        private Color askTotalBackColor;
 
         private double marketPrice;
         private double UpperPrice;
         private double LowerPrice;
         private double minPrice = 0d;
+        private double dailyHigh;
         private double maxPrice = 0d;
         private int bidCutoffRow;
         private int askCutoffRow;
@@ -243,6 +249,7 @@ namespace RalraVia.QualaVia
         private long lastQuoteTicks;
         private long lastTimerTicks;
         private long lastSnapshotTicks;
+        private long lastBidSnapshotTicks;
         private long lastOrderUpdateTicks = 0L;
         private int refreshSeconds = 5;
         private bool isActivePosition = false;

@@ -29,11 +29,11 @@ namespace RalraVia.QualaVia
 			if(myShowDepthHistory == true)
 			{
 				//bid stuff
-				this.changeTotalColor(this.positionTextColor, 5, bidHistoryPriceRow, bidHistoryPriceRow + 1, 1);
+				this.FillCells(this.positionTextColor, 5, bidHistoryPriceRow, bidHistoryPriceRow + 1, 1);
 				this.cells[bidHistoryPriceRow, colNum1].Contents = "";
 				this.cells[bidHistoryPriceRow, colNum1].HistogramRatio = 0;
 				//ask stuff
-				this.changeTotalColor(this.strengthTrackColor, 8, askCutoffRow, askCutoffRow - 1, 1);
+				this.FillCells(this.strengthTrackColor, 8, askCutoffRow, askCutoffRow - 1, 1);
 				this.cells[askCutoffRow, colNum2].Contents = "";
 				this.cells[askCutoffRow, colNum2].HistogramRatio = 0;
 			}
@@ -142,13 +142,13 @@ namespace RalraVia.QualaVia
 					this.cells[firstVisibleRow, this.theAppearance.ColumnPositions[1] - 1].BackColor = this.PositionBackColor;
 					this.cells[firstVisibleRow, this.theAppearance.ColumnPositions[1] - 1].ForeColor = this.PositionTextColor;
 				}
-				this.changeTotalColor(this.priceTextColor, 0, firstVisibleRow, firstVisibleRow + 1, 2);
-				this.changeTotalColor(this.focusColor, 11, firstVisibleRow, firstVisibleRow + 1, 2);
+				this.FillCells(this.priceTextColor, 0, firstVisibleRow, firstVisibleRow + 1, 2);
+				this.FillCells(this.focusColor, 11, firstVisibleRow, firstVisibleRow + 1, 2);
 				// Rows holding orders keep their order colouring and are not reset to the empty
 				// background.
 				if(!this.HasOrdersAtRow(firstVisibleRow))
 				{
-					this.changeTotalColor(this.emptyBackColor, 2, firstVisibleRow, firstVisibleRow + 1, 2);	
+					this.FillCells(this.emptyBackColor, 2, firstVisibleRow, firstVisibleRow + 1, 2);	
 				}
 				
 
@@ -171,11 +171,11 @@ namespace RalraVia.QualaVia
 					this.cells[firstVisibleRow, this.theAppearance.ColumnPositions[1] - 1].ForeColor = this.askBackColor;
 					this.cells[firstVisibleRow, this.theAppearance.ColumnPositions[1] - 1].BackColor = this.bidVolumeColor;
 				}
-				this.changeTotalColor(this.bidTextColor, 0, firstVisibleRow, firstVisibleRow + 1, 2);  
-				this.changeTotalColor(this.disabledColor,11, firstVisibleRow, firstVisibleRow + 1, 2);
+				this.FillCells(this.bidTextColor, 0, firstVisibleRow, firstVisibleRow + 1, 2);  
+				this.FillCells(this.disabledColor,11, firstVisibleRow, firstVisibleRow + 1, 2);
 				if(!this.HasOrdersAtRow(firstVisibleRow))
 				{
-					this.changeTotalColor(this.highlightBackColor, 2, firstVisibleRow, firstVisibleRow + 1, 2);	
+					this.FillCells(this.highlightBackColor, 2, firstVisibleRow, firstVisibleRow + 1, 2);	
 				}								
 
 				// In printing mode the cells are recoloured but the screen is not invalidated.

@@ -4,7 +4,7 @@ using System.IO;
 namespace RalraVia.QualaVia
 {
 	/// <summary>
-	/// Log is a no-op, so nothing is written; ensureDirectory is not called by Log.
+	/// Log appends a timed line to the day's file in Documents\JT4Logs, one writer at a time.
 	/// </summary>
 	public static class JTLogger
 	{
@@ -26,6 +26,19 @@ namespace RalraVia.QualaVia
 		
 		public static void Log(string message)
 		{
+			lock (lockObj)
+			{
+				try
+				{
+					ensureDirectory();
+					File.AppendAllText(debugPath + LogFolder + @"\" + DateTime.Now.ToString("yyyy-MM-dd") + LogType,
+						DateTime.Now.ToString("HH:mm:ss.fff") + " " + message + Environment.NewLine);
+				}
+				catch (Exception)
+				{
+					// A log that can't be written is dropped; logging never fails the caller.
+				}
+			}
 		}
 	}
 }
