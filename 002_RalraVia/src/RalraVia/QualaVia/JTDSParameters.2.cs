@@ -54,8 +54,7 @@ namespace RalraVia.QualaVia
 				{
 					this.column5CheckBox.Checked = true;
 				}
-				// The box named column7 reads index 8 of ColumnPositions, not index 7.
-				if (this.grid.Data.ColumnPositions[8] == 0)
+				if (this.grid.Data.ColumnPositions[7] == 0)
 				{
 					this.column7CheckBox.Checked = false;
 				}
@@ -169,7 +168,7 @@ namespace RalraVia.QualaVia
 				this.bookSizeLabel.Text = this.ColorToName(this.grid.AskDepthFore);
 				this.bookButton.BackColor = this.grid.AskDepthBack;
 				this.bookDepthLabel.Text = this.ColorToName(this.grid.AskDepthBack);
-				this.askDepthTotalColorButton.BackColor = this.grid.AskDepthTotalFore;
+				this.bookApplyButton.BackColor = this.grid.AskDepthTotalFore;
 				this.bookStatusLabel.Text = this.ColorToName(this.grid.AskDepthTotalFore);
 				this.askTotalColorButton.BackColor = this.grid.AskTotalHistogram;
 				this.askTotalColorLabel.Text = this.ColorToName(this.grid.AskTotalHistogram);

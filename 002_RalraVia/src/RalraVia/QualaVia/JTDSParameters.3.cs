@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Text;
-using NinjaTrader.Gui.NinjaScript.Indicators.RalraVia;
-using NinjaTrader.Core.FloatingPoint;
 using System.Runtime.CompilerServices;
 namespace RalraVia.QualaVia
 {
@@ -193,7 +191,7 @@ public partial class JTDSParameters : System.Windows.Forms.Form
 		if (colorDialog.ShowDialog() == DialogResult.OK && grid.AskTotalBack != colorDialog.Color)
 		{
 			deltaButton.BackColor = colorDialog.Color;
-			deltaValueLabel.Text = ColorToName(colorDialog.Color);
+			askTotalBackColorLabel.Text = ColorToName(colorDialog.Color);
 			grid.ChangeAskTotalBackColor(colorDialog.Color);
 			grid.JtPersistence.CurrentAppearance = grid.Data;
 		}
@@ -319,7 +317,7 @@ public partial class JTDSParameters : System.Windows.Forms.Form
 		if (colorDialog.ShowDialog() == DialogResult.OK && grid.BidCurrentBack != colorDialog.Color)
 		{
 			volumeButton.BackColor = colorDialog.Color;
-			volumeValueLabel.Text = ColorToName(colorDialog.Color);
+			bidCurrentBackColorLabel.Text = ColorToName(colorDialog.Color);
 			grid.ChangeBidCurrentBackColor(colorDialog.Color);
 			grid.JtPersistence.CurrentAppearance = grid.Data;
 		}
@@ -419,7 +417,7 @@ public partial class JTDSParameters : System.Windows.Forms.Form
 		if (colorDialog.ShowDialog() == DialogResult.OK && grid.BidDepthTotalFore != colorDialog.Color)
 		{
 			pricesApplyButton.BackColor = colorDialog.Color;
-			pricesValueLabel.Text = ColorToName(colorDialog.Color);
+			bidDepthTotalColorLabel.Text = ColorToName(colorDialog.Color);
 			grid.ChangeBidDepthTotalForeColor(colorDialog.Color);
 			grid.JtPersistence.CurrentAppearance = grid.Data;
 		}

@@ -126,7 +126,7 @@ namespace RalraVia.QualaVia
             {
                 if (grid.AskDepthHighlight != colorDialog.Color)
                 {
-                    askDepthHighlightButton.BackColor = colorDialog.Color;
+                    askDepthHighlightColorButton.BackColor = colorDialog.Color;
                     bookColorLabel.Text = ColorToName(colorDialog.Color);
                     grid.ChangeAskDepthHighlightColor(colorDialog.Color);
                     grid.JtPersistence.CurrentAppearance = grid.Data;
@@ -199,7 +199,7 @@ namespace RalraVia.QualaVia
             {
                 if (grid.OrderDataBuyBack != colorDialog.Color)
                 {
-                    orderBuyBackButton.BackColor = colorDialog.Color;
+                    orderBuyBackColorButton.BackColor = colorDialog.Color;
                     imbalanceTimeLabel.Text = ColorToName(colorDialog.Color);
                     grid.ChangeOrderDataBack(true, colorDialog.Color);
                     grid.JtPersistence.CurrentAppearance = grid.Data;
@@ -216,7 +216,7 @@ namespace RalraVia.QualaVia
             {
                 if (grid.OrderDataBuyFore != colorDialog.Color)
                 {
-                    orderBuyForeButton.BackColor = colorDialog.Color;
+                    orderBuyForeColorButton.BackColor = colorDialog.Color;
                     imbalancePriceLabel.Text = ColorToName(colorDialog.Color);
                     grid.ChangeOrderDataFore(true, colorDialog.Color);
                     grid.JtPersistence.CurrentAppearance = grid.Data;
@@ -328,7 +328,7 @@ namespace RalraVia.QualaVia
             {
                 if (colorDialog.Color != grid.FlatButtonFore)
                 {
-                    flatButtonForeButton.BackColor = colorDialog.Color;
+                    flatButtonForeColorButton.BackColor = colorDialog.Color;
                     alarmColorLabel.Text = ColorToName(colorDialog.Color);
                     grid.ChangeFlatButtonForeColor(colorDialog.Color);
                     grid.JtPersistence.CurrentAppearance = grid.Data;
@@ -357,7 +357,7 @@ namespace RalraVia.QualaVia
                 if (colorDialog.Color != grid.CancelButtonFore)
                 {
                     alarmButton.BackColor = colorDialog.Color;
-                    cancelButtonForeLabel.Text = ColorToName(colorDialog.Color);
+                    cancelButtonForeColorLabel.Text = ColorToName(colorDialog.Color);
                     grid.ChangeCancelButtonForeColor(colorDialog.Color);
                     grid.JtPersistence.CurrentAppearance = grid.Data;
                 }

@@ -9,13 +9,13 @@ namespace RalraVia.QualaVia
     public partial class JTDSParameters : Form
     {
         /// <summary>
-        /// Every handler here returns early while wXIGevAvfe is true, so setting that flag lets
+        /// Every handler here returns early while isLoading is true, so setting that flag lets
         /// control values be changed without writing to grid.Data or persistence.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnValueAreaChanged(object sender, EventArgs e)
         {
-            if (wXIGevAvfe)
+            if (isLoading)
                 return;
             
             // The value-area flag is taken from centerLockCheck, so that control must stay wired
@@ -33,12 +33,12 @@ namespace RalraVia.QualaVia
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnVwapChanged(object sender, EventArgs e)
         {
-            if (wXIGevAvfe)
+            if (isLoading)
                 return;
 
-            grid.Data.VWAP = pBtOoysptC.Checked;
+            grid.Data.VWAP = vwapCheck.Checked;
             
-            if(pBtOoysptC.Checked)
+            if(vwapCheck.Checked)
                 grid.CalculateVolumeVisuals();
             
             grid.JtPersistence.CurrentAppearance = grid.Data;
@@ -47,7 +47,7 @@ namespace RalraVia.QualaVia
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnQueuePositionChanged(object sender, EventArgs e)
         {
-            if (wXIGevAvfe)
+            if (isLoading)
                 return;
             
             grid.Data.QueuePosition = footerShowTimeCheck.Checked;
@@ -57,7 +57,7 @@ namespace RalraVia.QualaVia
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnPulledOrdersChanged(object sender, EventArgs e)
         {
-            if (wXIGevAvfe)
+            if (isLoading)
                 return;
             
             grid.Data.PulledOrders = footerVisibleCheck.Checked;
@@ -67,7 +67,7 @@ namespace RalraVia.QualaVia
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnPulledOrdersPercentageChanged(object sender, EventArgs e)
         {
-            if (wXIGevAvfe)
+            if (isLoading)
                 return;
             
             // The up-down value is a decimal and the cast drops any fraction, so 12.7 is stored as
@@ -80,7 +80,7 @@ namespace RalraVia.QualaVia
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnReduceOrderFontChanged(object sender, EventArgs e)
         {
-            if (wXIGevAvfe)
+            if (isLoading)
                 return;
             
             grid.Data.ReduceOrderFont = footerShowCountCheck.Checked;
@@ -95,7 +95,7 @@ namespace RalraVia.QualaVia
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnDisplayOrdersVerticalChanged(object sender, EventArgs e)
         {
-            if (wXIGevAvfe)
+            if (isLoading)
                 return;
             
             grid.Data.DisplayOrdersVertical = displayOrdersVerticalCheckBox.Checked;
@@ -109,7 +109,7 @@ namespace RalraVia.QualaVia
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnResetOnNewBarChanged(object sender, EventArgs e)
         {
-            if (wXIGevAvfe)
+            if (isLoading)
                 return;
             
             grid.Data.ResetBidAskProfilesOnNewBar = footerBoldCheck.Checked;
@@ -119,7 +119,7 @@ namespace RalraVia.QualaVia
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnShowDepthHistoryChanged(object sender, EventArgs e)
         {
-            if (wXIGevAvfe)
+            if (isLoading)
                 return;
             
             grid.Data.ShowDepthHistory = footerFlatCheck.Checked;
@@ -135,6 +135,32 @@ namespace RalraVia.QualaVia
             // Items are appended without a duplicate check, so adding the same scheme twice lists
             // it twice.
             fontComboBox.Items.Add(scheme);
+        }
+
+        /// <summary>
+        /// Refills the scheme list from the grid's schemes and shows the grid's current scheme.
+        /// isLoading is raised meanwhile, so the refill does not switch the scheme again.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void RefreshSchemeList()
+        {
+            isLoading = true;
+            fontComboBox.Items.Clear();
+            foreach (string scheme in grid.GridSchemes.Keys)
+                fontComboBox.Items.Add(scheme);
+            fontComboBox.Text = grid.DisplaySchemeName;
+            isLoading = false;
+        }
+
+        /// <summary>
+        /// Fills what LoadSettings leaves out, while isLoading is still raised: the column 6 box
+        /// and the shortcut list.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void UpdateControls()
+        {
+            jPml5oomnI.Checked = grid.Data.ColumnPositions[6] != 0;
+            PopulateShortcuts();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -184,8 +210,8 @@ namespace RalraVia.QualaVia
                 return;
             if (grid.BidCurrentHistogram == colorDialog.Color) return;
             
-            // The bid-current swatch is the control named fAJOR5Wive.
-            fAJOR5Wive.BackColor = colorDialog.Color;
+            // The bid-current swatch is the control named bidCurrentHistogramColorButton.
+            bidCurrentHistogramColorButton.BackColor = colorDialog.Color;
             bidCurrentColorLabel.Text = ColorToName(colorDialog.Color);
             
             grid.ChangeBidCurrentHistogramColor(colorDialog.Color);
@@ -222,7 +248,7 @@ namespace RalraVia.QualaVia
         internal void ReleaseReferences()
         {
             grid = null;
-            hUBlNaFKAS = null;
+            depthAndSales = null;
             tradingInterface=null;
         }
 

@@ -20,7 +20,7 @@ namespace RalraVia.QualaVia
         /// This flag starts false. It reads as a guard for code that sets control values itself, so
         /// that those changes are not mistaken for user edits.
         /// </summary>
-        private bool isUpdating;
+        private bool isLoading;
         private string windowTitle;
         private string displayName;
         private string footerText;
@@ -407,7 +407,7 @@ namespace RalraVia.QualaVia
             // below has returned, so for that whole window both read as null.
             grid = null;
             tradingInterface = null;
-            isUpdating = false;
+            isLoading = false;
             // The three text fields start as empty strings rather than null. Code that reads them
             // can append to them or compare them without a null check.
             windowTitle = "";

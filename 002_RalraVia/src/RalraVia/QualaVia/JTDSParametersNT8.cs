@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using NinjaTrader.Gui.Chart;
 
 namespace RalraVia.QualaVia
 {
@@ -481,7 +480,7 @@ namespace RalraVia.QualaVia
    		private void OnFormLoad(object sender, EventArgs e)
 		{
 			KeepFormOnScreen();
-			WModEM3mTf();
+			LoadSettings();
 			
 			// The settings are marked open before the grid data is next saved, so persisted state
 			// matches the visible window.
@@ -588,12 +587,12 @@ namespace RalraVia.QualaVia
 		
 		#region Window events
 		/// <summary>
-		/// When wXIGevAvfe is set, the checkbox change is ignored, so no column changes and nothing
+		/// When isLoading is set, the checkbox change is ignored, so no column changes and nothing
 		/// is saved. The same rule holds in every column handler below.
 		/// </summary>
 		void OnColumn0CheckedChanged(object sender, EventArgs e)
 		{			
-		  	if (wXIGevAvfe)
+		  	if (isLoading)
 			{
 			}
 		  	else
@@ -615,7 +614,7 @@ namespace RalraVia.QualaVia
 		
 		void OnColumn3CheckedChanged(object sender, EventArgs e)
 		{
-			if (wXIGevAvfe)
+			if (isLoading)
 			{
 			}
 		  	else
@@ -635,7 +634,7 @@ namespace RalraVia.QualaVia
 		
 		void OnColumn4CheckedChanged(object sender, EventArgs e)
 		{
-			if (wXIGevAvfe)
+			if (isLoading)
 			{
 			}
 		  	else
@@ -655,7 +654,7 @@ namespace RalraVia.QualaVia
 		
 		void OnColumn6CheckedChanged(object sender, EventArgs e)
 		{
-			if (wXIGevAvfe)
+			if (isLoading)
 			{
 			}
 		  	else
@@ -675,7 +674,7 @@ namespace RalraVia.QualaVia
 		
 		void OnColumn7CheckedChanged(object sender, EventArgs e)
 		{
-			if (wXIGevAvfe)
+			if (isLoading)
 			{
 			}
 		  	else
@@ -695,7 +694,7 @@ namespace RalraVia.QualaVia
 		
 		void OnColumn9CheckedChanged(object sender, EventArgs e)
 		{
-			if (wXIGevAvfe)
+			if (isLoading)
 			{
 			}
 		  	else
@@ -715,7 +714,7 @@ namespace RalraVia.QualaVia
 		
 		void OnColumn10CheckedChanged(object sender, EventArgs e)
 		{
-			if (wXIGevAvfe)
+			if (isLoading)
 			{
 			}
 		  	else
@@ -735,7 +734,7 @@ namespace RalraVia.QualaVia
 		
 		void OnColumn11CheckedChanged(object sender, EventArgs e)
 		{
-			if (wXIGevAvfe)
+			if (isLoading)
 			{
 			}
 		  	else
@@ -759,12 +758,12 @@ namespace RalraVia.QualaVia
 		/// </summary>
 		void OnColumn2CheckedChanged(object sender, EventArgs e)
 		{
-			if (wXIGevAvfe)
+			if (isLoading)
 			{
 			}
 		  	else
 			{
-				if (okilijkPRf.Checked)
+				if (column2CheckBox.Checked)
 				{
 					grid.SwitchColumnOn(2);
 					// Built only after SwitchColumnOn(2), so the column exists when it is filled.
