@@ -236,49 +236,22 @@ namespace RalraVia.QualaVia
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected internal void LoadDefaultShortcuts(JTGridData d)
         {
-            // Dictionary.Add throws on an existing key, so d must not already hold these
-            // shortcuts. Each action is paired with a "...Key" entry set to "None".
-            d.ShortcutDictionary.Add("BuyMarket", "LWIN");
-            d.ShortcutDictionary.Add("BuyMarketKey", "None");
-            d.ShortcutDictionary.Add("BuyLimitOrder", "Space");
-            d.ShortcutDictionary.Add("BuyLimitOrderKey", "None");
-            d.ShortcutDictionary.Add("BuyStopMarket", "V");
-            d.ShortcutDictionary.Add("BuyStopMarketKey", "None");
-            d.ShortcutDictionary.Add("SellMarket", "X");
-            d.ShortcutDictionary.Add("SellMarketKey", "None");
-            d.ShortcutDictionary.Add("SellLimitOrder", "2");
-            d.ShortcutDictionary.Add("SellLimitOrderKey", "None");
-            d.ShortcutDictionary.Add("SellStopMarket", "C");
-            d.ShortcutDictionary.Add("SellStopMarketKey", "None");
-            d.ShortcutDictionary.Add("LimitCancel", "D3");
-            d.ShortcutDictionary.Add("LimitCancelKey", "None");
-            d.ShortcutDictionary.Add("CancelOrder", "Up");
-            d.ShortcutDictionary.Add("CancelOrderKey", "None");
-            d.ShortcutDictionary.Add("CancelMarket", "D2");
-            d.ShortcutDictionary.Add("CancelMarketKey", "None");
-            d.ShortcutDictionary.Add("CancelStop", "Left");
-            d.ShortcutDictionary.Add("CancelStopKey", "None");
-            d.ShortcutDictionary.Add("CancelAllOrders", "Down");
-            d.ShortcutDictionary.Add("CancelAllOrdersKey", "None");
-            d.ShortcutDictionary.Add("FlattenMarket", "Right");
-            d.ShortcutDictionary.Add("FlattenMarketKey", "None");
-            d.ShortcutDictionary.Add("FlattenBalance", "D0");
-            d.ShortcutDictionary.Add("FlattenBalanceKey", "None");
-            d.ShortcutDictionary.Add("ReversePosition", "Tab");
-            d.ShortcutDictionary.Add("ReversePositionKey", "None");
-            d.ShortcutDictionary.Add("Qty1Key", "None");
-            d.ShortcutDictionary.Add("Qty2Key", "None");
-            d.ShortcutDictionary.Add("Qty3Key", "None");
-            d.ShortcutDictionary.Add("Qty4Key", "None");
-            d.ShortcutDictionary.Add("Qty5Key", "None");
-            d.ShortcutDictionary.Add("Qty6Key", "None");
-            d.ShortcutDictionary.Add("Qty7Key", "None");
-            d.ShortcutDictionary.Add("Qty8Key", "None");
-            d.ShortcutDictionary.Add("Qty9Key", "None");
-            d.ShortcutDictionary.Add("Qty1", "D1");
-            d.ShortcutDictionary.Add("Qty2", "D2");
-            d.ShortcutDictionary.Add("Qty3", "D3");
-            d.ShortcutDictionary.Add("Qty4", "D4");
+            // One entry for each action RunShortcutAction runs, with no key until one is set in
+            // the settings dialog. Dictionary.Add throws on an existing key, so d must not already
+            // hold these shortcuts.
+            foreach (string action in new string[] {
+                "Centre", "Shift + Centre", "Clear Total columns", "Shift + Clear Total columns",
+                "Clear Total (Up-Trading)", "Shift + Clear Total (Up-Trading)", "Clear Total (Down-Trading)",
+                "Shift + Clear Total (Down-Trading)", "Clear Total columns rising",
+                "Shift + Clear Total columns rising", "Clear Temp Ticks up", "Shift + Clear Temp Ticks up",
+                "Clear Temp Ticks down", "Shift + Clear Temp Ticks down", "Clear Alerts Column",
+                "Shift + Clear Alerts Column", "Disable/Enable trading", "Trading Settings",
+                "Trading Interface", "Shift + Trading Interface", "Strength meter", "Shift + Strength Meter",
+                "Shift + Strength Meter (reset)", "Quantity 1", "Quantity 2", "Quantity 3", "Quantity 4",
+                "Quantity 5", "Short +2P", "Long -2P", "OCO", "Buy Market order", "Shift + Buy Market order",
+                "Lift offer", "Shift + Lift offer", "Post bid", "Shift + Post bid", "Flatten", "Cancel All",
+                "Cancel all moving orders", "Clear volume profile", "Shift + Clear volume profile" })
+                d.ShortcutDictionary.Add(action, "");
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected internal void PreCalculateQueuePosition(Double price, Boolean direction, string type, int qty)

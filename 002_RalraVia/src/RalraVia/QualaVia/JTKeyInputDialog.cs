@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace RalraVia.QualaVia
 {
 	/// <summary>
-	/// Modal dialog that records key presses as a semicolon-separated string of readable names.
+	/// Modal dialog that records key presses as a space-separated string of readable names.
 	/// State is static, so only one dialog result is held at a time.
 	/// </summary>
 	public class JTKeyInputDialog : System.Windows.Forms.Form
@@ -65,8 +65,8 @@ namespace RalraVia.QualaVia
 		
 		#region private methods
 		/// <summary>
-		/// Maps a key code to a short display name; keys not listed fall back to the enum name,
-		/// e.g. Keys.A gives "A" and Keys.F5 gives "F5".
+		/// Maps a key code to a short display name, the grid's name for it; keys not listed fall
+		/// back to the enum name, e.g. Keys.A gives "A" and Keys.F5 gives "F5".
 		/// </summary>
 		private string ReadKeyCode(Keys xKey)
 		{
@@ -75,8 +75,8 @@ namespace RalraVia.QualaVia
 			else if (xKey == Keys.Control || xKey == Keys.ControlKey)  CleanKey = "Ctrl";
 			else if (xKey == Keys.Shift || xKey == Keys.ShiftKey) CleanKey = "Shift";
 			else if (xKey == Keys.Capital || xKey == Keys.Capital) CleanKey = "Caps";
-			else if (xKey == Keys.Tab) CleanKey = "TAB";
-			else if (xKey == Keys.Escape) CleanKey = "ESC";
+			else if (xKey == Keys.Tab) CleanKey = "Tab";
+			else if (xKey == Keys.Escape) CleanKey = "Esc";
 			else if (xKey == Keys.Home) CleanKey = "Home";
 			else if (xKey == Keys.End) CleanKey = "End";
 			else if (xKey == Keys.Delete) CleanKey = "Del";
@@ -85,18 +85,18 @@ namespace RalraVia.QualaVia
 			else if (xKey == Keys.Insert) CleanKey = "Ins";
 			else if (xKey == Keys.Return || xKey == Keys.Return) CleanKey = "Enter";
 			else if (xKey == Keys.NumLock) CleanKey = "NumLk";
-			else if (xKey == Keys.Scroll) CleanKey = "ScrLk";
-			else if (xKey == Keys.Add) CleanKey = "+";
-			else if (xKey == Keys.Subtract) CleanKey = "-";
+			else if (xKey == Keys.Scroll) CleanKey = "Scroll";
+			else if (xKey == Keys.Add) CleanKey = "Num +";
+			else if (xKey == Keys.Subtract) CleanKey = "Num -";
 			else if (xKey == Keys.Pause) CleanKey = "Pause";
 			else if (xKey == Keys.Space) CleanKey = "Space";
 			else if (xKey == Keys.Oemtilde) CleanKey = "~";
-			else if (xKey == Keys.Multiply) CleanKey = "*";
+			else if (xKey == Keys.Multiply) CleanKey = "Num *";
 			else if (xKey == Keys.Left) CleanKey = "Left";
 			else if (xKey == Keys.Right) CleanKey = "Right";
 			else if (xKey == Keys.Up) CleanKey = "Up";
 			else if (xKey == Keys.Down) CleanKey = "Down";
-			else if (xKey == Keys.Decimal) CleanKey = ".";
+			else if (xKey == Keys.Decimal) CleanKey = "Num .";
 			else if (xKey == Keys.NumPad0) CleanKey = "Num 0";
 			else if (xKey == Keys.NumPad1) CleanKey = "Num 1";
 			else if (xKey == Keys.NumPad2) CleanKey = "Num 2";
@@ -107,7 +107,7 @@ namespace RalraVia.QualaVia
 			else if (xKey == Keys.NumPad7) CleanKey = "Num 7";
 			else if (xKey == Keys.NumPad8) CleanKey = "Num 8";
 			else if (xKey == Keys.NumPad9) CleanKey = "Num 9";
-			else if (xKey == Keys.Back) CleanKey = "Back";
+			else if (xKey == Keys.Back) CleanKey = "Bksp";
 			else if (xKey == Keys.D0) CleanKey = "0";
 			else if (xKey == Keys.D1) CleanKey = "1";
 			else if (xKey == Keys.D2) CleanKey = "2";
@@ -168,8 +168,9 @@ namespace RalraVia.QualaVia
 			if (KeyCode != ListenKey) 
 			{
 				//this is a new key, so add it to the key string
-				_Keystring = _Keystring + ReadKeyCode(KeyCode) + ";";
-				// Each accepted key adds its name plus ";", e.g. Ctrl then A gives "Ctrl;A;".
+				_Keystring = _Keystring + ReadKeyCode(KeyCode) + " ";
+				// Each accepted key adds its name plus a space, e.g. Ctrl then A gives "Ctrl A ",
+				// the form in which the grid reads a key sequence.
 				ListenKey = KeyCode;
 			}
 			//show key to user
