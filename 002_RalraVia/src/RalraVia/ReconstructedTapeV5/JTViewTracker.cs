@@ -4,7 +4,7 @@ using System.Runtime.CompilerServices;
 namespace RalraVia.ReconstructedTapeV5
 {
 	/// <summary>
-	/// Holds every live tape view so an action taken in one view is applied to all of them.
+	/// Holds every open tape view so a reset taken in one strength meter is applied to all of them.
 	/// </summary>
 	public static class JTViewTracker
 	{
@@ -17,13 +17,13 @@ namespace RalraVia.ReconstructedTapeV5
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static void RegisterView(JTRTMainView instance)
+		public static void Register(JTRTMainView instance)
 		{
 			instances.Add(instance);
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static void DeRegisterView(JTRTMainView instance)
+		public static void DeRegister(JTRTMainView instance)
 		{
 			instances.Remove(instance);
 		}
