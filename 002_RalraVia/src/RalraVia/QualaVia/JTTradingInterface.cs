@@ -393,7 +393,7 @@ namespace RalraVia.QualaVia
                 // The queue position is estimated before the order is sent. If either call throws,
                 // the exception is logged, the stored OCO id is cleared and no order is retried.
                 grid.PreCalculateQueuePosition(price, isBuy, orderType, quantity);
-                tradingInterface.OrderCreateAPI(isBuy, quantity, orderType, stopPrice, limitPrice, timeInForce, orderOcoId, atmStrategy);
+                tradingInterface.OrderCreateAPI(isBuy, quantity, orderType, limitPrice, stopPrice, timeInForce, orderOcoId, atmStrategy);
             }
             catch (Exception ex)
             {
