@@ -340,6 +340,7 @@ namespace RalraVia.QualaVia
 			UpperPrice 			= oP;
 			referencePrice 		= oP;
 			lowPrice 			= oP;
+			dailyHigh 			= oP;
 			anchorPrice 		= oP;
 
 			tradingService 		= t;
