@@ -7,6 +7,7 @@ namespace RalraVia.QualaVia
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
     using System.Windows.Forms;
+    using AssemblyBridge;
 
     /// <summary>
     /// DepthAndSales is the main class for building and controlling the entrypoint for interacting with the trading software
@@ -106,6 +107,36 @@ namespace RalraVia.QualaVia
 
         [DllImport("kernel32.dll")]
         private static extern void OutputDebugString(string lpOutputString);
+
+        /// <summary>
+        /// Keeps the host's interfaces and starts the catch-up timer; the grid is built later by
+        /// SetUpGrid, and the first timer tick checks the licence.
+        /// </summary>
+        public JTDepthAndSales(string instrument, IIJTWindowControl window, IJTDataInterface data, IJTAccountInterface account,
+            IJTTradingInterface trading, IJTPersistence persist, IJTPlatformData platform, string settings, string host,
+            bool option, IJTDebugger debugger)
+        {
+            instrumentName = instrument;
+            windowControl = window;
+            dataInterface = data;
+            accountInterface = account;
+            tradingInterface = trading;
+            persistence = persist;
+            platformData = platform;
+            settingsName = settings;
+            hostName = host;
+            gridOption = option;
+            JTDebugger = debugger;
+
+            orderList = new List<OrderList>();
+            stopwatch = new Stopwatch();
+            stopwatch.Start();
+            // The grid sets the timer's interval while it is built, so the timer exists first.
+            catchUpTimer = new Timer();
+            catchUpTimer.Tick += StartChartInUse;
+            catchUpTimer.Start();
+            licenseCheckPending = true;
+        }
 
         /// <summary>
         /// Destructor or class
@@ -363,7 +394,7 @@ namespace RalraVia.QualaVia
                         Initialize();
 
                     //Check the licence
-                    if (!licenseClient.RnYf1JuKgX(out licenseMessage))
+                    if (!licenseClient.TryCheck(out licenseMessage))
                     {
                         if (!string.IsNullOrEmpty(licenseMessage))
                         {
@@ -1624,7 +1655,7 @@ namespace RalraVia.QualaVia
             if (jtGrid != null)
             {
                 jtGrid.Close();
-                jtGrid.I1k3TougUf();
+                jtGrid.ReleaseGridResources();
             }
             // The timer is stopped even when no grid was built.
             catchUpTimer.Stop();
