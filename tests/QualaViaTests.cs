@@ -13,6 +13,7 @@ public class QualaViaTests
     {
         public double Tick = 0.25;
         public List<JTDepthRow> Asks = new List<JTDepthRow>(), Bids = new List<JTDepthRow>();
+        public string Order;
         public void BlockChart(bool blockState) { }
         public void FindAccountChanges() { }
         public void FindAccountDisconnect() { }
@@ -52,7 +53,10 @@ public class QualaViaTests
         public JTGridData ConstructDataObject() { return new JTGridData(); }
         public bool DoesIndicatorHaveStoredData() { return false; }
         public bool IsTDAmeriTrade() { return false; }
-        public void OrderCreateAPI(bool myLong, long myOrderQty, string myOrderType, double myLimitPrice, double myStopPrice, string myTimeInForce, string myOCOid, string myATMStrategy) { }
+        public void OrderCreateAPI(bool myLong, long myOrderQty, string myOrderType, double myLimitPrice, double myStopPrice, string myTimeInForce, string myOCOid, string myATMStrategy)
+        {
+            Order = myLong + " " + myOrderType + " limit " + myLimitPrice + " stop " + myStopPrice;
+        }
         public void OrderChangeAPI(bool myOrderLong, long myOrderQty, string myOrderType, double myLimitPrice, double myStopPrice, string myTIF, string myOCOid, string myToken) { }
         public void OrderCancelAPI(string myToken) { }
     }
@@ -68,6 +72,13 @@ public class QualaViaTests
         var ladder = new JTDepthAndSales("ES 12-26", host, host, host, host, host, host, "56768", "host", true, host);
         ladder.SetUpGrid(100.0);
         return ladder;
+    }
+
+    // The state a passed licence check sets.
+    static void License(JTDepthAndSales ladder)
+    {
+        typeof(JTDepthAndSales).GetField("licensed", Any).SetValue(ladder, true);
+        typeof(JTDepthAndSales).GetField("licenseCheckPending", Any).SetValue(ladder, false);
     }
 
     static string Cell(JTGrid grid, double price, int column)
@@ -125,9 +136,7 @@ public class QualaViaTests
         ladder.OnLevelOne(StringTable.Get(57678), DateTime.Now, 100.5, 3);
         Assert.Equal("", Cell(grid, 100.5, 7));
 
-        // The state a passed licence check sets.
-        typeof(JTDepthAndSales).GetField("licensed", Any).SetValue(ladder, true);
-        typeof(JTDepthAndSales).GetField("licenseCheckPending", Any).SetValue(ladder, false);
+        License(ladder);
         ladder.OnLevelOne(StringTable.Get(57658), DateTime.Now, 100.5, 10);
         ladder.OnLevelOne(StringTable.Get(57668), DateTime.Now, 100.25, 12);
         ladder.OnLevelOne(StringTable.Get(57678), DateTime.Now, 100.5, 7);
@@ -149,6 +158,26 @@ public class QualaViaTests
         Call(ladder, "StartChartInUse", null, EventArgs.Empty);
         Assert.Equal("", Cell(grid, 100.5, 8));
         Assert.Equal("20", Cell(grid, 100.75, 8));
+        ladder.Dispose();
+    }
+
+    [Fact]
+    public void AClickInABidDepthCellSendsABuyOrderAtItsPrice()
+    {
+        var host = new Host();
+        var ladder = Open(host);
+        var grid = (JTGrid)Get(ladder, "jtGrid");
+        License(ladder);
+        ladder.OnLevelOne(StringTable.Get(57668), DateTime.Now, 100.25, 12);
+        ladder.OnLevelOne(StringTable.Get(57658), DateTime.Now, 100.5, 10);
+
+        int row = (int)Call(grid, "GetRowFromPrice", 100.0);
+        var cell = ((JTCell[,])Get(grid, "cells"))[row, grid.Data.ColumnPositions[5] - 1].Coordinates;
+        var click = new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 1,
+            cell.X + cell.Width / 2, cell.Y + (int)Get(grid, "scrollOffset") + cell.Height / 2, 0);
+        Call(grid, "HandleMouseDown", grid, click);
+        // Below the ask the default order type is a stop, sent in the stop price.
+        Assert.Equal("True Stop limit 0 stop 100", host.Order);
         ladder.Dispose();
     }
 }
