@@ -7,14 +7,7 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using NinjaTrader.Data;
-using NinjaTrader.Core.FloatingPoint;
-using NinjaTrader.Gui;
-using NinjaTrader.Gui.Tools;
-using NinjaTrader.Cbi;
 using System.Drawing.Text;
-using NinjaTrader.NinjaScript;
-using NinjaTrader.Core;
 using InlineEditing;
 using OrderEntryControls;
 
@@ -27,28 +20,28 @@ namespace RalraVia.QualaVia
         protected internal void ChangeFlatButtonForeColor(Color color)
         {
             hatchColor = color;
-            crntDisplayAppearance.FlatButtonFore.SetColor(color);
+            theAppearance.FlatButtonFore.SetColor(color);
             JTTradingInterface.ChangeFlatButtonFore(color);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected internal void ChangeCancelButtonBackColor(Color color)
         {
             dividerColor = color;
-            crntDisplayAppearance.CancelButtonBack.SetColor(color);
+            theAppearance.CancelButtonBack.SetColor(color);
             JTTradingInterface.ChangeCancelButtonBack(color);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected internal void ChangeCancelButtonForeColor(Color color)
         {
             scrollColor = color;
-            crntDisplayAppearance.CancelButtonFore.SetColor(color);
+            theAppearance.CancelButtonFore.SetColor(color);
             JTTradingInterface.ChangeCancelButtonFore(color);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected internal void ChangeSimBackColor(Color color)
         {
             thumbColor = color;
-            crntDisplayAppearance.SimBackColor.SetColor(color);
+            theAppearance.SimBackColor.SetColor(color);
             // The sim background is applied by redrawing the trading mode rather than being set
             // directly.
             ChangeTradingMode(isOrderPending);
@@ -60,15 +53,15 @@ namespace RalraVia.QualaVia
             {
                 // The font and colours are written into the appearance before it is cloned, so the
                 // saved scheme matches what is on screen.
-                crntDisplayAppearance.DisplayFont.StoreFont(BaseFont);
+                theAppearance.DisplayFont.StoreFont(BaseFont);
                 SaveColors();
-                SerializableDictionary<string, JTGridData> forms = GetDisplayForms();
-                JTGridData d = crntDisplayAppearance.DeepClone();
+                SerializableDictionary<string, JTGridData> forms = ReadXmlFile();
+                JTGridData d = theAppearance.DeepClone();
                 // The saved copy has no alerts, so alerts stay with this window and are not shared
                 // through the scheme.
                 d.AlertDictionary.Clear();
                 forms[scheme] = d;
-                SetDisplayForms(forms);
+                SaveGridCollection(forms);
 
                 JTGridTracker.NotifySchemeUpdate(scheme, d, this);
             } catch (System.Exception ex)
@@ -90,10 +83,10 @@ namespace RalraVia.QualaVia
                 // The outgoing appearance is stored before switching. After the switch,
                 // persistence points to the new scheme's object, and that object is kept as-is
                 // rather than cloned.
-                persistence.CurrentAppearance = crntDisplayAppearance;
+                persistence.CurrentAppearance = theAppearance;
                 persistence.DisplaySchemeV5 = currentSchemeName = scheme;
-                crntDisplayAppearance = gridDataByKey[scheme];
-                persistence.CurrentAppearance = crntDisplayAppearance;
+                theAppearance = gridDataByKey[scheme];
+                persistence.CurrentAppearance = theAppearance;
                 // The cells and column buffer are dropped so InitializeGrid rebuilds them for the
                 // new scheme's layout.
                 cells = null;
@@ -116,20 +109,20 @@ namespace RalraVia.QualaVia
         {
             try
             {
-                crntDisplayAppearance.DisplayFont.StoreFont(BaseFont);
+                theAppearance.DisplayFont.StoreFont(BaseFont);
                 SaveColors();
-                JTGridData d = crntDisplayAppearance.DeepClone();
+                JTGridData d = theAppearance.DeepClone();
                 d.AlertDictionary.Clear();
                 // Dictionary.Add throws if the name already exists. The catch below then logs it,
                 // and neither the persisted forms nor the current scheme change.
                 gridDataByKey.Add(scheme, d);
-                SerializableDictionary<string, JTGridData> forms = GetDisplayForms();
+                SerializableDictionary<string, JTGridData> forms = ReadXmlFile();
                 // The persisted store is updated only when it has no entry keyed by this window's
                 // Name, which is a different key from the scheme name being added.
                 if (!forms.ContainsKey(this.Name))
                 {
                     forms.Add(scheme, d);
-                    SetDisplayForms(forms);
+                    SaveGridCollection(forms);
                     JTGridTracker.NotifySchemeUpdate(scheme, d, this);
                 }
                 ChangeDisplayScheme(scheme);
@@ -147,11 +140,11 @@ namespace RalraVia.QualaVia
         {
             try
             {
-                SerializableDictionary<string, JTGridData> forms = GetDisplayForms();
+                SerializableDictionary<string, JTGridData> forms = ReadXmlFile();
                 if (forms.ContainsKey(scheme))
                 {
                     forms.Remove(scheme);
-                    SetDisplayForms(forms);
+                    SaveGridCollection(forms);
                 }
                 // Deleting the scheme in use switches this window to "Default" before other
                 // windows are told about the deletion.
@@ -168,7 +161,7 @@ namespace RalraVia.QualaVia
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected internal void ChangeAlwaysOnTop(bool setting)
         {
-            crntDisplayAppearance.AlwaysOnTop = setting;
+            theAppearance.AlwaysOnTop = setting;
             TopMost = setting;
             JTTradingInterface.TopMost = setting;
             if (strengthMeter != null)
@@ -177,13 +170,13 @@ namespace RalraVia.QualaVia
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected internal void ChangeCenterLine(bool setting)
         {
-            crntDisplayAppearance.CenterLine = setting;
+            theAppearance.CenterLine = setting;
             RefreshOnUiThread();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected internal void ChangeAutoCenter(bool setting)
         {
-            crntDisplayAppearance.AutoCenter = setting;
+            theAppearance.AutoCenter = setting;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected internal void ChangeMeterState()
@@ -243,49 +236,22 @@ namespace RalraVia.QualaVia
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected internal void LoadDefaultShortcuts(JTGridData d)
         {
-            // Dictionary.Add throws on an existing key, so d must not already hold these
-            // shortcuts. Each action is paired with a "...Key" entry set to "None".
-            d.ShortcutDictionary.Add("BuyMarket", "LWIN");
-            d.ShortcutDictionary.Add("BuyMarketKey", "None");
-            d.ShortcutDictionary.Add("BuyLimitOrder", "Space");
-            d.ShortcutDictionary.Add("BuyLimitOrderKey", "None");
-            d.ShortcutDictionary.Add("BuyStopMarket", "V");
-            d.ShortcutDictionary.Add("BuyStopMarketKey", "None");
-            d.ShortcutDictionary.Add("SellMarket", "X");
-            d.ShortcutDictionary.Add("SellMarketKey", "None");
-            d.ShortcutDictionary.Add("SellLimitOrder", "2");
-            d.ShortcutDictionary.Add("SellLimitOrderKey", "None");
-            d.ShortcutDictionary.Add("SellStopMarket", "C");
-            d.ShortcutDictionary.Add("SellStopMarketKey", "None");
-            d.ShortcutDictionary.Add("LimitCancel", "D3");
-            d.ShortcutDictionary.Add("LimitCancelKey", "None");
-            d.ShortcutDictionary.Add("CancelOrder", "Up");
-            d.ShortcutDictionary.Add("CancelOrderKey", "None");
-            d.ShortcutDictionary.Add("CancelMarket", "D2");
-            d.ShortcutDictionary.Add("CancelMarketKey", "None");
-            d.ShortcutDictionary.Add("CancelStop", "Left");
-            d.ShortcutDictionary.Add("CancelStopKey", "None");
-            d.ShortcutDictionary.Add("CancelAllOrders", "Down");
-            d.ShortcutDictionary.Add("CancelAllOrdersKey", "None");
-            d.ShortcutDictionary.Add("FlattenMarket", "Right");
-            d.ShortcutDictionary.Add("FlattenMarketKey", "None");
-            d.ShortcutDictionary.Add("FlattenBalance", "D0");
-            d.ShortcutDictionary.Add("FlattenBalanceKey", "None");
-            d.ShortcutDictionary.Add("ReversePosition", "Tab");
-            d.ShortcutDictionary.Add("ReversePositionKey", "None");
-            d.ShortcutDictionary.Add("Qty1Key", "None");
-            d.ShortcutDictionary.Add("Qty2Key", "None");
-            d.ShortcutDictionary.Add("Qty3Key", "None");
-            d.ShortcutDictionary.Add("Qty4Key", "None");
-            d.ShortcutDictionary.Add("Qty5Key", "None");
-            d.ShortcutDictionary.Add("Qty6Key", "None");
-            d.ShortcutDictionary.Add("Qty7Key", "None");
-            d.ShortcutDictionary.Add("Qty8Key", "None");
-            d.ShortcutDictionary.Add("Qty9Key", "None");
-            d.ShortcutDictionary.Add("Qty1", "D1");
-            d.ShortcutDictionary.Add("Qty2", "D2");
-            d.ShortcutDictionary.Add("Qty3", "D3");
-            d.ShortcutDictionary.Add("Qty4", "D4");
+            // One entry for each action RunShortcutAction runs, with no key until one is set in
+            // the settings dialog. Dictionary.Add throws on an existing key, so d must not already
+            // hold these shortcuts.
+            foreach (string action in new string[] {
+                "Centre", "Shift + Centre", "Clear Total columns", "Shift + Clear Total columns",
+                "Clear Total (Up-Trading)", "Shift + Clear Total (Up-Trading)", "Clear Total (Down-Trading)",
+                "Shift + Clear Total (Down-Trading)", "Clear Total columns rising",
+                "Shift + Clear Total columns rising", "Clear Temp Ticks up", "Shift + Clear Temp Ticks up",
+                "Clear Temp Ticks down", "Shift + Clear Temp Ticks down", "Clear Alerts Column",
+                "Shift + Clear Alerts Column", "Disable/Enable trading", "Trading Settings",
+                "Trading Interface", "Shift + Trading Interface", "Strength meter", "Shift + Strength Meter",
+                "Shift + Strength Meter (reset)", "Quantity 1", "Quantity 2", "Quantity 3", "Quantity 4",
+                "Quantity 5", "Short +2P", "Long -2P", "OCO", "Buy Market order", "Shift + Buy Market order",
+                "Lift offer", "Shift + Lift offer", "Post bid", "Shift + Post bid", "Flatten", "Cancel All",
+                "Cancel all moving orders", "Clear volume profile", "Shift + Clear volume profile" })
+                d.ShortcutDictionary.Add(action, "");
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected internal void PreCalculateQueuePosition(Double price, Boolean direction, string type, int qty)
@@ -295,7 +261,7 @@ namespace RalraVia.QualaVia
                 // A placeholder entry is added only for market-type orders with no order already
                 // resting at that price, and only when queue position display is on. Any exception
                 // is swallowed, so a failed estimate never blocks order entry.
-                if ((!HasOrdersAtPrice(price)) && ((type == "Market") || (type == "StopMarket")) && crntDisplayAppearance.QueuePosition)
+                if ((!HasOrdersAtPrice(price)) && ((type == "Market") || (type == "StopMarket")) && theAppearance.QueuePosition)
                 {
                     JTOrderItem details = new JTOrderItem(qty, direction, "Market", 0);
                     InitializeOrder(ref details, price);
@@ -320,7 +286,7 @@ namespace RalraVia.QualaVia
                     // ColumnPositions holds one-based grid columns, and 0 means the column is
                     // hidden. That is why the cell index below is column - 1 and nothing is drawn
                     // for 0.
-                    column = crntDisplayAppearance.ColumnPositions[6];
+                    column = theAppearance.ColumnPositions[6];
                     if (column != 0)
                     {
                         // Records when the previous trade row lost its highlight before moving on.
@@ -341,13 +307,13 @@ namespace RalraVia.QualaVia
                 }
                 else
                 {
-                    column = crntDisplayAppearance.ColumnPositions[7];
+                    column = theAppearance.ColumnPositions[7];
                     if (column != 0)
                     {
                         if (hoveredCellIndex != -1)
                             bidVolumes[hoveredCellIndex, 1] = (int)clearLevelTimer.ElapsedMilliseconds;
                         if ((hoveredCellIndex != -1) && ((7 != selectedLevelIndex) || (hoverLevelIndex != hoveredCellIndex)))
-                            cells[hoveredCellIndex, column - 1].BackColor = askShadowColor;
+                            cells[hoveredCellIndex, column - 1].BackColor = askCurrentBackColor;
                         if ((selectedLevelIndex != 7) || (hoverLevelIndex != rowPrice))
                             cells[rowPrice, column - 1].BackColor = tooltipTextColor;
                     }
@@ -363,21 +329,21 @@ namespace RalraVia.QualaVia
                         // A negative difference means the stored value is ahead of the timer. It
                         // is treated like an expired interval so the level is still cleared. When
                         // ClearLevelInterval is 0, clearing is turned off.
-                        if (clearLevelTimer.ElapsedMilliseconds - levelTimestamp > crntDisplayAppearance.ClearLevelInterval || (clearLevelTimer.ElapsedMilliseconds - levelTimestamp < 0))
-                            if (crntDisplayAppearance.ClearLevelInterval != 0)
+                        if (clearLevelTimer.ElapsedMilliseconds - levelTimestamp > theAppearance.ClearLevelInterval || (clearLevelTimer.ElapsedMilliseconds - levelTimestamp < 0))
+                            if (theAppearance.ClearLevelInterval != 0)
                                 UpdateBidCurrentTrades(price, 0);
                     }
                     else
                     {
                         levelTimestamp = bidVolumes[rowPrice, 1];
-                        if (clearLevelTimer.ElapsedMilliseconds - levelTimestamp > crntDisplayAppearance.ClearLevelInterval || (clearLevelTimer.ElapsedMilliseconds - levelTimestamp < 0))
-                            if (crntDisplayAppearance.ClearLevelInterval != 0)
+                        if (clearLevelTimer.ElapsedMilliseconds - levelTimestamp > theAppearance.ClearLevelInterval || (clearLevelTimer.ElapsedMilliseconds - levelTimestamp < 0))
+                            if (theAppearance.ClearLevelInterval != 0)
                                 UpdateAskCurrentTrades(price, 0);
                     }
                     // Repaints only the span between the inside bid row and the inside ask row,
                     // looked up from maxPrice and minPrice, then invalidates the grid so the new
                     // highlight is drawn on the next paint.
-                    MergeInvalidRows(cells[GetRowFromPrice(maxPrice), 0].Coordinates, cells[GetRowFromPrice(minPrice), 0].Coordinates, true);
+                    GetInvalidateArea(cells[GetRowFromPrice(maxPrice), 0].Coordinates, cells[GetRowFromPrice(minPrice), 0].Coordinates, true);
                     this.Invalidate(gridBounds);
                     UpdateOnUiThread();
                 }
@@ -401,13 +367,13 @@ namespace RalraVia.QualaVia
                 if (lastVisibleRow == 0)
                 {
                     SetCellBackColor(askEndRow, 9, volumeBarColor);
-                    if (!crntDisplayAppearance.HighlightLargsAsks && !crntDisplayAppearance.AskDepthHistogram)
-                        FillColumnRange(infoColor, 8, askEndRow, askEndRow + 1, 2);
-                    if(!crntDisplayAppearance.ShowDepthHistory)
-                        FillColumnRange(spreadColor, 10, askEndRow, askEndRow + 1, 2);
+                    if (!theAppearance.HighlightLargsAsks && !theAppearance.AskDepthHistogram)
+                        FillCells(infoColor, 8, askEndRow, askEndRow + 1, 2);
+                    if(!theAppearance.ShowDepthHistory)
+                        FillCells(spreadColor, 10, askEndRow, askEndRow + 1, 2);
                     lastVisibleRow = askEndRow;
                     isPositionVisible = true;
-                    MergeInvalidRows(cells[GetRowFromPrice(maxPrice), 0].Coordinates, cells[GetRowFromPrice(minPrice), 0].Coordinates, true);
+                    GetInvalidateArea(cells[GetRowFromPrice(maxPrice), 0].Coordinates, cells[GetRowFromPrice(minPrice), 0].Coordinates, true);
                     this.Invalidate(gridBounds);
                     UpdateOnUiThread();
                 }
@@ -416,14 +382,14 @@ namespace RalraVia.QualaVia
                     SetCellBackColor(lastVisibleRow, 9, sellColor);
                     SetCellBackColor(askEndRow, 9, volumeBarColor);
                     SetCellContents(lastVisibleRow, 9, "");
-                    int column = crntDisplayAppearance.ColumnPositions[8] - 1;
+                    int column = theAppearance.ColumnPositions[8] - 1;
                     cells[lastVisibleRow, column].HistogramRatio = 0;
-                    FillColumnRange(alertColor, 8, lastVisibleRow, lastVisibleRow + 1, 2);
-                    if (!crntDisplayAppearance.HighlightLargsAsks && !crntDisplayAppearance.AskDepthHistogram)
-                        FillColumnRange(infoColor, 8, askEndRow, askEndRow + 1, 2);
-                    FillColumnRange(askDepthBackColor, 10, lastVisibleRow, lastVisibleRow + 1, 2);
-                    FillColumnRange(spreadColor, 10, askEndRow, askEndRow + 1, 2);
-                    if (!crntDisplayAppearance.ShowDepthHistory)
+                    FillCells(alertColor, 8, lastVisibleRow, lastVisibleRow + 1, 2);
+                    if (!theAppearance.HighlightLargsAsks && !theAppearance.AskDepthHistogram)
+                        FillCells(infoColor, 8, askEndRow, askEndRow + 1, 2);
+                    FillCells(askTotalBackColor, 10, lastVisibleRow, lastVisibleRow + 1, 2);
+                    FillCells(spreadColor, 10, askEndRow, askEndRow + 1, 2);
+                    if (!theAppearance.ShowDepthHistory)
                         cells[askCutoffRow, column].HistogramRatio = 0;
                     // Stamps the row being left with the elapsed timer value and the current
                     // up-tick count, so that row's state can be compared later against time and
@@ -432,7 +398,7 @@ namespace RalraVia.QualaVia
                     tradeCounts[lastVisibleRow, 1] = upTickCount;
                     lastVisibleRow = askEndRow;
                     isPositionVisible = true;
-                    MergeInvalidRows(cells[GetRowFromPrice(maxPrice), 0].Coordinates, cells[GetRowFromPrice(minPrice), 0].Coordinates, true);
+                    GetInvalidateArea(cells[GetRowFromPrice(maxPrice), 0].Coordinates, cells[GetRowFromPrice(minPrice), 0].Coordinates, true);
                     this.Invalidate(gridBounds);
                     UpdateOnUiThread();
                 }
@@ -456,13 +422,13 @@ namespace RalraVia.QualaVia
                 if (askTotal == 0)
                 {
                     SetCellBackColor(bidStartRow, 4, positionBackColor);
-                    if (!crntDisplayAppearance.HighlightLargeBids && !crntDisplayAppearance.BidDepthHistogram)
-                        FillColumnRange(lossColor, 5, bidStartRow, bidStartRow + 1, 2);
-                    if (!crntDisplayAppearance.ShowDepthHistory)
-                        FillColumnRange(hoverTextColor, 3, bidStartRow, bidStartRow + 1, 2);
+                    if (!theAppearance.HighlightLargeBids && !theAppearance.BidDepthHistogram)
+                        FillCells(lossColor, 5, bidStartRow, bidStartRow + 1, 2);
+                    if (!theAppearance.ShowDepthHistory)
+                        FillCells(hoverTextColor, 3, bidStartRow, bidStartRow + 1, 2);
                     askTotal = bidStartRow;
                     isAutoCentering = true;
-                    MergeInvalidRows(cells[GetRowFromPrice(maxPrice), 0].Coordinates, cells[GetRowFromPrice(minPrice), 0].Coordinates, true);
+                    GetInvalidateArea(cells[GetRowFromPrice(maxPrice), 0].Coordinates, cells[GetRowFromPrice(minPrice), 0].Coordinates, true);
                     this.Invalidate(gridBounds);
                     UpdateOnUiThread();
                 }
@@ -476,7 +442,7 @@ namespace RalraVia.QualaVia
                     // as far as the clearing actually got. If askTotal is 3, the write at askTotal
                     // - 4 throws after three decrements, and to ends at its start minus 3.
                     int to = Math.Min(askTotal, GetRowFromPrice(minPrice));
-                    int column = crntDisplayAppearance.ColumnPositions[5] - 1;
+                    int column = theAppearance.ColumnPositions[5] - 1;
                     // Clears the histogram in the ten rows below the old bid row. Near the top of
                     // the grid these indexes go negative. The empty catch stops at the first row
                     // out of range and keeps the rows already cleared.
@@ -506,12 +472,12 @@ namespace RalraVia.QualaVia
                     // The old bid row itself is cleared after the ten rows below it, so it is
                     // reset even when the block above stopped early.
                     cells[askTotal, column].HistogramRatio = 0;
-                    FillColumnRange(profitColor, 5, askTotal, askTotal + 1, 2);
-                    if (!crntDisplayAppearance.HighlightLargeBids && !crntDisplayAppearance.BidDepthHistogram)
-                        FillColumnRange(lossColor, 5, bidStartRow, bidStartRow + 1, 2);
-                    FillColumnRange(hoverBackColor, 3, askTotal, askTotal + 1, 2);
-                    FillColumnRange(hoverTextColor, 3, bidStartRow, bidStartRow + 1, 2);
-                    if (!crntDisplayAppearance.ShowDepthHistory)
+                    FillCells(profitColor, 5, askTotal, askTotal + 1, 2);
+                    if (!theAppearance.HighlightLargeBids && !theAppearance.BidDepthHistogram)
+                        FillCells(lossColor, 5, bidStartRow, bidStartRow + 1, 2);
+                    FillCells(hoverBackColor, 3, askTotal, askTotal + 1, 2);
+                    FillCells(hoverTextColor, 3, bidStartRow, bidStartRow + 1, 2);
+                    if (!theAppearance.ShowDepthHistory)
                         cells[bidCutoffRow, column].HistogramRatio = 0;
                     // Stamps the row being left with the elapsed timer value and the current
                     // down-tick count, matching the ask side.
@@ -522,7 +488,7 @@ namespace RalraVia.QualaVia
                     // Unlike the ask side, the lower end of the repaint span is the row reached by
                     // to, not the inside ask row, so the rows whose histogram was cleared are also
                     // repainted.
-                    MergeInvalidRows(cells[GetRowFromPrice(maxPrice), 0].Coordinates, cells[to, 0].Coordinates, true);
+                    GetInvalidateArea(cells[GetRowFromPrice(maxPrice), 0].Coordinates, cells[to, 0].Coordinates, true);
                     this.Invalidate(gridBounds);
                     UpdateOnUiThread();
                 }

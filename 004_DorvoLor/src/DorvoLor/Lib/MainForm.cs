@@ -1,17 +1,13 @@
 using System;
-using AmbientEvents;
 using Midi;
-using DorvoLor.Properties;
 using System.ComponentModel;
 using System.Reflection;
 using System.Management;
 using System.Linq;
-using DorvoLor.SettingsHandler;
+using static DorvoLor.Lib.SettingsHandler;
 using System.Collections.Generic;
 using System.Web.Services.Protocols;
 using System.Windows.Forms;
-using DorvoLor.Internal;
-using DorvoLor.PsWebServiceMobile;
 using Timer = System.Timers.Timer;
 using Keys = System.Windows.Forms.Keys;
 
@@ -34,7 +30,7 @@ namespace DorvoLor.Lib
     private Dictionary<int, GlobalHotkey> HotkeyMap = new Dictionary<int, GlobalHotkey>();
     private List<HotkeySerializable> hotkeySettings = new List<HotkeySerializable>();
 
-    private VolumeAnalyzer settingsStore = new VolumeAnalyzer();
+    private PriceWindow settingsStore = new PriceWindow();
     private AbortableBackgroundWorker abortableWorker;
     private int acknowledgeMs = 300, aggregateVolumeLimit = 50, ProgramVolume = 50;
     private bool accumulateVolume;
@@ -223,6 +219,7 @@ namespace DorvoLor.Lib
     private Label maxLabel;
     private NumericUpDown soundVolumeInput;
     private ComboBox leftInstrumentCombo;
+    private ComboBox leftSpeakerCombo;
     private ComboBox rightInstrumentCombo;
     private Label bidLabel;
     private Label askLabel;
