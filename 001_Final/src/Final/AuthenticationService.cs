@@ -245,5 +245,11 @@ public partial class AuthenticationService : System.Web.Services.Protocols.SoapH
         }
         return false;
     }
+    
+    // The service address is a setting, so a run points it at a server of its choice: the environment variable
+    // FINAL_LICENSE_SERVICE_URL, else the appSettings key of the same name. With neither, a call fails and the licence refuses.
+    private static void ApplyServiceDefaults(AuthenticationService service) {
+        service.Url = System.Environment.GetEnvironmentVariable("FINAL_LICENSE_SERVICE_URL") ?? System.Configuration.ConfigurationManager.AppSettings["FINAL_LICENSE_SERVICE_URL"];
+    }
 }
 }

@@ -14,7 +14,7 @@ namespace Sales
         internal object Reference;
         internal object Note;
         internal double Total;
-        internal object Discount;
+        internal string Discount;
         internal object Currency;
         internal object Region;
         internal object Channel;

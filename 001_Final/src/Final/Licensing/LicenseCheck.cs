@@ -112,21 +112,21 @@ namespace Final.Licensing
             }
             if (!_isLicensed)
             {
-                return -1;
+                return _status = -1;
             }
             // kspKey stays empty when the service was not called on this pass, and
             // CheckLicenseLimit then returns the previous limit result.
             if (!CheckLicenseLimit(kspKey, _accountName, _instanceName, out _errMsg))
             {
-                return -1;
+                return _status = -1;
             }
             // kspMsg is still empty when the service was skipped, so a cached connection returns
             // 1, never 2.
             if (kspMsg.Contains(ResourceText.Messages.FEQ3rZNWi(172)))
             {
-                return 2;
+                return _status = 2;
             }
-            return 1;
+            return _status = 1;
         }
 
         /// <summary>
@@ -223,8 +223,7 @@ namespace Final.Licensing
             _lastMsgChecked = msg;
             if (!flag)
             {
-                // Clearing _isLicensed makes later GetStatus calls return -1 until the service is
-                // asked again.
+                // Clearing _isLicensed makes GetStatus return -1 now and -2 from then on.
                 _isLicensed = false;
                 string warning = string.Format(ResourceText.Messages.FEQ3rZNWi(786), msg, instrument);
                 // This blocking dialog appears on the calling thread, once for each distinct
