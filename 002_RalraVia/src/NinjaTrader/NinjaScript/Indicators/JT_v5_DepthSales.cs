@@ -2097,10 +2097,7 @@ namespace NinjaTrader.NinjaScript.Indicators
                     currentAccount.PositionUpdate -= new System.EventHandler<PositionEventArgs>(OnAccountPositionUpdate);
                 }
                 if (priceStripCreated)
-                {
                     priceStrip.CloseGrid();
-                    priceStrip.Dispose();
-                }
             }
         }
 

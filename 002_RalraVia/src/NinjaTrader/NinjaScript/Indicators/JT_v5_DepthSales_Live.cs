@@ -133,7 +133,7 @@ namespace NinjaTrader.NinjaScript.Indicators
                     account.OrderUpdate -= new EventHandler<OrderEventArgs>(AccountOrderUpdate);
                     account.PositionUpdate -= new EventHandler<PositionEventArgs>(AccountPositionUpdate);
                 }
-                if (ladderReady) { ladder.CloseGrid(); ladder.Dispose(); }
+                if (ladderReady) ladder.CloseGrid();
             }
         }
 
