@@ -1,6 +1,12 @@
 using System;
+using System.IO;
+using System.Linq;
 using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using DorvoLor.Wrapper;
 using Midi;
+using Control = System.Windows.Forms.Control;
 using Xunit;
 
 public class DorvoLorTests
@@ -32,11 +38,11 @@ public class DorvoLorTests
         Assert.Equal(0x00003D80u, off);
         Assert.True((bool)Call("MidiMessageCodec", "IsNoteOff", new object[] { (UIntPtr)off, UIntPtr.Zero }));
 
-        uint pan = (uint)Call("MidiMessageCodec", "EncodeControlChange", new object[] { Channel.Channel16, Control.Pan, 127 });
+        uint pan = (uint)Call("MidiMessageCodec", "EncodeControlChange", new object[] { Channel.Channel16, Midi.Control.Pan, 127 });
         Assert.Equal(0x007F0ABFu, pan);
         args = new object[] { (UIntPtr)pan, UIntPtr.Zero, null, null, null, null };
         Call("MidiMessageCodec", "DecodeControlChange", args);
-        Assert.Equal(new object[] { (UIntPtr)pan, UIntPtr.Zero, Channel.Channel16, Control.Pan, 127, 0u }, args);
+        Assert.Equal(new object[] { (UIntPtr)pan, UIntPtr.Zero, Channel.Channel16, Midi.Control.Pan, 127, 0u }, args);
 
         uint program = (uint)Call("MidiMessageCodec", "EncodeProgramChange", new object[] { Channel.Channel10, Instrument.Gunshot });
         Assert.Equal(0x00007FC9u, program);
@@ -59,7 +65,7 @@ public class DorvoLorTests
         Assert.Throws<ArgumentException>(() => Call("MidiMessageCodec", "DecodeControlChange", new object[] { noteOff, UIntPtr.Zero, null, null, null, null }));
         Assert.Throws<ArgumentOutOfRangeException>(() => Call("MidiMessageCodec", "EncodeNoteOn", new object[] { (Channel)(-1), Pitch.C4, 1 }));
         Assert.Throws<ArgumentOutOfRangeException>(() => Call("MidiMessageCodec", "EncodeNoteOn", new object[] { Channel.Channel1, (Pitch)128, 1 }));
-        Assert.Throws<ArgumentOutOfRangeException>(() => Call("MidiMessageCodec", "EncodeControlChange", new object[] { Channel.Channel1, Control.Pan, 128 }));
+        Assert.Throws<ArgumentOutOfRangeException>(() => Call("MidiMessageCodec", "EncodeControlChange", new object[] { Channel.Channel1, Midi.Control.Pan, 128 }));
         Assert.Throws<ArgumentOutOfRangeException>(() => Call("MidiMessageCodec", "EncodePitchBend", new object[] { Channel.Channel1, 16384 }));
     }
 
@@ -83,5 +89,149 @@ public class DorvoLorTests
         call("SetWindowMinutes", new object[] { 0 });
         call("RemoveExpired", null);
         Assert.Equal(0, call("GetCount", null));
+    }
+
+    // The sound window's tests run its forms on one UI thread; the winmm stand-in records to a fresh file per test.
+    static readonly Lazy<Control> Ui = new Lazy<Control>(() =>
+    {
+        Control control = null;
+        var ready = new ManualResetEventSlim();
+        var thread = new Thread(() =>
+        {
+            control = new Control();
+            control.CreateControl();
+            ready.Set();
+            Application.Run();
+        }) { IsBackground = true };
+        thread.SetApartmentState(ApartmentState.STA);
+        thread.Start();
+        ready.Wait();
+        return control;
+    });
+
+    static T OnUi<T>(Func<T> call) => (T)Ui.Value.Invoke(call);
+
+    static void OnUi(Action call) => Ui.Value.Invoke(call);
+
+    static string NewRecord()
+    {
+        string record = Path.Combine(Path.GetTempPath(), "winmm-" + Guid.NewGuid().ToString("N") + ".txt");
+        Environment.SetEnvironmentVariable("WINMM_RECORD", record);
+        return record;
+    }
+
+    // Waits until the recorded messages hold what is asked for (or 5 s pass) and returns them.
+    static string[] Played(string record, Func<string[], bool> done)
+    {
+        string[] lines = new string[0];
+        for (int i = 0; i < 50 && !done(lines); i++)
+        {
+            Thread.Sleep(100);
+            lines = File.Exists(record) ? File.ReadAllLines(record) : new string[0];
+        }
+        return lines;
+    }
+
+    static bool IsNoteOn(string line) => line[6] == '9' && line.Substring(2, 2) != "00";
+
+    // A host whose licence check has passed: the state PsLicense.Check sets on success.
+    static Host LicensedHost(Action<Host.DorvoLorSettings> configure = null)
+    {
+        Type psLicense = typeof(Host).Assembly.GetType("DorvoLor.Lib.PsLicense");
+        psLicense.GetField("licensed", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, true);
+        psLicense.GetField("lastChecked", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, DateTime.UtcNow);
+        return OnUi(() =>
+        {
+            var host = new Host();
+            Host.DorvoLorSettings settings = host.Settings;
+            configure?.Invoke(settings);
+            host.JTInitialize(0.25, 100, "ES", settings, 10);
+            return host;
+        });
+    }
+
+    [Fact]
+    public void HostInitialisedWithSettingsPlaysTheChimeAndJTCloseSendsAllNotesOff()
+    {
+        string record = NewRecord();
+        Host host = LicensedHost(s => s.MaxSoundVol = 100);
+        Assert.True(OnUi(() => host.IsInitialized));
+        // Three rising notes on the right, three falling on the left, at the settings' velocity (0x64).
+        string[] chime = Played(record, lines => lines.Count(IsNoteOn) == 6).Where(IsNoteOn).ToArray();
+        Assert.Equal(new[] { "00643C90", "00644390", "00644A90", "00644A90", "00644390", "00643C90" }, chime);
+
+        OnUi(() => host.JTClose(0));
+        Assert.Contains(File.ReadAllLines(record), line => line.StartsWith("00007BB"));
+    }
+
+    [Fact]
+    public void TradesPlayNotesWhosePitchFollowsThePrice()
+    {
+        string record = NewRecord();
+        Host host = LicensedHost();
+        Played(record, lines => lines.Count(IsNoteOn) == 6);
+        Thread.Sleep(300);
+        File.Delete(record);
+        foreach (double price in new[] { 100, 101, 99 })
+        {
+            OnUi(() => host.JTUpdateL1Data(price, 5, price - 0.25, price, 1));
+            Thread.Sleep(600);
+        }
+        string[] notes = Played(record, lines => lines.Count(IsNoteOn) == 3).Where(IsNoteOn).ToArray();
+        OnUi(() => host.JTClose(0));
+        // C4 at the start price, one semitone per tick above and below it.
+        Assert.Equal(new[] { "3C", "40", "38" }, notes.Select(line => line.Substring(4, 2)));
+    }
+
+    [Fact]
+    public void QuoteMovesAndAlertsPlayTheirTunes()
+    {
+        string record = NewRecord();
+        Host host = LicensedHost(s => s.NewBidAskEnabled = true);
+        Played(record, lines => lines.Count(IsNoteOn) == 6);
+        Thread.Sleep(300);
+        Func<Action, string[]> tune = play =>
+        {
+            File.Delete(record);
+            OnUi(play);
+            Thread.Sleep(1500);
+            return File.Exists(record) ? File.ReadAllLines(record) : new string[0];
+        };
+        string[] quotes = tune(() => { host.JTUpdateL2Data(2, 100); host.JTUpdateL2Data(3, 100); });
+        string[] alert2 = tune(() => host.PlayAlert(2, false));
+        Assert.NotEmpty(alert2);
+        Assert.Equal(alert2, quotes);
+        Assert.NotEmpty(tune(() => host.PlayAlert(1, false)));
+        Assert.NotEmpty(tune(() => host.PlayAlert(3, false)));
+        Assert.Empty(tune(() => host.PlayAlert(4, false)));
+        Assert.Empty(tune(() => host.PlayAlert(0, false)));
+        OnUi(() => host.JTClose(0));
+    }
+
+    [Fact]
+    public void AProfileSavedBySerializeSettingsLoadsBackByName()
+    {
+        NewRecord();
+        string name = "test-" + Guid.NewGuid().ToString("N");
+        Host first = LicensedHost();
+        OnUi(() =>
+        {
+            Host.DorvoLorSettings settings = first.Settings;
+            settings.MaxSoundVol = 99;
+            settings.NoteDuration = 42;
+            first.Settings = settings;
+            first.SerializeSettings(name);
+            first.JTClose(0);
+        });
+        Host second = OnUi(() =>
+        {
+            var host = new Host();
+            host.Initialize(0.25, 100, "ES", name);
+            return host;
+        });
+        Host.DorvoLorSettings loaded = OnUi(() => second.Settings);
+        OnUi(() => second.JTClose(0));
+        Assert.Equal(99, loaded.MaxSoundVol);
+        Assert.Equal(42, loaded.NoteDuration);
     }
 }

@@ -539,7 +539,7 @@ namespace DorvoLor.Lib
                 licenseCache = BuildLicenseInfo();
                 // This rebuilds the license cache after the switch so that the Pro state reflects
                 // the license details just reloaded, not the cache built in StartSession.
-                ApplyProState(licenseCache["LicenseType"] == "Pro");
+                ApplyProState(licenseCache["Type"] == "Professional");
                 // Any status other than 1 stops the periodic background worker. Status 1 restarts
                 // it only if it is idle, so a second valid result cannot call RunWorkerAsync on a
                 // busy worker, which would throw.

@@ -208,7 +208,7 @@ namespace DorvoLor.Lib
                 // the limit, and the running total otherwise.
                 totalVolumeAccumulated = information.GetIsFalling() ? information.GetTicks() : this.accumulatedVolume;
             }
-            string statusText = string.Format("{0:00000000.00000000} {1:#,###} {2:#,###}", priceGrid.Rows[rowNumber].Cells["PriceDataPrice"].EditedFormattedValue, totalVolumeAccumulated, this.lastPitchTicks);
+            string statusText = string.Format("{0:00000000.00000000} {1:#,###} {2:#,###}", priceGrid.Rows[rowNumber].Cells["ColumnPrice"].EditedFormattedValue, totalVolumeAccumulated, this.lastPitchTicks);
             MethodInvoker methodInvoker = delegate ()
             {
                 statusLabel.Text = statusText;
@@ -365,10 +365,10 @@ namespace DorvoLor.Lib
                     // CurrentPriceRow must still be a valid grid row here.
                     if (index != this.CurrentPriceRow && index != -1 && priceGrid.RowCount > 0)
                     {
-                        priceGrid.Rows[this.CurrentPriceRow].Cells["PriceDataPrice"].Style.BackColor = priceGrid.DefaultCellStyle.BackColor;
-                        priceGrid.Rows[this.CurrentPriceRow].Cells["PriceDataPrice"].Style.ForeColor = priceGrid.DefaultCellStyle.ForeColor;
-                        priceGrid.Rows[index].Cells["PriceDataPrice"].Style.BackColor = priceGrid.DefaultCellStyle.SelectionBackColor;
-                        priceGrid.Rows[index].Cells["PriceDataPrice"].Style.ForeColor = priceGrid.DefaultCellStyle.SelectionForeColor;
+                        priceGrid.Rows[this.CurrentPriceRow].Cells["ColumnPrice"].Style.BackColor = priceGrid.DefaultCellStyle.BackColor;
+                        priceGrid.Rows[this.CurrentPriceRow].Cells["ColumnPrice"].Style.ForeColor = priceGrid.DefaultCellStyle.ForeColor;
+                        priceGrid.Rows[index].Cells["ColumnPrice"].Style.BackColor = priceGrid.DefaultCellStyle.SelectionBackColor;
+                        priceGrid.Rows[index].Cells["ColumnPrice"].Style.ForeColor = priceGrid.DefaultCellStyle.SelectionForeColor;
                     }
                 }
             }

@@ -191,8 +191,12 @@ namespace DorvoLor.Lib
         // Handlers are detached before the workers and timers are disposed, so no event reaches a
         // half torn-down form.
         alertTimer.Elapsed -= new ElapsedEventHandler(AlertTimerElapsed);
-        abortableWorker.DoWork -= new System.ComponentModel.DoWorkEventHandler(RunLicenseCheck);
-        abortableWorker.RunWorkerCompleted -= new System.ComponentModel.RunWorkerCompletedEventHandler(OnLicenseCheckCompleted);
+        // The licence worker exists only when a check was started by this window.
+        if (abortableWorker != null)
+        {
+          abortableWorker.DoWork -= new System.ComponentModel.DoWorkEventHandler(RunLicenseCheck);
+          abortableWorker.RunWorkerCompleted -= new System.ComponentModel.RunWorkerCompletedEventHandler(OnLicenseCheckCompleted);
+        }
 
         settingsComboBox.SelectedIndexChanged -= new EventHandler(LoadSelectedSettings);
         priceGrid.CellValueChanged -= new DataGridViewCellEventHandler(OnPriceCellClick);
@@ -422,7 +426,7 @@ namespace DorvoLor.Lib
 
     #region Set Settings Controls
 
-    private void ApplySettings(SettingsHandler.SettingsCollection settingsObject)
+    internal void ApplySettings(SettingsHandler.SettingsCollection settingsObject)
     {
       try
       {

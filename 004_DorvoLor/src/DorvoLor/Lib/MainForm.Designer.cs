@@ -254,9 +254,9 @@ namespace DorvoLor.Lib
             // symbolColumn
             // 
             this.symbolColumn.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.None;
-            this.symbolColumn.DataPropertyName = "Symbol";
-            this.symbolColumn.HeaderText = "Symbol";
-            this.symbolColumn.Name = "InstrumentSymbol";
+            this.symbolColumn.DataPropertyName = "Price";
+            this.symbolColumn.HeaderText = "Price";
+            this.symbolColumn.Name = "ColumnPrice";
             this.symbolColumn.ReadOnly = true;
             this.symbolColumn.Width = 80;
             // 
@@ -274,13 +274,13 @@ namespace DorvoLor.Lib
             // selectedColumn
             // 
             this.selectedColumn.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.DisplayedCellsExceptHeader;
-            this.selectedColumn.DataPropertyName = "SoundOff";
+            this.selectedColumn.DataPropertyName = "Alert";
             dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             dataGridViewCellStyle3.NullValue = false;
             dataGridViewCellStyle3.SelectionBackColor = System.Drawing.Color.OrangeRed;
             this.selectedColumn.DefaultCellStyle = dataGridViewCellStyle3;
             this.selectedColumn.HeaderText = "";
-            this.selectedColumn.Name = "SoundOff";
+            this.selectedColumn.Name = "ColumnAlert";
             this.selectedColumn.ToolTipText = "Toggle Sound";
             this.selectedColumn.Width = 5;
             // 

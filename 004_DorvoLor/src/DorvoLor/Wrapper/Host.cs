@@ -415,7 +415,7 @@ namespace DorvoLor.Wrapper
             }
             set
             {
-                Settings = value;
+                this.mainForm.ApplySettings(ToSettingsCollection(value));
             }
         }
 
