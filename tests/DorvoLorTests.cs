@@ -4,9 +4,12 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using DorvoLor.Lib;
+using DorvoLor.Lib.Er;
 using DorvoLor.Wrapper;
 using Midi;
 using Control = System.Windows.Forms.Control;
+using Message = System.Windows.Forms.Message;
 using Xunit;
 
 public class DorvoLorTests
@@ -150,79 +153,97 @@ public class DorvoLorTests
         });
     }
 
+    // Runs a test on a licensed host and closes the host afterwards; the record starts with the host.
+    static void WithHost(Action<Host, string> test, Action<Host.DorvoLorSettings> configure = null)
+    {
+        string record = NewRecord();
+        Host host = LicensedHost(configure);
+        try
+        {
+            test(host, record);
+        }
+        finally
+        {
+            OnUi(() => host.JTClose(0));
+        }
+    }
+
+    // Waits for the start chime to end (sound is on from then) and empties the record.
+    static void AfterChime(string record)
+    {
+        Played(record, lines => lines.Count(IsNoteOn) == 6);
+        Thread.Sleep(800);
+        File.Delete(record);
+    }
+
     [Fact]
     public void HostInitialisedWithSettingsPlaysTheChimeAndJTCloseSendsAllNotesOff()
     {
-        string record = NewRecord();
-        Host host = LicensedHost(s => s.MaxSoundVol = 100);
-        Assert.True(OnUi(() => host.IsInitialized));
-        // Three rising notes on the right, three falling on the left, at the settings' velocity (0x64).
-        string[] chime = Played(record, lines => lines.Count(IsNoteOn) == 6).Where(IsNoteOn).ToArray();
-        Assert.Equal(new[] { "00643C90", "00644390", "00644A90", "00644A90", "00644390", "00643C90" }, chime);
+        WithHost((host, record) =>
+        {
+            Assert.True(OnUi(() => host.IsInitialized));
+            // Three rising notes on the right, three falling on the left, at the settings' velocity (0x64).
+            string[] chime = Played(record, lines => lines.Count(IsNoteOn) == 6).Where(IsNoteOn).ToArray();
+            Assert.Equal(new[] { "00643C90", "00644390", "00644A90", "00644A90", "00644390", "00643C90" }, chime);
 
-        OnUi(() => host.JTClose(0));
-        Assert.Contains(File.ReadAllLines(record), line => line.StartsWith("00007BB"));
+            OnUi(() => host.JTClose(0));
+            Assert.Contains(File.ReadAllLines(record), line => line.StartsWith("00007BB"));
+        }, s => s.MaxSoundVol = 100);
     }
 
     [Fact]
     public void TradesPlayNotesWhosePitchFollowsThePrice()
     {
-        string record = NewRecord();
-        Host host = LicensedHost();
-        Played(record, lines => lines.Count(IsNoteOn) == 6);
-        Thread.Sleep(300);
-        File.Delete(record);
-        foreach (double price in new[] { 100, 101, 99 })
+        WithHost((host, record) =>
         {
-            OnUi(() => host.JTUpdateL1Data(price, 5, price - 0.25, price, 1));
-            Thread.Sleep(600);
-        }
-        string[] notes = Played(record, lines => lines.Count(IsNoteOn) == 3).Where(IsNoteOn).ToArray();
-        OnUi(() => host.JTClose(0));
-        // C4 at the start price, one semitone per tick above and below it.
-        Assert.Equal(new[] { "3C", "40", "38" }, notes.Select(line => line.Substring(4, 2)));
+            AfterChime(record);
+            foreach (double price in new[] { 100, 101, 99 })
+            {
+                OnUi(() => host.JTUpdateL1Data(price, 5, price - 0.25, price, 1));
+                Thread.Sleep(600);
+            }
+            string[] notes = Played(record, lines => lines.Count(IsNoteOn) == 3).Where(IsNoteOn).ToArray();
+            // C4 at the start price, one semitone per tick above and below it.
+            Assert.Equal(new[] { "3C", "40", "38" }, notes.Select(line => line.Substring(4, 2)));
+        });
     }
 
     [Fact]
     public void QuoteMovesAndAlertsPlayTheirTunes()
     {
-        string record = NewRecord();
-        Host host = LicensedHost(s => s.NewBidAskEnabled = true);
-        Played(record, lines => lines.Count(IsNoteOn) == 6);
-        Thread.Sleep(300);
-        Func<Action, string[]> tune = play =>
+        WithHost((host, record) =>
         {
-            File.Delete(record);
-            OnUi(play);
-            Thread.Sleep(1500);
-            return File.Exists(record) ? File.ReadAllLines(record) : new string[0];
-        };
-        string[] quotes = tune(() => { host.JTUpdateL2Data(2, 100); host.JTUpdateL2Data(3, 100); });
-        string[] alert2 = tune(() => host.PlayAlert(2, false));
-        Assert.NotEmpty(alert2);
-        Assert.Equal(alert2, quotes);
-        Assert.NotEmpty(tune(() => host.PlayAlert(1, false)));
-        Assert.NotEmpty(tune(() => host.PlayAlert(3, false)));
-        Assert.Empty(tune(() => host.PlayAlert(4, false)));
-        Assert.Empty(tune(() => host.PlayAlert(0, false)));
-        OnUi(() => host.JTClose(0));
+            AfterChime(record);
+            Func<Action, string[]> tune = play =>
+            {
+                File.Delete(record);
+                OnUi(play);
+                Thread.Sleep(1500);
+                return File.Exists(record) ? File.ReadAllLines(record) : new string[0];
+            };
+            string[] quotes = tune(() => { host.JTUpdateL2Data(2, 100); host.JTUpdateL2Data(3, 100); });
+            string[] alert2 = tune(() => host.PlayAlert(2, false));
+            Assert.NotEmpty(alert2);
+            Assert.Equal(alert2, quotes);
+            Assert.NotEmpty(tune(() => host.PlayAlert(1, false)));
+            Assert.NotEmpty(tune(() => host.PlayAlert(3, false)));
+            Assert.Empty(tune(() => host.PlayAlert(4, false)));
+            Assert.Empty(tune(() => host.PlayAlert(0, false)));
+        }, s => s.NewBidAskEnabled = true);
     }
 
     [Fact]
     public void AProfileSavedBySerializeSettingsLoadsBackByName()
     {
-        NewRecord();
         string name = "test-" + Guid.NewGuid().ToString("N");
-        Host first = LicensedHost();
-        OnUi(() =>
+        WithHost((first, record) => OnUi(() =>
         {
             Host.DorvoLorSettings settings = first.Settings;
             settings.MaxSoundVol = 99;
             settings.NoteDuration = 42;
             first.Settings = settings;
             first.SerializeSettings(name);
-            first.JTClose(0);
-        });
+        }));
         Host second = OnUi(() =>
         {
             var host = new Host();
@@ -233,5 +254,134 @@ public class DorvoLorTests
         OnUi(() => second.JTClose(0));
         Assert.Equal(99, loaded.MaxSoundVol);
         Assert.Equal(42, loaded.NoteDuration);
+    }
+
+    static T Field<T>(object owner, string name) =>
+        (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+
+    // Clicks a button the way a user does: its tab is brought to the front first.
+    static void Click(Button button)
+    {
+        for (Control c = button; c != null; c = c.Parent)
+        {
+            if (c is TabPage page)
+                ((TabControl)page.Parent).SelectedTab = page;
+        }
+        button.PerformClick();
+    }
+
+    static void SendHotkey(MainForm form, int id)
+    {
+        Message message = Message.Create(form.Handle, 0x0312, (IntPtr)id, IntPtr.Zero);
+        typeof(MainForm).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { message });
+    }
+
+    [Fact]
+    public void HotkeysSetInTheHotkeyDialogRunTheirActionsOnWmHotkey()
+    {
+        WithHost((host, record) =>
+        {
+            MainForm form = host.Instance;
+            AfterChime(record);
+            OnUi(() =>
+            {
+                using (var dialog = new HotkeyForm(form, Field<System.Collections.Generic.Dictionary<int, GlobalHotkey>>(form, "HotkeyMap")))
+                {
+                    foreach (HotkeyUserControl row in dialog.Controls[0].Controls)
+                    {
+                        Keys keys = row.HotkeyAction == "MuteButton" ? Keys.Control | Keys.M
+                            : row.HotkeyAction == ApplicationConstants.Center ? Keys.Control | Keys.Alt | Keys.C : Keys.None;
+                        if (keys == Keys.None)
+                            continue;
+                        HotkeyTextBox box = row.Controls.OfType<HotkeyTextBox>().Single();
+                        box.ReceiveKeyDown(new KeyEventArgs(keys));
+                        box.ReceiveKeyUp(row.HotkeyAction, new KeyEventArgs(keys & Keys.KeyCode));
+                    }
+                }
+            });
+            int mute = HotkeyForm.HotkeyRegister.Values.Single(h => h.Name == "MuteButton").ID;
+            OnUi(() => SendHotkey(form, mute));
+            Assert.True(OnUi(() => Field<bool>(form, "IsPaused")));
+            OnUi(() => SendHotkey(form, mute));
+            Assert.False(OnUi(() => Field<bool>(form, "IsPaused")));
+
+            foreach (double price in new[] { 100, 101 })
+            {
+                OnUi(() => host.JTUpdateL1Data(price, 5, price - 0.25, price, 1));
+                Thread.Sleep(600);
+            }
+            Played(record, lines => lines.Count(IsNoteOn) == 2);
+            Assert.NotEqual(Pitch.C4, OnUi(() => Field<Pitch>(form, "BasePitch")));
+            int center = OnUi(() => new GlobalHotkey("CTRL+ALT+C", form.Handle, ApplicationConstants.Center).ID);
+            OnUi(() => SendHotkey(form, center));
+            Assert.Equal(Pitch.C4, OnUi(() => Field<Pitch>(form, "BasePitch")));
+        });
+    }
+
+    [Fact]
+    public void AudioEditorProfilesAreSavedPickedOverwrittenAndDeleted()
+    {
+        string name = "test-" + Guid.NewGuid().ToString("N");
+        Func<int> savedNoteDuration = () =>
+            SettingsHandler.OpenSettingsFromXml().SettingsList.Single(p => p.SettingsName == name).NoteDuration;
+        WithHost((host, record) =>
+        {
+            MainForm form = host.Instance;
+            OnUi(() =>
+            {
+                form.NoteDuration = 40;
+                // "Save" asks for the profile's name.
+                form.BeginInvoke((MethodInvoker)(() =>
+                {
+                    Form prompt = Application.OpenForms.Cast<Form>().Single(f => f.Text == "Save");
+                    prompt.Controls.OfType<TextBox>().Single().Text = name;
+                    prompt.Close();
+                }));
+                Click(Field<Button>(form, "removeHotkeyButton"));
+            });
+            Assert.Equal(40, savedNoteDuration());
+
+            OnUi(() =>
+            {
+                form.NoteDuration = 70;
+                ComboBox profiles = Field<ComboBox>(form, "settingsComboBox");
+                profiles.SelectedItem = "Default";
+                profiles.SelectedItem = name;
+            });
+            Assert.Equal(40, OnUi(() => form.NoteDuration));
+
+            // The button captioned "Delete" saves over the picked profile, the one captioned "Reset" deletes it.
+            OnUi(() =>
+            {
+                form.NoteDuration = 55;
+                Click(Field<Button>(form, "removeSettingsButton"));
+            });
+            Assert.Equal(55, savedNoteDuration());
+            OnUi(() => Click(Field<Button>(form, "loadSettingsButton")));
+            Assert.DoesNotContain(SettingsHandler.OpenSettingsFromXml().SettingsList, p => p.SettingsName == name);
+        });
+    }
+
+    [Fact]
+    public void ClickingAnAlertCellAddsItsPriceToTheAlerts()
+    {
+        WithHost((host, record) =>
+        {
+            MainForm form = host.Instance;
+            double price = OnUi(() =>
+            {
+                DataGridViewRow row = Field<DataGridView>(form, "priceGrid").Rows[10];
+                row.Cells["ColumnAlert"].Value = true;
+                return (double)row.Cells["ColumnPrice"].Value;
+            });
+            Assert.Contains(price, form.AlertsList);
+        });
+    }
+
+    [Fact]
+    public void AMadeUpKeyIsNotValidated()
+    {
+        // The keyset in the settings is a placeholder, so no key gets as far as the licence server.
+        Assert.Equal(-1, new License().ValidateKey("AAAAA-BBBBB-CCCCC-DDDDD"));
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using System.Net;
 using System.Windows.Forms;
 using DorvoLor.Lib.Properties;
 using ZenvoRix.InstallKey.ClientSide;
@@ -10,7 +9,7 @@ namespace DorvoLor.Lib
     /// <summary>
     /// The licence logic behind PsLicense, LicenseForm and KeyEntry, over the ZenvoRix client licence built
     /// from the keyset in the settings. Results of ValidateKey: 1 valid, 0 the key does not fit the keyset,
-    /// 2 refused by the licence server, -1 the server could not be asked.
+    /// 2 refused by the licence server, -1 not checked (no valid keyset, or the server could not be asked).
     /// </summary>
     public class License
     {
@@ -76,20 +75,21 @@ namespace DorvoLor.Lib
         /// </summary>
         public int ValidateKey(string key)
         {
-            ClientLicense clientLicense = GetClientLicense();
-            if (!clientLicense.DoesInstallKeyMatchKeyset(key))
-                return 0;
             try
             {
+                ClientLicense clientLicense = GetClientLicense();
+                if (!clientLicense.DoesInstallKeyMatchKeyset(key))
+                    return 0;
                 return clientLicense.ValidateAgainstServer(key) == EnumValidationStatus.OK ? 1 : 2;
-            }
-            catch (WebException)
-            {
-                return -1;
             }
             catch (System.Web.Services.Protocols.SoapException)
             {
                 return 2;
+            }
+            catch (Exception)
+            {
+                // No valid keyset here, or the server could not be asked: the key is not validated.
+                return -1;
             }
         }
 
@@ -102,7 +102,7 @@ namespace DorvoLor.Lib
                     message = "The key is not a key of this product.";
                     break;
                 case -1:
-                    message = "The licence server could not be reached.";
+                    message = "The key could not be checked with the licence server.";
                     break;
                 default:
                     message = "The licence server refused the key.";

@@ -718,13 +718,14 @@ namespace DorvoLor.Lib
             }
         }
         /// <summary>
-        /// The hotkey dialog is created and disposed without being shown, and the map is read back
-        /// from the static HotkeyRegister.
+        /// The hotkey dialog is shown modally, and the map is read back from the static
+        /// HotkeyRegister.
         /// </summary>
         private void OnHotkeyMenuClick(object sender, EventArgs e)
         {
             using (HotkeyForm innerForm = new HotkeyForm(this, HotkeyMap))
             {
+                innerForm.ShowDialog(this);
                 HotkeyMap = HotkeyForm.HotkeyRegister;
             }
         }
