@@ -104,6 +104,7 @@ public sealed class PsLicense
             // Updated only after Validate returns without throwing. The time comes from the client
             // licence's time provider, not the local clock.
             lastChecked = clientLicense.TimeProvider.GetUtcNow();
+            licensed = flag;
             if (flag)
                 ApplyLicense(license);
             else
