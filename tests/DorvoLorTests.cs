@@ -165,6 +165,7 @@ public class DorvoLorTests
         finally
         {
             OnUi(() => host.JTClose(0));
+            File.Delete(record);
         }
     }
 
