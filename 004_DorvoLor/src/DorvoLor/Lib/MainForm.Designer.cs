@@ -254,9 +254,9 @@ namespace DorvoLor.Lib
             // symbolColumn
             // 
             this.symbolColumn.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.None;
-            this.symbolColumn.DataPropertyName = "Symbol";
-            this.symbolColumn.HeaderText = "Symbol";
-            this.symbolColumn.Name = "InstrumentSymbol";
+            this.symbolColumn.DataPropertyName = "Price";
+            this.symbolColumn.HeaderText = "Price";
+            this.symbolColumn.Name = "ColumnPrice";
             this.symbolColumn.ReadOnly = true;
             this.symbolColumn.Width = 80;
             // 
@@ -274,13 +274,13 @@ namespace DorvoLor.Lib
             // selectedColumn
             // 
             this.selectedColumn.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.DisplayedCellsExceptHeader;
-            this.selectedColumn.DataPropertyName = "SoundOff";
+            this.selectedColumn.DataPropertyName = "Alert";
             dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             dataGridViewCellStyle3.NullValue = false;
             dataGridViewCellStyle3.SelectionBackColor = System.Drawing.Color.OrangeRed;
             this.selectedColumn.DefaultCellStyle = dataGridViewCellStyle3;
             this.selectedColumn.HeaderText = "";
-            this.selectedColumn.Name = "SoundOff";
+            this.selectedColumn.Name = "ColumnAlert";
             this.selectedColumn.ToolTipText = "Toggle Sound";
             this.selectedColumn.Width = 5;
             // 
@@ -498,10 +498,10 @@ namespace DorvoLor.Lib
                             }
                         }
 
-                        if (settingsStore.hw() != userOptions.VolumeMode)
+                        if (settingsStore.GetVolumeMode() != userOptions.VolumeMode)
                         {
-                            settingsStore.ii();
-                            settingsStore.hx(userOptions.VolumeMode);
+                            settingsStore.Reset();
+                            settingsStore.SetVolumeMode(userOptions.VolumeMode);
                         }
                     }
                     catch (Exception ex)
@@ -612,7 +612,7 @@ namespace DorvoLor.Lib
             // 
             // muteButton
             // 
-            this.muteButton.Image = ((System.Drawing.Image)(IconProvider.na()));
+            this.muteButton.Image = ((System.Drawing.Image)(IconProvider.MuteOn()));
             this.muteButton.Location = new System.Drawing.Point(193, 589);
             this.muteButton.Name = "btnResetMaster";
             this.muteButton.Size = new System.Drawing.Size(32, 31);
@@ -1381,7 +1381,7 @@ namespace DorvoLor.Lib
             // muteToolButton
             // 
             this.muteToolButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.muteToolButton.Image = ((System.Drawing.Image)(IconProvider.na()));
+            this.muteToolButton.Image = ((System.Drawing.Image)(IconProvider.MuteOn()));
             this.muteToolButton.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.muteToolButton.Name = "Mute";
             this.muteToolButton.Size = new System.Drawing.Size(23, 22);
@@ -1792,7 +1792,7 @@ namespace DorvoLor.Lib
                             {
                                 if (timeBasedVolume && (int)userOptions.VolumeMode >= 4)
                                 {
-                                    settingsStore.ih();
+                                    settingsStore.RemoveExpired();
                                 }
 
                                 if (cooldownSeconds >= 10)
