@@ -71,12 +71,14 @@ public class FinalTests
     private static int ClosingBoxes(Action action)
     {
         HashSet<Form> closed = new HashSet<Form>();
+        // Windows that other tests left open are not the boxes counted here.
+        Form[] before = Application.OpenForms.Cast<Form>().ToArray();
         using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 })
         {
             // The timer ticks inside the box's modal loop, on the thread that opened it.
             timer.Tick += (sender, e) =>
             {
-                foreach (Form form in Application.OpenForms.Cast<Form>().Where(form => !form.InvokeRequired).ToArray())
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(form => !form.InvokeRequired && !before.Contains(form)).ToArray())
                 {
                     closed.Add(form);
                     form.Close();
