@@ -9,7 +9,7 @@ using Xunit;
 public class QualaViaTests
 {
     // The host's side of the ladder: the seven interfaces the indicators implement.
-    class Host : IIJTWindowControl, IJTDataInterface, IJTAccountInterface, IJTTradingInterface, IJTPersistence, IJTPlatformData, IJTDebugger
+    internal class Host : IIJTWindowControl, IJTDataInterface, IJTAccountInterface, IJTTradingInterface, IJTPersistence, IJTPlatformData, IJTDebugger
     {
         public double Tick = 0.25;
         public List<JTDepthRow> Asks = new List<JTDepthRow>(), Bids = new List<JTDepthRow>();
@@ -59,11 +59,11 @@ public class QualaViaTests
 
     const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
 
-    static object Get(object o, string field) { return o.GetType().GetField(field, Any).GetValue(o); }
-    static object Call(object o, string method, params object[] args) { return o.GetType().GetMethod(method, Any).Invoke(o, args); }
+    internal static object Get(object o, string field) { return o.GetType().GetField(field, Any).GetValue(o); }
+    internal static object Call(object o, string method, params object[] args) { return o.GetType().GetMethod(method, Any).Invoke(o, args); }
 
     // Opens the ladder the way the indicators do, at an opening price of 100.
-    static JTDepthAndSales Open(Host host)
+    internal static JTDepthAndSales Open(Host host)
     {
         var ladder = new JTDepthAndSales("ES 12-26", host, host, host, host, host, host, "56768", "host", true, host);
         ladder.SetUpGrid(100.0);

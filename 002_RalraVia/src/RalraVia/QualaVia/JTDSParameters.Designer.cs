@@ -222,7 +222,7 @@ namespace RalraVia.QualaVia
 
             footerHeightUpDown.Maximum = 100;
             Controls.Add(mainTabs);
-            ClientSize = new Size(560, 330);
+            ClientSize = new Size(620, 330);
             FormBorderStyle = FormBorderStyle.FixedToolWindow;
             Icon = (Icon)resources.GetObject("$this.Icon");
             KeyPreview = true;
@@ -241,7 +241,7 @@ namespace RalraVia.QualaVia
         /// </summary>
         private static void AddRow(TabPage tab, string caption, params Control[] controls)
         {
-            FlowLayoutPanel row = new FlowLayoutPanel { Size = new Size(265, 28) };
+            FlowLayoutPanel row = new FlowLayoutPanel { Size = new Size(290, 28) };
             if (caption != null)
                 row.Controls.Add(new Label { Text = caption, Size = new Size(125, 23), TextAlign = ContentAlignment.MiddleLeft });
             row.Controls.AddRange(controls);
@@ -283,7 +283,7 @@ namespace RalraVia.QualaVia
         private void AddColor(string caption, Button swatch, Label name, EventHandler click)
         {
             swatch.Size = new Size(40, 23);
-            name.Size = new Size(90, 23);
+            name.Size = new Size(100, 23);
             name.TextAlign = ContentAlignment.MiddleLeft;
             AddRow(colorsTab, caption, swatch, name);
             swatch.Click += click;

@@ -146,6 +146,8 @@ namespace RalraVia.QualaVia
                     forms.Remove(scheme);
                     SaveGridCollection(forms);
                 }
+                // This window's list drops it too; the other windows drop it on the notice below.
+                gridDataByKey.Remove(scheme);
                 // Deleting the scheme in use switches this window to "Default" before other
                 // windows are told about the deletion.
                 if (currentSchemeName == scheme)
