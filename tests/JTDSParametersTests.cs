@@ -6,9 +6,6 @@ using RalraVia.QualaVia;
 using Xunit;
 using static QualaViaTests;
 
-// The windows of one process share one message loop under Mono: the tests run one at a time.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 public class JTDSParametersTests
 {
     // Opens a ladder and its settings dialog the way the toolbar's settings button does.

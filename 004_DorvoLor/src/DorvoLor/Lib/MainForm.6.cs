@@ -12,11 +12,7 @@ using System.Media;
 using System.Linq;
 using System.Xml.Linq;
 using System.Web.Services.Protocols;
-using NAudio;
-using NAudio.Wave;
-using NAudio.Mixer;
 using System.Management;
-using RalveVex;
 
 namespace DorvoLor.Lib
 {
@@ -195,8 +191,12 @@ namespace DorvoLor.Lib
         // Handlers are detached before the workers and timers are disposed, so no event reaches a
         // half torn-down form.
         alertTimer.Elapsed -= new ElapsedEventHandler(AlertTimerElapsed);
-        abortableWorker.DoWork -= new System.ComponentModel.DoWorkEventHandler(RunLicenseCheck);
-        abortableWorker.RunWorkerCompleted -= new System.ComponentModel.RunWorkerCompletedEventHandler(OnLicenseCheckCompleted);
+        // The licence worker exists only when a check was started by this window.
+        if (abortableWorker != null)
+        {
+          abortableWorker.DoWork -= new System.ComponentModel.DoWorkEventHandler(RunLicenseCheck);
+          abortableWorker.RunWorkerCompleted -= new System.ComponentModel.RunWorkerCompletedEventHandler(OnLicenseCheckCompleted);
+        }
 
         settingsComboBox.SelectedIndexChanged -= new EventHandler(LoadSelectedSettings);
         priceGrid.CellValueChanged -= new DataGridViewCellEventHandler(OnPriceCellClick);
@@ -306,7 +306,7 @@ namespace DorvoLor.Lib
     {
       // The switch key is the two selected texts joined, e.g. "C" and "F#" give "CF#". A null
       // selection counts as empty text.
-      string allOptions = String.Concat((string)all.SelectedItem, (string)leftInstrumentCombo.SelectedItem);
+      string allOptions = String.Concat((string)leftSpeakerCombo.SelectedItem, (string)leftInstrumentCombo.SelectedItem);
       // With channels disabled the mapping is fixed at 3/3, whatever the selections are.
       if (!enableChannelsCheckBox.Checked)
       {
@@ -426,7 +426,7 @@ namespace DorvoLor.Lib
 
     #region Set Settings Controls
 
-    private void ApplySettings(SettingsHandler.SettingsCollection settingsObject)
+    internal void ApplySettings(SettingsHandler.SettingsCollection settingsObject)
     {
       try
       {
