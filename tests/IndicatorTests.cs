@@ -108,6 +108,9 @@ public class IndicatorTests
     {
         Type client = typeof(JT_v5_STape).Assembly.GetType("AssemblyBridge.LicenseClient");
         var bytes = (byte[])client.GetField("embeddedAssembly", Private).GetValue(null);
+        // A copy loaded from bytes has no kernel32 map of its own; under Mono it finds the stand-in's OutputDebugString once Final
+        // as the tests load it (with Final.dll.config beside it) has resolved it.
+        typeof(Final.Licensing.LicenseCheck).GetMethod("ODS", Private).Invoke(null, new object[] { "", new object[0] });
         // Behind License.MachineId, whose WMI query Mono lacks: what the first construction sets from it and the embedded bytes.
         client.GetField("machineInfo", Private).SetValue(null, Environment.MachineName + "\tid");
         client.GetField("loaderType", Private).SetValue(null, Assembly.Load(bytes).GetType("Final.Licensing.LicenseCheck", true));
