@@ -176,8 +176,8 @@ public class QualaViaTests
         var click = new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 1,
             cell.X + cell.Width / 2, cell.Y + (int)Get(grid, "scrollOffset") + cell.Height / 2, 0);
         Call(grid, "HandleMouseDown", grid, click);
-        // Below the ask the default order type is a stop, sent in the stop price.
-        Assert.Equal("True Stop limit 0 stop 100", host.Order);
+        // Below the ask the default order type is a limit, sent in the limit price.
+        Assert.Equal("True Limit limit 100 stop 0", host.Order);
         ladder.Dispose();
     }
 }

@@ -340,14 +340,14 @@ namespace RalraVia.QualaVia
             if (isBuy == true)
             {
                 // Default (AUTO) chooses the type from where the price sits against the ask. With
-                // the ask at 100.25, a buy at 100.00 becomes Stop and a buy at 100.50 stays Limit.
+                // the ask at 100.25, a buy at 100.50 becomes Stop and a buy at 100.00 stays Limit.
                 // If the ask or the price is zero, the order stays Limit.
                 if (orderType == "Default")
                 {
                     // Physical order management.
                     orderType = "Limit";
                     
-                    if (price <= askPrice && askPrice != 0 && price != 0)
+                    if (price > askPrice && askPrice != 0 && price != 0)
                     {
                         orderType = "Stop";
                     }
@@ -361,10 +361,10 @@ namespace RalraVia.QualaVia
                     // Physical order management.
                     orderType = "Limit";
                     
-                    // Sell side mirror of the buy rule. With the bid at 100.00, a sell at 100.25
-                    // becomes Stop and a sell at 99.75 stays Limit. If the bid or the price is
+                    // Sell side mirror of the buy rule. With the bid at 100.00, a sell at 99.75
+                    // becomes Stop and a sell at 100.25 stays Limit. If the bid or the price is
                     // zero, the order stays Limit.
-                    if (price >= bidPrice && bidPrice != 0 && price != 0)
+                    if (price < bidPrice && bidPrice != 0 && price != 0)
                     {
                         orderType = "Stop";
                     }

@@ -163,11 +163,10 @@ namespace NinjaTrader.NinjaScript.Indicators
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string GetInstallDirectory()
         {
-            // The 64-bit install runs from bin64, so the executable path follows the process
-            // bitness.
-            string file = Globals.InstallDir + "/bin/NinjaTrader.exe";
+            // The 64-bit install runs from bin64, so the folder follows the process bitness.
+            string file = Globals.InstallDir + "/bin";
             if (Environment.Is64BitProcess)
-                file = Globals.InstallDir + "/bin64/NinjaTrader.exe";
+                file = Globals.InstallDir + "/bin64";
 
             return file;
         }
@@ -869,6 +868,7 @@ namespace NinjaTrader.NinjaScript.Indicators
                 case "StopLimit":
                     orderType = OrderType.StopLimit;
                     break;
+                case "Stop":
                 case "StopMarket":
                     orderType = OrderType.StopMarket;
                     break;

@@ -1,0 +1,115 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using NinjaTrader.Cbi;
+using NinjaTrader.Data;
+using NinjaTrader.Gui.Chart;
+using NinjaTrader.NinjaScript;
+using NinjaTrader.NinjaScript.Indicators;
+using RalraVia.QualaVia;
+using Xunit;
+
+// Order entry on the ladder of JT_v5_DepthSales, through the indicator to the NinjaTrader stand-in's account.
+public class TradingTests : IDisposable
+{
+    const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+
+    // The indicator shows accounts whose names carry its tag.
+    readonly Account account = new Account { Name = "Sim ACCOUNT_NAME_TAG_A" };
+    readonly JT_v5_DepthSales indicator = new JT_v5_DepthSales { DisplaySchemeV5 = "Default" };
+    readonly JTDepthAndSales ladder;
+    readonly JTGrid grid;
+
+    static object Get(object o, string field) { return o.GetType().GetField(field, Any).GetValue(o); }
+    static object Call(object o, string method, params object[] args) { return o.GetType().GetMethod(method, Any).Invoke(o, args); }
+
+    public TradingTests()
+    {
+        Account.Accounts.Add(account);
+        // Direct routing to the account is a licensed feature: the state that licence sets.
+        indicator.NTDirect = true;
+        indicator.Bars = new Bars(Instrument.GetInstrument("ES 12-26"));
+        indicator.ChartControl = new ChartControl();
+        foreach (State state in new[] { State.SetDefaults, State.Configure, State.DataLoaded, State.Historical })
+            indicator.SetState(state);
+        indicator.Bars.Add(new DateTime(2026, 12, 14, 9, 30, 0), 4500, 4501, 4499.5, 4500.5, 100, true);
+        indicator.RaiseBarUpdate(true);
+        indicator.SetState(State.Transition);
+        indicator.SetState(State.Realtime);
+        ladder = (JTDepthAndSales)Get(indicator, "priceStrip");
+        grid = (JTGrid)Get(ladder, "jtGrid");
+        // Behind the licence check: the state a passed check leaves.
+        typeof(JTDepthAndSales).GetField("licensed", Any).SetValue(ladder, true);
+        typeof(JTDepthAndSales).GetField("licenseCheckPending", Any).SetValue(ladder, false);
+        // Bid and ask, as the hidden level-one type ids the ladder compares with.
+        indicator.RaiseMarketData(new MarketDataEventArgs { MarketDataType = (MarketDataType)57668, Time = DateTime.Now, Price = 4500.25, Volume = 5 });
+        indicator.RaiseMarketData(new MarketDataEventArgs { MarketDataType = (MarketDataType)57658, Time = DateTime.Now, Price = 4500.5, Volume = 5 });
+    }
+
+    public void Dispose()
+    {
+        indicator.SetState(State.Terminated);
+        Account.Accounts.Remove(account);
+    }
+
+    void Click(string handler, double price, int column, MouseButtons button = MouseButtons.Left)
+    {
+        int row = (int)Call(grid, "GetRowFromPrice", price);
+        var cell = ((JTCell[,])Get(grid, "cells"))[row, grid.Data.ColumnPositions[column] - 1].Coordinates;
+        Call(grid, handler, grid, new MouseEventArgs(button, 1, cell.X + cell.Width / 2, cell.Y + (int)Get(grid, "scrollOffset") + cell.Height / 2, 0));
+    }
+
+    static string Describe(Order order)
+    {
+        return order.OrderAction + " " + order.OrderType + " " + order.Quantity + " limit " + order.LimitPrice + " stop " + order.StopPrice + " " + order.OrderState;
+    }
+
+    [Fact]
+    public void ALadderClickPlacesALimitOrderThatMovesAndCancelsAtItsPrice()
+    {
+        // A click in the bid column below the ask buys at a limit.
+        Click("HandleMouseDown", 4500.0, 5);
+        Order order = account.Orders.Single();
+        Assert.Equal("Buy Limit 10 limit 4500 stop 0 Working", Describe(order));
+
+        // The ladder compares the indicator's order types and states with hidden ids: the ids a decoded build's text matches.
+        foreach (OrderList entry in ladder.OrderList)
+        {
+            entry.OrderType = StringTable.Get(56542);
+            entry.OrderState = StringTable.Get(54440);
+        }
+        // A click on the order's price picks it up, a second click puts it down.
+        Click("HandleMouseClick", 4500.0, 1);
+        Click("HandleMouseClick", 4499.75, 1);
+        Assert.Equal("Buy Limit 10 limit 4499.75 stop 0 Working", Describe(order));
+
+        // A right click in the order column cancels the orders at that price.
+        Click("HandleMouseClick", 4499.75, 2, MouseButtons.Right);
+        Assert.Equal(OrderState.Cancelled, order.OrderState);
+        Assert.Empty(grid.OrderStructure);
+
+        // Above the ask a buy is a stop, sent in its stop price.
+        Click("HandleMouseDown", 4501.0, 5);
+        Assert.Equal("Buy StopMarket 10 limit 0 stop 4501 Working", Describe(account.Orders.Last()));
+    }
+
+    [Fact]
+    public void AFillShowsThePositionAndFlattenClosesIt()
+    {
+        var position = new Position { Instrument = indicator.Instrument };
+        account.RaisePositionUpdate(new PositionEventArgs { Position = position, MarketPosition = MarketPosition.Long, Quantity = 2, AveragePrice = 4500.25, Operation = Operation.Add });
+        Assert.Equal("True 2 4500.25", grid.PositionDirection + " " + grid.PositionVolume + " " + grid.PositionPrice);
+        Assert.Equal("+2", ((TextBox)Get(grid.JTTradingInterface, "textBoxPosition")).Text);
+
+        Call(grid.JTTradingInterface, "FlattenButton");
+        Order exit = account.Orders.Single();
+        Assert.Equal("Sell 2", exit.OrderAction + " " + exit.Quantity);
+
+        // The host fills it.
+        account.RaiseOrderUpdate(new OrderEventArgs { Order = exit, OrderState = OrderState.Filled, Quantity = 2, Filled = 2, AverageFillPrice = 4500.25 });
+        account.RaisePositionUpdate(new PositionEventArgs { Position = position, MarketPosition = MarketPosition.Long, Operation = Operation.Remove });
+        Assert.False((bool)Get(ladder, "hasPosition"));
+        Assert.Equal("0", ((TextBox)Get(grid.JTTradingInterface, "textBoxPosition")).Text);
+    }
+}
