@@ -50,6 +50,7 @@ public class TradingTests : IDisposable
     public void Dispose()
     {
         indicator.SetState(State.Terminated);
+        ladder.Dispose();
         Account.Accounts.Remove(account);
     }
 
