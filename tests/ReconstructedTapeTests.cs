@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
+using System.IO;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -123,5 +124,28 @@ public class ReconstructedTapeTests
         Assert.Equal(saves + 1, host.Saves);
         Assert.False(host.Settings.ReconstructTrades);
         tape.CloseView();
+    }
+
+    [Fact]
+    public void WithTheSoundWindowOnATradeReachesTheMidiDevice()
+    {
+        string record = Path.Combine(Path.GetTempPath(), "winmm-" + Guid.NewGuid().ToString("N") + ".txt");
+        Environment.SetEnvironmentVariable("WINMM_RECORD", record);
+        // The sound window begins behind its own licence check too: the state a passed check sets.
+        Type psLicense = typeof(DorvoLor.Wrapper.Host).Assembly.GetType("DorvoLor.Lib.PsLicense");
+        psLicense.GetField("licensed", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, true);
+        psLicense.GetField("lastChecked", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, DateTime.UtcNow);
+        var host = new ReconstructedTapeHost();
+        host.Defaults.PSWindowState = true;
+        var tape = Start(host);
+        Pump(2500);
+        File.Delete(record);
+        tape.OnLevelOne(Last, DateTime.Now, 101, 5);
+        Pump(1500);
+        string[] played = File.Exists(record) ? File.ReadAllLines(record) : new string[0];
+        tape.CloseView();
+        File.Delete(record);
+        // The start chime is over and cleared: what the device got since is the trade's note on (status 9n, velocity not 0).
+        Assert.Contains(played, line => line[6] == '9' && line.Substring(2, 2) != "00");
     }
 }

@@ -208,6 +208,11 @@ namespace RalraVia.ReconstructedTapeV5
                     return;
                 }
                 consolidator.PSHost = new DorvoLor.Wrapper.Host();
+                // Sound settings that the window never saved hold no values yet: its own are taken.
+                if (consolidator.PSSettings.Options == null)
+                {
+                    consolidator.SaveDorvoLorSettings();
+                }
                 consolidator.PSHost.PSSettingsChanged += OnSoundSettingsChanged;
                 consolidator.InitializeDorvoLor();
             }
