@@ -6,26 +6,41 @@ using RalraVia.QualaVia;
 using Xunit;
 using static QualaViaTests;
 
-public class JTDSParametersTests
+public class JTDSParametersTests : IDisposable
 {
+    JTDepthAndSales ladder;
+
     // Opens a ladder and its settings dialog the way the toolbar's settings button does.
-    static JTDSParameters OpenSettings(Host host, out JTGrid grid)
+    JTDSParameters OpenSettings(Host host, out JTGrid grid)
     {
-        grid = (JTGrid)Get(Open(host), "jtGrid");
+        ladder = Open(host);
+        grid = (JTGrid)Get(ladder, "jtGrid");
         grid.LaunchSettingsWindow();
         return (JTDSParameters)Get(grid, "depthParameters");
     }
 
+    // Closing the ladder closes its settings dialog too.
+    public void Dispose() { ladder.Dispose(); }
+
     static T Control<T>(JTDSParameters dialog, string name) { return (T)Get(dialog, name); }
 
     // Acts on the next modal window (a colour, scheme-name, key or message dialog) once it shows.
+    // A modal window still open two seconds later (a message the test did not expect) is
+    // cancelled, so the test fails instead of hanging.
     static void OnModal(Action<Form> act)
     {
         var timer = new Timer { Interval = 20 };
+        int ticks = 0;
         timer.Tick += (s, e) =>
         {
             foreach (Form form in Application.OpenForms)
-                if (form.Modal) { timer.Stop(); act(form); return; }
+                if (form.Modal)
+                {
+                    if (act != null) { Action<Form> answer = act; act = null; answer(form); }
+                    else if (++ticks > 100) { timer.Stop(); form.DialogResult = DialogResult.Cancel; }
+                    return;
+                }
+            if (act == null) timer.Stop();
         };
         timer.Start();
     }
@@ -46,7 +61,6 @@ public class JTDSParametersTests
         Assert.Equal(grid.Data.GridLineColor.GetColor().ToArgb(), Control<Button>(dialog, "exportClearButton").BackColor.ToArgb());
         Assert.Equal(grid.Data.ColumnPositions[7] != 0, Control<CheckBox>(dialog, "column7CheckBox").Checked);
         Assert.Equal(grid.Data.ShortcutDictionary.Count, Control<ListView>(dialog, "shortcutList").Items.Count);
-        dialog.Close();
     }
 
     [Fact]
@@ -66,7 +80,6 @@ public class JTDSParametersTests
         Assert.Equal(0, host.CurrentAppearance.ColumnPositions[3]);
         Control<CheckBox>(dialog, "column3CheckBox").Checked = true;
         Assert.NotEqual(0, grid.Data.ColumnPositions[3]);
-        dialog.Close();
     }
 
     [Fact]
@@ -92,7 +105,6 @@ public class JTDSParametersTests
         Assert.False(grid.GridSchemes.ContainsKey(mine));
         Assert.Equal("Default", grid.DisplaySchemeName);
         Assert.DoesNotContain(mine, schemes.Items.Cast<string>());
-        dialog.Close();
     }
 
     [Fact]
@@ -119,6 +131,5 @@ public class JTDSParametersTests
         Call(grid, "OnKeyDown", new KeyEventArgs(Keys.T));
         Call(grid, "OnKeyUp", new KeyEventArgs(Keys.T));
         Assert.NotEqual(armed, armButton.Checked);
-        dialog.Close();
     }
 }
