@@ -112,9 +112,9 @@ public class DorvoLorTests
         return control;
     });
 
-    static T OnUi<T>(Func<T> call) => (T)Ui.Value.Invoke(call);
+    internal static T OnUi<T>(Func<T> call) => (T)Ui.Value.Invoke(call);
 
-    static void OnUi(Action call) => Ui.Value.Invoke(call);
+    internal static void OnUi(Action call) => Ui.Value.Invoke(call);
 
     static string NewRecord()
     {

@@ -137,13 +137,14 @@ public class ReconstructedTapeTests
         psLicense.GetField("lastChecked", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, DateTime.UtcNow);
         var host = new ReconstructedTapeHost();
         host.Defaults.PSWindowState = true;
-        var tape = Start(host);
-        Pump(2500);
+        // On the sound window tests' UI thread: under Mono one thread runs the windows that scroll.
+        var tape = DorvoLorTests.OnUi(() => Start(host));
+        Thread.Sleep(2500);
         File.Delete(record);
-        tape.OnLevelOne(Last, DateTime.Now, 101, 5);
-        Pump(1500);
+        DorvoLorTests.OnUi(() => tape.OnLevelOne(Last, DateTime.Now, 101, 5));
+        Thread.Sleep(1500);
         string[] played = File.Exists(record) ? File.ReadAllLines(record) : new string[0];
-        tape.CloseView();
+        DorvoLorTests.OnUi(() => tape.CloseView());
         File.Delete(record);
         // The start chime is over and cleared: what the device got since is the trade's note on (status 9n, velocity not 0).
         Assert.Contains(played, line => line[6] == '9' && line.Substring(2, 2) != "00");
