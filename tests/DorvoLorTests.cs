@@ -12,6 +12,17 @@ using Control = System.Windows.Forms.Control;
 using Message = System.Windows.Forms.Message;
 using Xunit;
 
+// The sound window's UI thread pumps X events without pause; under Mono another thread's window that waits for one of
+// them (a scroll waits for its GraphicsExpose) could hang. So its users form one collection, and the thread ends with it.
+[CollectionDefinition("Sound window")]
+public class SoundWindowCollection : ICollectionFixture<SoundWindowThread> { }
+
+public class SoundWindowThread : IDisposable
+{
+    public void Dispose() => DorvoLorTests.EndUi();
+}
+
+[Collection("Sound window")]
 public class DorvoLorTests
 {
     static readonly Assembly DorvoLor = typeof(OutputDevice).Assembly;
@@ -115,6 +126,12 @@ public class DorvoLorTests
     internal static T OnUi<T>(Func<T> call) => (T)Ui.Value.Invoke(call);
 
     internal static void OnUi(Action call) => Ui.Value.Invoke(call);
+
+    internal static void EndUi()
+    {
+        if (Ui.IsValueCreated)
+            OnUi(Application.ExitThread);
+    }
 
     static string NewRecord()
     {

@@ -34,7 +34,7 @@ public class JTDSParametersTests : IDisposable
         timer.Tick += (s, e) =>
         {
             foreach (Form form in Application.OpenForms)
-                if (form.Modal)
+                if (form.Modal && form.Visible && !form.InvokeRequired)
                 {
                     if (act != null) { Action<Form> answer = act; act = null; answer(form); }
                     else if (++ticks > 100) { timer.Stop(); form.DialogResult = DialogResult.Cancel; }

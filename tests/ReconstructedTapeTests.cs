@@ -38,6 +38,7 @@ public class ReconstructedTapeHost : IJTRTData, IJTRTAlert, IJTRTPersistence, IJ
     public JTDorvoLorSettingsWrapper PSSettings { get; set; }
 }
 
+[Collection("Sound window")]
 public class ReconstructedTapeTests
 {
     static readonly string Ask = StringTable.Get(57658), Bid = StringTable.Get(57668), Last = StringTable.Get(57678);
