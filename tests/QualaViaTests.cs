@@ -9,7 +9,7 @@ using Xunit;
 public class QualaViaTests
 {
     // The host's side of the ladder: the seven interfaces the indicators implement.
-    class Host : IIJTWindowControl, IJTDataInterface, IJTAccountInterface, IJTTradingInterface, IJTPersistence, IJTPlatformData, IJTDebugger
+    internal class Host : IIJTWindowControl, IJTDataInterface, IJTAccountInterface, IJTTradingInterface, IJTPersistence, IJTPlatformData, IJTDebugger
     {
         public double Tick = 0.25;
         public List<JTDepthRow> Asks = new List<JTDepthRow>(), Bids = new List<JTDepthRow>();
@@ -61,13 +61,13 @@ public class QualaViaTests
         public void OrderCancelAPI(string myToken) { }
     }
 
-    const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+    internal const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
 
-    static object Get(object o, string field) { return o.GetType().GetField(field, Any).GetValue(o); }
-    static object Call(object o, string method, params object[] args) { return o.GetType().GetMethod(method, Any).Invoke(o, args); }
+    internal static object Get(object o, string field) { return o.GetType().GetField(field, Any).GetValue(o); }
+    internal static object Call(object o, string method, params object[] args) { return o.GetType().GetMethod(method, Any).Invoke(o, args); }
 
     // Opens the ladder the way the indicators do, at an opening price of 100.
-    static JTDepthAndSales Open(Host host)
+    internal static JTDepthAndSales Open(Host host)
     {
         var ladder = new JTDepthAndSales("ES 12-26", host, host, host, host, host, host, "56768", "host", true, host);
         ladder.SetUpGrid(100.0);
@@ -75,13 +75,13 @@ public class QualaViaTests
     }
 
     // The state a passed licence check sets.
-    static void License(JTDepthAndSales ladder)
+    internal static void License(JTDepthAndSales ladder)
     {
         typeof(JTDepthAndSales).GetField("licensed", Any).SetValue(ladder, true);
         typeof(JTDepthAndSales).GetField("licenseCheckPending", Any).SetValue(ladder, false);
     }
 
-    static string Cell(JTGrid grid, double price, int column)
+    internal static string Cell(JTGrid grid, double price, int column)
     {
         int row = (int)Call(grid, "GetRowFromPrice", price);
         return ((JTCell[,])Get(grid, "cells"))[row, grid.Data.ColumnPositions[column] - 1].Contents;

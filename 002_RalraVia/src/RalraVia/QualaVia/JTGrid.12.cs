@@ -84,8 +84,8 @@ namespace RalraVia.QualaVia
         /// here, and ReleaseGridResources disposes only the one held at close.
         /// </summary>
         protected internal Font OrderDataFont {[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]get {return orderDataFont;}[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]set {orderDataFont = value;}}
-        protected internal bool DrawOrdersVertical {[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]get {return DrawOrdersVertical;}}
-        protected internal bool ReduceOrderFont {[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]get {return ReduceOrderFont;}}
+        protected internal bool DrawOrdersVertical {[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]get {return theAppearance.DisplayOrdersVertical;}}
+        protected internal bool ReduceOrderFont {[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]get {return theAppearance.ReduceOrderFont;}}
         /// <summary>
         /// The position and refresh members are public, unlike the protected internal ones above.
         /// </summary>
