@@ -482,6 +482,7 @@ namespace RalraVia.QualaVia
                 if ((price != this.currentPositionPrice))
                 {
                     this.cells[PosPrice, this.theAppearance.ColumnPositions[1] - 1].BackColor = this.PositionBackColor;
+                    this.cells[PosPrice, this.theAppearance.ColumnPositions[1] - 1].ForeColor = this.PositionTextColor;
                 } // Else leave as is.
             }
             else if ((price < this.LowerPrice))
@@ -490,6 +491,7 @@ namespace RalraVia.QualaVia
                 if ((price != this.currentPositionPrice))
                 {
                     this.cells[PosPrice, this.theAppearance.ColumnPositions[1] - 1].BackColor = this.PositionBackColor;
+                    this.cells[PosPrice, this.theAppearance.ColumnPositions[1] - 1].ForeColor = this.PositionTextColor;
                 } // Else leave as is.
             }
 
@@ -512,6 +514,7 @@ namespace RalraVia.QualaVia
                 if ((price != this.currentPositionPrice))
                 {
                     this.cells[this.GetRowFromPrice(price), this.theAppearance.ColumnPositions[1] - 1].BackColor = this.PositionBackColor;
+                    this.cells[this.GetRowFromPrice(price), this.theAppearance.ColumnPositions[1] - 1].ForeColor = this.PositionTextColor;
                 } // Else leave as is.
             }
             return;
