@@ -89,4 +89,26 @@ public class LadderTests
         Assert.Equal(3500, Call(grid, "GetRowFromPrice", 101.0));
         ladder.Dispose();
     }
+
+    [Fact]
+    public void TheToolbarClearsTotalsInThisWindowOnALeftClickAndInAllWindowsOnARightClick()
+    {
+        var ladders = new[] { Open(new Host()), Open(new Host()) };
+        var grids = Array.ConvertAll(ladders, l => (JTGrid)Get(l, "jtGrid"));
+        foreach (JTDepthAndSales ladder in ladders)
+        {
+            License(ladder);
+            Trade(ladder, 57658, 100.5, 10);
+            Trade(ladder, 57678, 100.5, 7);
+        }
+        var button = (ToolStripItem)Get(grids[0], "OJpYX2XuaT");
+        foreach (MouseButtons click in new[] { MouseButtons.Left, MouseButtons.Right })
+        {
+            Call(button, "OnMouseDown", new MouseEventArgs(click, 1, 1, 1, 0));
+            Assert.Equal("", Cell(grids[0], 100.5, 10));
+            Assert.Equal(click == MouseButtons.Left ? "7" : "", Cell(grids[1], 100.5, 10));
+        }
+        foreach (JTDepthAndSales ladder in ladders)
+            ladder.CloseGrid();
+    }
 }
