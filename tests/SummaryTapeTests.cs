@@ -128,6 +128,7 @@ public class SummaryTapeTests
         host.Settings = null;
         ((CheckBox)Field(settings, "checkBoxAlwaysOnTop")).Checked = true;
         Assert.True(host.Settings.AlwaysOnTop);
+        settings.Close();
         tape.CloseView();
 
         var again = Open(host);
@@ -140,12 +141,14 @@ public class SummaryTapeTests
     {
         var host = new Host();
         var tape = Open(host);
-        ((RadioButton)Field(OpenSettings(tape), "radioAskLargeQtyCustom")).Checked = true;
+        var settings = OpenSettings(tape);
+        ((RadioButton)Field(settings, "radioAskLargeQtyCustom")).Checked = true;
         host.Settings.LargeQtyAskAudio = Path.GetTempFileName();
         var view = (JTCTMainView)Field(tape, "mainView");
         // The user's file goes to winmm PlaySound (its stand-in may be absent here).
         Record.Exception(() => view.PlaySounds(3));
         Assert.False(((SoundPlayer)Field(view, "sp3")).IsLoadCompleted);
+        settings.Close();
         tape.CloseView();
     }
 }
