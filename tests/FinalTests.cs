@@ -70,23 +70,31 @@ public class FinalTests
     // instrument rules, and 300 and 514 are taken out of them, as the stand-in accessor returns them.
     private static int ClosingBoxes(Action action)
     {
+        // A thread of its own, so no window or timer of another test meets the boxes.
         HashSet<Form> closed = new HashSet<Form>();
-        // Windows that other tests left open are not the boxes counted here.
-        Form[] before = Application.OpenForms.Cast<Form>().ToArray();
-        using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 })
+        Exception failure = null;
+        Thread thread = new Thread(() =>
         {
-            // The timer ticks inside the box's modal loop, on the thread that opened it.
-            timer.Tick += (sender, e) =>
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 })
             {
-                foreach (Form form in Application.OpenForms.Cast<Form>().Where(form => !form.InvokeRequired && !before.Contains(form)).ToArray())
+                // The timer ticks inside the box's modal loop, on the thread that opened it.
+                timer.Tick += (sender, e) =>
                 {
-                    closed.Add(form);
-                    form.Close();
-                }
-            };
-            timer.Start();
-            action();
-        }
+                    foreach (Form form in Application.OpenForms.Cast<Form>().Where(form => !form.InvokeRequired).ToArray())
+                    {
+                        closed.Add(form);
+                        form.Close();
+                    }
+                };
+                timer.Start();
+                try { action(); } catch (Exception e) { failure = e; }
+            }
+        });
+        thread.SetApartmentState(ApartmentState.STA);
+        thread.Start();
+        thread.Join();
+        if (failure != null)
+            throw failure;
         return closed.Count;
     }
 

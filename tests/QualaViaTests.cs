@@ -61,7 +61,7 @@ public class QualaViaTests
         public void OrderCancelAPI(string myToken) { }
     }
 
-    const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+    internal const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
 
     internal static object Get(object o, string field) { return o.GetType().GetField(field, Any).GetValue(o); }
     internal static object Call(object o, string method, params object[] args) { return o.GetType().GetMethod(method, Any).Invoke(o, args); }
@@ -75,13 +75,13 @@ public class QualaViaTests
     }
 
     // The state a passed licence check sets.
-    static void License(JTDepthAndSales ladder)
+    internal static void License(JTDepthAndSales ladder)
     {
         typeof(JTDepthAndSales).GetField("licensed", Any).SetValue(ladder, true);
         typeof(JTDepthAndSales).GetField("licenseCheckPending", Any).SetValue(ladder, false);
     }
 
-    static string Cell(JTGrid grid, double price, int column)
+    internal static string Cell(JTGrid grid, double price, int column)
     {
         int row = (int)Call(grid, "GetRowFromPrice", price);
         return ((JTCell[,])Get(grid, "cells"))[row, grid.Data.ColumnPositions[column] - 1].Contents;
