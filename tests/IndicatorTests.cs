@@ -15,7 +15,7 @@ public class IndicatorTests
     const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
 
     // The host's part: the indicator on a chart of one bar, driven through its states to realtime.
-    static Indicator Start(Indicator indicator)
+    internal static Indicator Start(Indicator indicator)
     {
         indicator.Bars = new Bars(NinjaTrader.Cbi.Instrument.GetInstrument("ES 12-26"));
         indicator.ChartControl = new ChartControl();

@@ -29,14 +29,7 @@ public class TradingTests : IDisposable
         Account.Accounts.Add(account);
         // Direct routing to the account is a licensed feature: the state that licence sets.
         indicator.NTDirect = true;
-        indicator.Bars = new Bars(Instrument.GetInstrument("ES 12-26"));
-        indicator.ChartControl = new ChartControl();
-        foreach (State state in new[] { State.SetDefaults, State.Configure, State.DataLoaded, State.Historical })
-            indicator.SetState(state);
-        indicator.Bars.Add(new DateTime(2026, 12, 14, 9, 30, 0), 4500, 4501, 4499.5, 4500.5, 100, true);
-        indicator.RaiseBarUpdate(true);
-        indicator.SetState(State.Transition);
-        indicator.SetState(State.Realtime);
+        IndicatorTests.Start(indicator);
         ladder = (JTDepthAndSales)Get(indicator, "priceStrip");
         grid = (JTGrid)Get(ladder, "jtGrid");
         // Behind the licence check: the state a passed check leaves.
