@@ -47,11 +47,23 @@ public class TradingTests : IDisposable
         Account.Accounts.Remove(account);
     }
 
+    // The account's events come through the message loop, after the call that caused them.
     void Click(string handler, double price, int column, MouseButtons button = MouseButtons.Left)
     {
         int row = (int)Call(grid, "GetRowFromPrice", price);
         var cell = ((JTCell[,])Get(grid, "cells"))[row, grid.Data.ColumnPositions[column] - 1].Coordinates;
         Call(grid, handler, grid, new MouseEventArgs(button, 1, cell.X + cell.Width / 2, cell.Y + (int)Get(grid, "scrollOffset") + cell.Height / 2, 0));
+        Application.DoEvents();
+    }
+
+    // The ladder compares the indicator's order types and states with hidden ids: the ids a decoded build's text matches.
+    void ShowAsWorkingLimits()
+    {
+        foreach (OrderList entry in ladder.OrderList)
+        {
+            entry.OrderType = StringTable.Get(56542);
+            entry.OrderState = StringTable.Get(54440);
+        }
     }
 
     static string Describe(Order order)
@@ -67,12 +79,7 @@ public class TradingTests : IDisposable
         Order order = account.Orders.Single();
         Assert.Equal("Buy Limit 10 limit 4500 stop 0 Working", Describe(order));
 
-        // The ladder compares the indicator's order types and states with hidden ids: the ids a decoded build's text matches.
-        foreach (OrderList entry in ladder.OrderList)
-        {
-            entry.OrderType = StringTable.Get(56542);
-            entry.OrderState = StringTable.Get(54440);
-        }
+        ShowAsWorkingLimits();
         // A click on the order's price picks it up, a second click puts it down.
         Click("HandleMouseClick", 4500.0, 1);
         Click("HandleMouseClick", 4499.75, 1);
@@ -97,6 +104,7 @@ public class TradingTests : IDisposable
         Assert.Equal("+2", ((TextBox)Get(grid.JTTradingInterface, "textBoxPosition")).Text);
 
         Call(grid.JTTradingInterface, "FlattenButton");
+        Application.DoEvents();
         Order exit = account.Orders.Single();
         Assert.Equal("Sell 2", exit.OrderAction + " " + exit.Quantity);
 
@@ -105,5 +113,16 @@ public class TradingTests : IDisposable
         account.RaisePositionUpdate(new PositionEventArgs { Position = position, MarketPosition = MarketPosition.Long, Operation = Operation.Remove });
         Assert.False((bool)Get(ladder, "hasPosition"));
         Assert.Equal("0", ((TextBox)Get(grid.JTTradingInterface, "textBoxPosition")).Text);
+    }
+
+    [Fact]
+    public void CancelAllCancelsEveryWorkingOrder()
+    {
+        foreach (double price in new[] { 4500.0, 4499.75, 4499.5 })
+            Click("HandleMouseDown", price, 5);
+        ShowAsWorkingLimits();
+        Call(grid.JTTradingInterface, "CancelAllButton");
+        Application.DoEvents();
+        Assert.Equal("Cancelled Cancelled Cancelled", string.Join(" ", account.Orders.Select(o => o.OrderState)));
     }
 }

@@ -1,9 +1,12 @@
 // Stand-in for NinjaTrader 8's NinjaTrader.Cbi (accounts, orders, positions, instruments), written from the
 // project's calls only. A host adds accounts to Account.Accounts and raises order and position events with
 // RaiseOrderUpdate/RaisePositionUpdate; orders submitted here are accepted as working and are filled only by the host.
+// As on the platform, the events of Submit, Change and Cancel come after the call has returned: they are posted to the
+// caller's synchronization context (its message loop), or to the thread pool when it has none.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Threading;
 using NinjaTrader.Core;
 using NinjaTrader.Data;
 
@@ -163,7 +166,7 @@ namespace NinjaTrader.Cbi
 			{
 				HostJournal.Record("Submit " + order.Account.Name + " " + order.Name + " " + order.OrderAction + " " + order.Quantity + " " + order.OrderType);
 				Orders.Add(order);
-				RaiseOrderUpdate(new OrderEventArgs { Order = order, OrderState = OrderState.Working, LimitPrice = order.LimitPrice, StopPrice = order.StopPrice, Quantity = order.Quantity });
+				RaiseLater(new OrderEventArgs { Order = order, OrderState = OrderState.Working, LimitPrice = order.LimitPrice, StopPrice = order.StopPrice, Quantity = order.Quantity });
 			}
 		}
 
@@ -172,7 +175,7 @@ namespace NinjaTrader.Cbi
 			foreach (Order order in orders)
 			{
 				HostJournal.Record("Change " + order.Account.Name + " " + order.Id);
-				RaiseOrderUpdate(new OrderEventArgs { Order = order, OrderState = OrderState.Working, Filled = order.Filled,
+				RaiseLater(new OrderEventArgs { Order = order, OrderState = OrderState.Working, Filled = order.Filled,
 					Quantity = order.QuantityChanged > 0 ? order.QuantityChanged : order.Quantity,
 					LimitPrice = order.LimitPriceChanged > 0 ? order.LimitPriceChanged : order.LimitPrice,
 					StopPrice = order.StopPriceChanged > 0 ? order.StopPriceChanged : order.StopPrice });
@@ -184,8 +187,13 @@ namespace NinjaTrader.Cbi
 			foreach (Order order in orders)
 			{
 				HostJournal.Record("Cancel " + order.Account.Name + " " + order.Id);
-				RaiseOrderUpdate(new OrderEventArgs { Order = order, OrderState = OrderState.Cancelled, LimitPrice = order.LimitPrice, StopPrice = order.StopPrice, Quantity = order.Quantity, Filled = order.Filled });
+				RaiseLater(new OrderEventArgs { Order = order, OrderState = OrderState.Cancelled, LimitPrice = order.LimitPrice, StopPrice = order.StopPrice, Quantity = order.Quantity, Filled = order.Filled });
 			}
+		}
+
+		void RaiseLater(OrderEventArgs e)
+		{
+			(SynchronizationContext.Current ?? new SynchronizationContext()).Post(state => RaiseOrderUpdate(e), null);
 		}
 
 		// Host hook: the order takes the event's state, prices and quantities, then OrderUpdate is raised.
