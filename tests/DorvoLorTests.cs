@@ -106,6 +106,8 @@ public class DorvoLorTests
     }
 
     // The sound window's tests run its forms on one UI thread; the winmm stand-in records to a fresh file per test.
+    static readonly ApplicationContext UiLoop = new ApplicationContext();
+
     static readonly Lazy<Control> Ui = new Lazy<Control>(() =>
     {
         Control control = null;
@@ -115,7 +117,7 @@ public class DorvoLorTests
             control = new Control();
             control.CreateControl();
             ready.Set();
-            Application.Run();
+            Application.Run(UiLoop);
         }) { IsBackground = true };
         thread.SetApartmentState(ApartmentState.STA);
         thread.Start();
@@ -129,8 +131,17 @@ public class DorvoLorTests
 
     internal static void EndUi()
     {
-        if (Ui.IsValueCreated)
-            OnUi(Application.ExitThread);
+        if (!Ui.IsValueCreated)
+            return;
+        // Mono posts the loop's quit message to the loop's main form, or else to the first UI thread of the process.
+        Thread thread = OnUi(() =>
+        {
+            UiLoop.MainForm = new Form();
+            IntPtr handle = UiLoop.MainForm.Handle;
+            Application.ExitThread();
+            return Thread.CurrentThread;
+        });
+        thread.Join(5000);
     }
 
     static string NewRecord()

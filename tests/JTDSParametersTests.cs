@@ -85,4 +85,57 @@ public class JTDSParametersTests : IDisposable
         Control<CheckBox>(dialog, "column3CheckBox").Checked = true;
         Assert.NotEqual(0, grid.Data.ColumnPositions[3]);
     }
+
+    [Fact]
+    public void SchemesAreSavedAsSwitchedAndDeleted()
+    {
+        JTGrid grid;
+        JTDSParameters dialog = OpenSettings(new Host(), out grid);
+        var schemes = Control<ComboBox>(dialog, "fontComboBox");
+        // Schemes are kept in the settings file, so each run saves a new name.
+        string mine = "Mine " + Guid.NewGuid().ToString("N");
+        OnModal(form => { form.Controls.Find("tbSchemeName", true)[0].Text = mine; Click(form, "btnOK"); });
+        Click(dialog, "saveAsButton");
+        Assert.True(grid.GridSchemes.ContainsKey(mine));
+        Assert.Equal(mine, grid.DisplaySchemeName);
+        Assert.Contains(mine, schemes.Items.Cast<string>());
+
+        schemes.SelectedItem = "Default";
+        Assert.Equal("Default", grid.DisplaySchemeName);
+
+        schemes.SelectedItem = mine;
+        OnModal(form => form.DialogResult = DialogResult.Yes);
+        Click(Control<Button>(dialog, "removeButton"));
+        Assert.False(grid.GridSchemes.ContainsKey(mine));
+        Assert.Equal("Default", grid.DisplaySchemeName);
+        Assert.DoesNotContain(mine, schemes.Items.Cast<string>());
+        dialog.Close();
+    }
+
+    [Fact]
+    public void AShortcutSetInTheDialogRunsOnTheGrid()
+    {
+        JTGrid grid;
+        JTDSParameters dialog = OpenSettings(new Host(), out grid);
+        Control<TabControl>(dialog, "mainTabs").SelectedIndex = 4;
+        ListView list = Control<ListView>(dialog, "shortcutList");
+        foreach (ListViewItem item in list.Items)
+            item.Selected = item.Text == "Disable/Enable trading";
+        OnModal(form =>
+        {
+            Call(form, "OnKeyDown", new KeyEventArgs(Keys.ControlKey));
+            Call(form, "OnKeyDown", new KeyEventArgs(Keys.T));
+            Click(form, "btnOkay");
+        });
+        Call(list, "OnDoubleClick", EventArgs.Empty);
+        Assert.Equal("Ctrl T", grid.Data.ShortcutDictionary["Disable/Enable trading"]);
+
+        var armButton = (ToolStripButton)Get(grid, "armButton");
+        bool armed = armButton.Checked;
+        Call(grid, "OnKeyDown", new KeyEventArgs(Keys.ControlKey));
+        Call(grid, "OnKeyDown", new KeyEventArgs(Keys.T));
+        Call(grid, "OnKeyUp", new KeyEventArgs(Keys.T));
+        Assert.NotEqual(armed, armButton.Checked);
+        dialog.Close();
+    }
 }
