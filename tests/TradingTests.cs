@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using NinjaTrader.Cbi;
 using NinjaTrader.Data;
@@ -20,6 +22,24 @@ public class TradingTests : IDisposable
     readonly JT_v5_DepthSales indicator = new JT_v5_DepthSales { DisplaySchemeV5 = "Default" };
     readonly JTDepthAndSales ladder;
     readonly JTGrid grid;
+
+    // The host's message loop: what the account posts waits there until the test runs it.
+    class MessageLoop : SynchronizationContext
+    {
+        readonly Queue<Action> posted = new Queue<Action>();
+        public override void Post(SendOrPostCallback callback, object state) { posted.Enqueue(() => callback(state)); }
+        public void Run() { while (posted.Count > 0) posted.Dequeue()(); }
+    }
+
+    // Runs an action in the loop, then what it posted.
+    static void InTheLoop(Action action)
+    {
+        SynchronizationContext previous = SynchronizationContext.Current;
+        var loop = new MessageLoop();
+        SynchronizationContext.SetSynchronizationContext(loop);
+        try { action(); loop.Run(); }
+        finally { SynchronizationContext.SetSynchronizationContext(previous); }
+    }
 
     static object Get(object o, string field) { return o.GetType().GetField(field, Any).GetValue(o); }
     static object Call(object o, string method, params object[] args) { return o.GetType().GetMethod(method, Any).Invoke(o, args); }
@@ -52,8 +72,7 @@ public class TradingTests : IDisposable
     {
         int row = (int)Call(grid, "GetRowFromPrice", price);
         var cell = ((JTCell[,])Get(grid, "cells"))[row, grid.Data.ColumnPositions[column] - 1].Coordinates;
-        Call(grid, handler, grid, new MouseEventArgs(button, 1, cell.X + cell.Width / 2, cell.Y + (int)Get(grid, "scrollOffset") + cell.Height / 2, 0));
-        Application.DoEvents();
+        InTheLoop(() => Call(grid, handler, grid, new MouseEventArgs(button, 1, cell.X + cell.Width / 2, cell.Y + (int)Get(grid, "scrollOffset") + cell.Height / 2, 0)));
     }
 
     // The ladder compares the indicator's order types and states with hidden ids: the ids a decoded build's text matches.
@@ -103,8 +122,7 @@ public class TradingTests : IDisposable
         Assert.Equal("True 2 4500.25", grid.PositionDirection + " " + grid.PositionVolume + " " + grid.PositionPrice);
         Assert.Equal("+2", ((TextBox)Get(grid.JTTradingInterface, "textBoxPosition")).Text);
 
-        Call(grid.JTTradingInterface, "FlattenButton");
-        Application.DoEvents();
+        InTheLoop(() => Call(grid.JTTradingInterface, "FlattenButton"));
         Order exit = account.Orders.Single();
         Assert.Equal("Sell 2", exit.OrderAction + " " + exit.Quantity);
 
@@ -121,8 +139,21 @@ public class TradingTests : IDisposable
         foreach (double price in new[] { 4500.0, 4499.75, 4499.5 })
             Click("HandleMouseDown", price, 5);
         ShowAsWorkingLimits();
-        Call(grid.JTTradingInterface, "CancelAllButton");
-        Application.DoEvents();
+        InTheLoop(() => Call(grid.JTTradingInterface, "CancelAllButton"));
         Assert.Equal("Cancelled Cancelled Cancelled", string.Join(" ", account.Orders.Select(o => o.OrderState)));
+    }
+
+    [Fact]
+    public void TheQuantityEditorChangesTheQuantityAtItsPrice()
+    {
+        Click("HandleMouseDown", 4500.0, 5);
+        ShowAsWorkingLimits();
+        // A left click in the order column opens the editor on the orders at that price; up adds a step, then add.
+        Click("HandleMouseClick", 4500.0, 2);
+        object editor = Get(grid, "displayOptions");
+        Call(editor, "UpButton_Click", editor, EventArgs.Empty);
+        InTheLoop(() => Call(editor, "AddButton_Click", editor, EventArgs.Empty));
+        Assert.Null(Get(grid, "displayOptions"));
+        Assert.Equal(10 + grid.Data.OrderQtyStep, account.Orders.Where(o => o.OrderState == OrderState.Working).Sum(o => o.Quantity));
     }
 }
