@@ -9,6 +9,7 @@ using RalraVia.ReconstructedTapeV5;
 using RalraVia.SummaryTapeV5;
 using Stubs;
 using Xunit;
+using static QualaViaTests;
 
 public class IndicatorTests
 {
@@ -26,11 +27,6 @@ public class IndicatorTests
         indicator.SetState(State.Transition);
         indicator.SetState(State.Realtime);
         return indicator;
-    }
-
-    static object Field(object o, string name)
-    {
-        return o.GetType().GetField(name, Private).GetValue(o);
     }
 
     static void Set(object o, string name, object value)
@@ -53,14 +49,14 @@ public class IndicatorTests
         // The saved setting that names a built-in scheme, on which the ladder opens.
         type.GetProperty("DisplaySchemeV5").SetValue(indicator, "Default");
         Start(indicator);
-        var ladder = (JTDepthAndSales)Field(indicator, ladderField);
+        var ladder = (JTDepthAndSales)Get(indicator, ladderField);
         // Behind the licence check: the state a passed check leaves.
         Set(ladder, "licenseCheckPending", false);
         Set(ladder, "licensed", true);
 
         indicator.RaiseMarketData(LevelOne(57658, 4501.25));
 
-        Assert.Equal(4501.25, (double)Field(ladder, "insideAsk"));
+        Assert.Equal(4501.25, (double)Get(ladder, "insideAsk"));
         indicator.SetState(State.Terminated);
     }
 
@@ -68,12 +64,12 @@ public class IndicatorTests
     public void ReconstructedTapeIsCreatedAtRealtimeAndTakesLevelOne()
     {
         Indicator indicator = Start(new JT_v5_RTape());
-        var tape = (JTRTConsolidator)Field(indicator, "reconTape");
+        var tape = (JTRTConsolidator)Get(indicator, "reconTape");
         Set(tape, "licenseCheckPending", false);
 
         indicator.RaiseMarketData(LevelOne(57678, 4500.75));
 
-        Assert.Equal(4500.75, (double)Field(tape, "lastTickPrice"));
+        Assert.Equal(4500.75, (double)Get(tape, "lastTickPrice"));
         indicator.SetState(State.Terminated);
     }
 
@@ -81,13 +77,13 @@ public class IndicatorTests
     public void SummaryTapeIsCreatedAtRealtimeAndTakesLevelOne()
     {
         Indicator indicator = Start(new JT_v5_STape());
-        var tape = (JTSummary)Field(indicator, "sumTape");
+        var tape = (JTSummary)Get(indicator, "sumTape");
         Set(tape, "checkLicense", false);
         Set(tape, "isLicensed", true);
 
         indicator.RaiseMarketData(LevelOne(57658, 4501));
 
-        Assert.True((bool)Field(tape, "isInitialized"));
+        Assert.True((bool)Get(tape, "isInitialized"));
         indicator.SetState(State.Terminated);
     }
 

@@ -8,6 +8,7 @@ using System.Threading;
 using System.Windows.Forms;
 using RalraVia.ReconstructedTapeV5;
 using Xunit;
+using static QualaViaTests;
 
 // The host's part, as JT_v5_RTape plays it: every interface the consolidator is handed.
 public class ReconstructedTapeHost : IJTRTData, IJTRTAlert, IJTRTPersistence, IJTPlatformData, IJTDorvoLor, IJTDorvoLorData
@@ -43,10 +44,6 @@ public class ReconstructedTapeTests
 {
     static readonly string Ask = StringTable.Get(57658), Bid = StringTable.Get(57668), Last = StringTable.Get(57678);
 
-    static object Field(object o, string name)
-    {
-        return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-    }
 
     // Starts the tape behind its licence check: the state a passed check sets.
     static JTRTConsolidator Start(ReconstructedTapeHost host)
@@ -77,9 +74,9 @@ public class ReconstructedTapeTests
         tape.OnLevelOne(Last, DateTime.Now, 100.5, 1);
         Pump(300);
         var prints = new List<JTRTTrade>();
-        foreach (JTRTTrade t in (JTCircularList)Field(tape, "displayList")) prints.Add(t);
+        foreach (JTRTTrade t in (JTCircularList)Get(tape, "displayList")) prints.Add(t);
         Assert.Equal(new[] { Color.White.ToArgb(), Color.Red.ToArgb(), Color.Chartreuse.ToArgb() }, prints.ConvertAll(t => t.ForColor.ToArgb()));
-        Assert.Equal(new[] { 5, 4 }, new[] { (int)Field(tape, "totalTradesAtAsk"), (int)Field(tape, "totalTradesAtBid") });
+        Assert.Equal(new[] { 5, 4 }, new[] { (int)Get(tape, "totalTradesAtAsk"), (int)Get(tape, "totalTradesAtBid") });
         tape.CloseView();
     }
 
@@ -117,11 +114,11 @@ public class ReconstructedTapeTests
     {
         var host = new ReconstructedTapeHost();
         var tape = Start(host);
-        var view = (JTRTMainView)Field(tape, "mainView");
-        ((ToolStripButton)Field(view, "settingsButton")).PerformClick();
+        var view = (JTRTMainView)Get(tape, "mainView");
+        ((ToolStripButton)Get(view, "settingsButton")).PerformClick();
         Pump(200);
         int saves = host.Saves;
-        ((CheckBox)Field(view.Settings, "reconstructTradesCheck")).Checked = false;
+        ((CheckBox)Get(view.Settings, "reconstructTradesCheck")).Checked = false;
         Assert.Equal(saves + 1, host.Saves);
         Assert.False(host.Settings.ReconstructTrades);
         tape.CloseView();

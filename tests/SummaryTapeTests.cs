@@ -9,6 +9,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using RalraVia.SummaryTapeV5;
 using Xunit;
+using static QualaViaTests;
 
 public class SummaryTapeTests
 {
@@ -34,10 +35,6 @@ public class SummaryTapeTests
     // Level-one types and platform as the hidden-string accessor gives them (the ask quote comes first in the code's ids).
     static readonly string Ask = StringTable.Get(57658), Bid = StringTable.Get(57668), Last = StringTable.Get(57678);
 
-    static object Field(object o, string name)
-    {
-        return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-    }
 
     static JTSummary Open(Host host)
     {
@@ -56,12 +53,12 @@ public class SummaryTapeTests
 
     static long[] Counts(JTSummary tape)
     {
-        return new[] { "bidVolume", "askVolume", "delta" }.Select(f => (long)Field(tape, f)).ToArray();
+        return new[] { "bidVolume", "askVolume", "delta" }.Select(f => (long)Get(tape, f)).ToArray();
     }
 
     static List<JTCTTrade> Lines(JTSummary tape)
     {
-        return ((JTCircularList)Field(tape, "displayList")).Cast<JTCTTrade>().ToList();
+        return ((JTCircularList)Get(tape, "displayList")).Cast<JTCTTrade>().ToList();
     }
 
     [Fact]
@@ -114,9 +111,9 @@ public class SummaryTapeTests
 
     static JTSTSettings OpenSettings(JTSummary tape)
     {
-        var view = Field(tape, "mainView");
-        ((ToolStripButton)Field(view, "JTCTMainTSButtonSetting")).PerformClick();
-        return (JTSTSettings)Field(view, "TradesSTMirror");
+        var view = Get(tape, "mainView");
+        ((ToolStripButton)Get(view, "JTCTMainTSButtonSetting")).PerformClick();
+        return (JTSTSettings)Get(view, "TradesSTMirror");
     }
 
     [Fact]
@@ -126,13 +123,13 @@ public class SummaryTapeTests
         var tape = Open(host);
         var settings = OpenSettings(tape);
         host.Settings = null;
-        ((CheckBox)Field(settings, "checkBoxAlwaysOnTop")).Checked = true;
+        ((CheckBox)Get(settings, "checkBoxAlwaysOnTop")).Checked = true;
         Assert.True(host.Settings.AlwaysOnTop);
         settings.Close();
         tape.CloseView();
 
         var again = Open(host);
-        Assert.True(((Form)Field(again, "mainView")).TopMost);
+        Assert.True(((Form)Get(again, "mainView")).TopMost);
         again.CloseView();
     }
 
@@ -142,12 +139,12 @@ public class SummaryTapeTests
         var host = new Host();
         var tape = Open(host);
         var settings = OpenSettings(tape);
-        ((RadioButton)Field(settings, "radioAskLargeQtyCustom")).Checked = true;
+        ((RadioButton)Get(settings, "radioAskLargeQtyCustom")).Checked = true;
         host.Settings.LargeQtyAskAudio = Path.GetTempFileName();
-        var view = (JTCTMainView)Field(tape, "mainView");
+        var view = (JTCTMainView)Get(tape, "mainView");
         // The user's file goes to winmm PlaySound (its stand-in may be absent here).
         Record.Exception(() => view.PlaySounds(3));
-        Assert.False(((SoundPlayer)Field(view, "sp3")).IsLoadCompleted);
+        Assert.False(((SoundPlayer)Get(view, "sp3")).IsLoadCompleted);
         settings.Close();
         tape.CloseView();
     }

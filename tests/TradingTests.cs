@@ -11,12 +11,11 @@ using NinjaTrader.NinjaScript;
 using NinjaTrader.NinjaScript.Indicators;
 using RalraVia.QualaVia;
 using Xunit;
+using static QualaViaTests;
 
 // Order entry on the ladder of JT_v5_DepthSales, through the indicator to the NinjaTrader stand-in's account.
 public class TradingTests : IDisposable
 {
-    const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
-
     // The indicator shows accounts whose names carry its tag.
     readonly Account account = new Account { Name = "Sim ACCOUNT_NAME_TAG_A" };
     readonly JT_v5_DepthSales indicator = new JT_v5_DepthSales { DisplaySchemeV5 = "Default" };
@@ -40,9 +39,6 @@ public class TradingTests : IDisposable
         try { action(); loop.Run(); }
         finally { SynchronizationContext.SetSynchronizationContext(previous); }
     }
-
-    static object Get(object o, string field) { return o.GetType().GetField(field, Any).GetValue(o); }
-    static object Call(object o, string method, params object[] args) { return o.GetType().GetMethod(method, Any).Invoke(o, args); }
 
     public TradingTests()
     {
