@@ -1,5 +1,6 @@
 using System;
 using System.Reflection;
+using NinjaTrader.Cbi;
 using NinjaTrader.Data;
 using NinjaTrader.Gui.Chart;
 using NinjaTrader.NinjaScript;
@@ -40,24 +41,61 @@ public class IndicatorTests
         return new MarketDataEventArgs { MarketDataType = (MarketDataType)typeId, Time = DateTime.Now, Price = price, Volume = 5 };
     }
 
+    static JTDepthAndSales StartLadder(Indicator indicator, string ladderField)
+    {
+        // The saved setting that names a built-in scheme, on which the ladder opens.
+        indicator.GetType().GetProperty("DisplaySchemeV5").SetValue(indicator, "Default");
+        Start(indicator);
+        var ladder = (JTDepthAndSales)Get(indicator, ladderField);
+        // Behind the licence check: the state a passed check leaves.
+        Set(ladder, "licenseCheckPending", false);
+        Set(ladder, "licensed", true);
+        return ladder;
+    }
+
     [Theory]
     [InlineData(typeof(JT_v5_DepthSales), "priceStrip")]
     [InlineData(typeof(JT_v5_DepthSales_Live), "ladder")]
     public void LadderIsCreatedAtRealtimeAndTakesLevelOne(Type type, string ladderField)
     {
         var indicator = (Indicator)Activator.CreateInstance(type);
-        // The saved setting that names a built-in scheme, on which the ladder opens.
-        type.GetProperty("DisplaySchemeV5").SetValue(indicator, "Default");
-        Start(indicator);
-        var ladder = (JTDepthAndSales)Get(indicator, ladderField);
-        // Behind the licence check: the state a passed check leaves.
-        Set(ladder, "licenseCheckPending", false);
-        Set(ladder, "licensed", true);
+        JTDepthAndSales ladder = StartLadder(indicator, ladderField);
 
         indicator.RaiseMarketData(LevelOne(57658, 4501.25));
 
         Assert.Equal(4501.25, (double)Get(ladder, "insideAsk"));
         indicator.SetState(State.Terminated);
+    }
+
+    [Theory]
+    [InlineData(typeof(JT_v5_DepthSales), "priceStrip")]
+    [InlineData(typeof(JT_v5_DepthSales_Live), "ladder")]
+    public void AWorkingMarketOrderSitsAtTheInsideAskUntilItIsCancelled(Type type, string ladderField)
+    {
+        // An account both ladders list: tagged for the one, a playback account for the other.
+        var account = new Account { Name = "Playback ACCOUNT_NAME_TAG_A", Provider = Provider.Playback };
+        Account.Accounts.Add(account);
+        var indicator = (Indicator)Activator.CreateInstance(type);
+        JTDepthAndSales ladder = StartLadder(indicator, ladderField);
+        try
+        {
+            // The inside ask moves once both sides have depth.
+            indicator.Instrument.RaiseMarketDepth(new MarketDepthEventArgs { MarketDataType = MarketDataType.Bid, Operation = Operation.Add, Price = 4500.75, Volume = 25 });
+            indicator.Instrument.RaiseMarketDepth(new MarketDepthEventArgs { MarketDataType = MarketDataType.Ask, Operation = Operation.Add, Price = 4501, Volume = 18 });
+            Order order = account.CreateOrder(indicator.Instrument, OrderAction.Buy, OrderType.Market, TimeInForce.Day, 2, 0, 0, "", "m1", null);
+            var grid = (JTGrid)Get(ladder, "jtGrid");
+
+            account.RaiseOrderUpdate(new OrderEventArgs { Order = order, OrderState = OrderState.Working, Quantity = 2 });
+            Assert.Equal(new[] { 4501.0 }, grid.OrderStructure.Keys);
+
+            account.RaiseOrderUpdate(new OrderEventArgs { Order = order, OrderState = OrderState.Cancelled, Quantity = 2 });
+            Assert.Empty(grid.OrderStructure);
+        }
+        finally
+        {
+            indicator.SetState(State.Terminated);
+            Account.Accounts.Remove(account);
+        }
     }
 
     [Fact]

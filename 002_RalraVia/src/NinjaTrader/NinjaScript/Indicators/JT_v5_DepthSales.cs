@@ -1909,11 +1909,11 @@ namespace NinjaTrader.NinjaScript.Indicators
             {
                 if (myLong == true)
                 {
-                    return insideAskPrice;
+                    return oceAsk;
                 }
                 else
                 {
-                    return insideBidPrice;
+                    return oceBid;
                 }
             }
             else

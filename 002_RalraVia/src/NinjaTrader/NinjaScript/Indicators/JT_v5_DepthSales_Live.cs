@@ -693,7 +693,7 @@ namespace NinjaTrader.NinjaScript.Indicators
                                 workingOrders[i].OrderQuantity = e.Quantity; workingOrders[i].FilledQuantity = e.Filled;
                                 ladder.UpdateOrderList(e.Order.Id.ToString(), stopPrice, limitPrice, e.Quantity, e.Filled);
                                 // The grid price depends on the order type: limit price for Limit,
-                                // the stored market price for Market, otherwise the stop price
+                                // the inside ask or bid for Market, otherwise the stop price
                                 // (see GetOrderPrice).
                                 ladder.ChangeOrderGrid(GetOrderPrice(typeText, workingOrders[i].LimitPrice,
                                     workingOrders[i].StopPrice, workingOrders[i].IsLong), (workingOrders[i].OrderQuantity
@@ -994,13 +994,13 @@ namespace NinjaTrader.NinjaScript.Indicators
             else ChartControl.Focusable = true;
         }
         /// <summary>
-        /// Limit orders use the limit price and market orders use the stored long or short market
-        /// price. Every other type, including Unknown, uses the stop price.
+        /// Limit orders use the limit price and market orders use the inside ask when long or the
+        /// inside bid when short. Every other type, including Unknown, uses the stop price.
         /// </summary>
         public double GetOrderPrice(string thisType, double thisLimitPrice, double thisStopPrice, bool myLong)
         {
             if (thisType == "Limit") return thisLimitPrice; if (thisType == "Market")
-            { if (myLong) return longMarketPrice; return shortMarketPrice; } return thisStopPrice;
+            { if (myLong) return insideAsk; return insideBid; } return thisStopPrice;
         }
         /// <summary>
         /// Stored settings exist only when an appearance object is present and the first window
