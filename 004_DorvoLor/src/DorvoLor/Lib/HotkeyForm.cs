@@ -27,11 +27,12 @@ namespace DorvoLor.Lib
             HotkeyRegister = hotkeys;
             Text = "Hotkeys";
             FormBorderStyle = FormBorderStyle.FixedDialog;
-            var rows = new FlowLayoutPanel { Dock = DockStyle.Fill, FlowDirection = FlowDirection.TopDown };
+            var rows = new FlowLayoutPanel { AutoSize = true, FlowDirection = FlowDirection.TopDown };
             foreach (string action in LocalActions.Concat(GlobalActions))
                 rows.Controls.Add(new HotkeyUserControl { HotkeyAction = action, HotkeyDescription = action });
             Controls.Add(rows);
-            ClientSize = new System.Drawing.Size(340, 8 * 33 + 10);
+            AutoSize = true;
+            AutoSizeMode = AutoSizeMode.GrowAndShrink;
         }
 
         /// <summary>
