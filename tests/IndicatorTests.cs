@@ -41,7 +41,7 @@ public class IndicatorTests
         return new MarketDataEventArgs { MarketDataType = (MarketDataType)typeId, Time = DateTime.Now, Price = price, Volume = 5 };
     }
 
-    static JTDepthAndSales StartLadder(Indicator indicator, string ladderField)
+    internal static JTDepthAndSales StartLadder(Indicator indicator, string ladderField)
     {
         // The saved setting that names a built-in scheme, on which the ladder opens.
         indicator.GetType().GetProperty("DisplaySchemeV5").SetValue(indicator, "Default");
@@ -147,8 +147,6 @@ public class IndicatorTests
         typeof(Final.Licensing.LicenseCheck).GetMethod("ODS", Private).Invoke(null, new object[] { "", new object[0] });
         // Behind License.MachineId, whose WMI query Mono lacks: what the first construction sets from it and the embedded bytes.
         client.GetField("machineInfo", Private).SetValue(null, Environment.MachineName + "\tid");
-        // Mono finds kernel32 (mapped to the stand-in) for an assembly loaded from bytes only once a mapped load has happened.
-        typeof(Final.Licensing.LicenseCheck).GetMethod("ODS", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { "", new object[0] });
         client.GetField("loaderType", Private).SetValue(null, Assembly.Load(bytes).GetType("Final.Licensing.LicenseCheck", true));
         LicenseServer server = new LicenseServer().Start();
         Environment.SetEnvironmentVariable("FINAL_LICENSE_SERVICE_URL", server.Url);

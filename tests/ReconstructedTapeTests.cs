@@ -44,7 +44,6 @@ public class ReconstructedTapeTests
 {
     static readonly string Ask = StringTable.Get(57658), Bid = StringTable.Get(57668), Last = StringTable.Get(57678);
 
-
     // Starts the tape behind its licence check: the state a passed check sets.
     static JTRTConsolidator Start(ReconstructedTapeHost host)
     {

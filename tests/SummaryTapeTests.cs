@@ -35,7 +35,6 @@ public class SummaryTapeTests
     // Level-one types and platform as the hidden-string accessor gives them (the ask quote comes first in the code's ids).
     static readonly string Ask = StringTable.Get(57658), Bid = StringTable.Get(57668), Last = StringTable.Get(57678);
 
-
     static JTSummary Open(Host host)
     {
         var tape = new JTSummary(host, host, host, host, "ES 12-26", StringTable.Get(57006));

@@ -18,7 +18,7 @@ public class TradingTests : IDisposable
 {
     // The indicator shows accounts whose names carry its tag.
     readonly Account account = new Account { Name = "Sim ACCOUNT_NAME_TAG_A" };
-    readonly JT_v5_DepthSales indicator = new JT_v5_DepthSales { DisplaySchemeV5 = "Default" };
+    readonly JT_v5_DepthSales indicator = new JT_v5_DepthSales();
     readonly JTDepthAndSales ladder;
     readonly JTGrid grid;
 
@@ -45,12 +45,8 @@ public class TradingTests : IDisposable
         Account.Accounts.Add(account);
         // Direct routing to the account is a licensed feature: the state that licence sets.
         indicator.NTDirect = true;
-        IndicatorTests.Start(indicator);
-        ladder = (JTDepthAndSales)Get(indicator, "priceStrip");
+        ladder = IndicatorTests.StartLadder(indicator, "priceStrip");
         grid = (JTGrid)Get(ladder, "jtGrid");
-        // Behind the licence check: the state a passed check leaves.
-        typeof(JTDepthAndSales).GetField("licensed", Any).SetValue(ladder, true);
-        typeof(JTDepthAndSales).GetField("licenseCheckPending", Any).SetValue(ladder, false);
         // Bid and ask, as the hidden level-one type ids the ladder compares with.
         indicator.RaiseMarketData(new MarketDataEventArgs { MarketDataType = (MarketDataType)57668, Time = DateTime.Now, Price = 4500.25, Volume = 5 });
         indicator.RaiseMarketData(new MarketDataEventArgs { MarketDataType = (MarketDataType)57658, Time = DateTime.Now, Price = 4500.5, Volume = 5 });
