@@ -41,8 +41,10 @@ namespace NinjaTrader.NinjaScript.DrawingTools
 
 			// The rotation turns about the anchor point, so the square drawn by base.OnRender
 			// stays centred on the anchor while turning into a diamond.
+			var previousTransform = RenderTarget.Transform;
 			RenderTarget.Transform = Matrix3x2.Rotation(DrawingTool.MathHelper.DegreesToRadians(45), anchorPoint.ToVector2());
 			base.OnRender(chartControl, chartScale);
+			RenderTarget.Transform = previousTransform;
 		}
 	}
 }
