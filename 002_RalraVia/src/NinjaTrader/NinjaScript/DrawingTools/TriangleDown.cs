@@ -78,6 +78,7 @@ namespace NinjaTrader.NinjaScript.DrawingTools
 				
 			// A new geometry is built on every render and must be released each time.
 			geometry.Dispose();
+			RenderTarget.Transform = Matrix3x2.Identity;
 		}
 	}
 
