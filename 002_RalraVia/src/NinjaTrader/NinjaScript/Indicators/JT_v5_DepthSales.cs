@@ -396,6 +396,7 @@ namespace NinjaTrader.NinjaScript.Indicators
                     currentAccount = null;
                 }
                 currentAccountName = accountName;
+                selectedAccount = -1;
                 for (int i = 0; i < Account.Accounts.Count; i++)
                 {
                     if (Account.Accounts[i].Name == accountName)
@@ -404,8 +405,13 @@ namespace NinjaTrader.NinjaScript.Indicators
                         break;
                     }
                 }
-                // The account is picked by index from the loop above. If no name matches, the
-                // index keeps its previous value.
+                // The account is picked by index from the loop above. If no name matches, no
+                // account is selected.
+                if (selectedAccount == -1)
+                {
+                    cancelPositionOnly = true;
+                    return;
+                }
                 currentAccount = Account.Accounts[selectedAccount];
                 currentAccount.OrderUpdate += new System.EventHandler<OrderEventArgs>(OnAccountOrderUpdate);
                 currentAccount.PositionUpdate += new System.EventHandler<PositionEventArgs>(OnAccountPositionUpdate);
