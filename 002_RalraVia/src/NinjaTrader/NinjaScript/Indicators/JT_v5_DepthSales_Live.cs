@@ -868,7 +868,7 @@ namespace NinjaTrader.NinjaScript.Indicators
                             { try { rows[b.Position].Price = b.Price; rows[b.Position].Volume 
                                             = (int)b.Volume; rows[b.Position].MarketMaker = b.MarketMaker; } catch { } }
                         }
-                        if (rows.Count > depthCount) { for (int i = depthCount - 1; i < rows.Count; i++) { try { rows.RemoveAt(i); } catch (Exception) { } } }
+                        if (rows.Count > depthCount) { for (int i = rows.Count - 1; i >= depthCount; i--) { try { rows.RemoveAt(i); } catch (Exception) { } } }
                     }
                     else
                     {
