@@ -115,6 +115,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 			// Create SolidColorBrush 
     	  	System.Windows.Media.SolidColorBrush _backgroundBrush = new System.Windows.Media.SolidColorBrush(backColor);
     	  	System.Windows.Media.SolidColorBrush _foregroundBrush = new System.Windows.Media.SolidColorBrush(foreColor);
+			_backgroundBrush.Freeze();
 			_foregroundBrush.Freeze();
 
 			Alert(alertCounter.ToString(), Priority.High, alertText, "", 1, (System.Windows.Media.Brush) _backgroundBrush, (System.Windows.Media.Brush) _foregroundBrush);
