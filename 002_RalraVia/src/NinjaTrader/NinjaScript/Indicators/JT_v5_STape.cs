@@ -120,6 +120,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 
 			// Create SolidColorBrush 
 			System.Windows.Media.SolidColorBrush _backgroundBrush = new System.Windows.Media.SolidColorBrush(backColor);
+			_backgroundBrush.Freeze();
 			System.Windows.Media.SolidColorBrush _foregroundBrush = new System.Windows.Media.SolidColorBrush(foreColor);
 			_foregroundBrush.Freeze();
 
