@@ -140,9 +140,14 @@ namespace OrderEntryControls {
 	  /// </summary>
 	  private void UpButton_Click(object sender, EventArgs e)
 	  {
-		// The key filter keeps this to digits, but an empty box or a value beyond int range still
-		// makes Convert throw.
-		int n = System.Convert.ToInt32(quantityTextBox.Text);
+		// The key filter keeps this to digits, but an empty box or a value beyond int range is
+		// left as it is.
+		int n;
+		if(!int.TryParse(quantityTextBox.Text, out n))
+		{
+		    quantityTextBox.Focus();
+		    return;
+		}
 		n = n + grid.Data.OrderQtyStep;
 		quantityTextBox.Text = n.ToString();
 		quantityTextBox.Focus();
@@ -153,7 +158,12 @@ namespace OrderEntryControls {
 	  /// </summary>
 	  private void DownButton_Click(object sender, EventArgs e)
 	  {
-		int n = System.Convert.ToInt32(quantityTextBox.Text);
+		int n;
+		if(!int.TryParse(quantityTextBox.Text, out n))
+		{
+		    quantityTextBox.Focus();
+		    return;
+		}
 		n = n - grid.Data.OrderQtyStep;
 		// The quantity never steps below 1; e.g. 3 with a step of 5 becomes 1.
 		if(n==0 || n<0)
@@ -171,9 +181,10 @@ namespace OrderEntryControls {
 	  {
 		// An unchanged quantity is sent as 0, the same result as cancelling, so only a changed
 		// value is passed on.
-		if(orderItem.Quantity!=System.Convert.ToInt32(quantityTextBox.Text))
+		int n;
+		if(int.TryParse(quantityTextBox.Text, out n) && orderItem.Quantity!=n)
 		{
-		    orderItem.Quantity = System.Convert.ToInt32(quantityTextBox.Text);
+		    orderItem.Quantity = n;
 		    grid.EndODCEditing(orderItem);
 		}
 		else
@@ -199,9 +210,10 @@ namespace OrderEntryControls {
 		{
 		    // Return follows the same rule as the add button: a changed value is sent, an
 		    // unchanged one goes as 0.
-		    if(orderItem.Quantity!=System.Convert.ToInt32(quantityTextBox.Text))
+		    int n;
+		    if(int.TryParse(quantityTextBox.Text, out n) && orderItem.Quantity!=n)
 		    {
-			  orderItem.Quantity = System.Convert.ToInt32(quantityTextBox.Text);
+			  orderItem.Quantity = n;
 			  grid.EndODCEditing(orderItem);
 		    }
 		    else
