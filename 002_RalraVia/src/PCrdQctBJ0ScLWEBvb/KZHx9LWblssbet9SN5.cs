@@ -190,8 +190,8 @@ namespace PCrdQctBJ0ScLWEBvb
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void IncreaseButton_Click(object sender, EventArgs e)
         {
-            // Convert.ToInt32 throws if the text is empty. The step is added with no upper bound.
-            int num = Convert.ToInt32(this.qtyTextBox.Text);
+            // An empty box counts as 0. The step is added with no upper bound.
+            int num = (this.qtyTextBox.Text == "") ? 0 : Convert.ToInt32(this.qtyTextBox.Text);
             num += this.grid.Data.OrderQtyStep;
             this.qtyTextBox.Text = num.ToString();
             this.qtyTextBox.Focus();
@@ -200,7 +200,7 @@ namespace PCrdQctBJ0ScLWEBvb
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void DecreaseButton_Click(object sender, EventArgs e)
         {
-            int num = Convert.ToInt32(this.qtyTextBox.Text);
+            int num = (this.qtyTextBox.Text == "") ? 0 : Convert.ToInt32(this.qtyTextBox.Text);
             num -= this.grid.Data.OrderQtyStep;
             // Stepping down never goes below 1. For example, with a step of 5, a quantity of 3
             // becomes 1.
