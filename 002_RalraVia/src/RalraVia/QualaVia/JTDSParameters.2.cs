@@ -480,7 +480,7 @@ namespace RalraVia.QualaVia
 				Color color = Color.FromKnownColor(knownColor);
 				// System colours are skipped because their value follows the current Windows theme
 				// and they could match an ordinary colour by chance.
-				if (!color.IsSystemColor && (color.ToArgb() & 0xffffff) == num)
+				if (!color.IsSystemColor && color.A != 0 && (color.ToArgb() & 0xffffff) == num)
 				{
 					return color.Name;
 				}
