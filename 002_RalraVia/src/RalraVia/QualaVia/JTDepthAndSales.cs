@@ -1127,8 +1127,11 @@ namespace RalraVia.QualaVia
                           || ((orderList[orderIndex].OrderType == StringTable.uEfjyDnp8I(56542))
                           && (Convert.ToDecimal(orderList[orderIndex].LimitPrice) == Convert.ToDecimal(oldPrice))))
                           && ((orderList[orderIndex].OrderState == StringTable.uEfjyDnp8I(54440))
-                          || (orderList[orderIndex].OrderState == StringTable.uEfjyDnp8I(56528))))
+                          || (orderList[orderIndex].OrderState == StringTable.uEfjyDnp8I(56528)))
+                          && (orderList[orderIndex].Long == bidAsk))
                     {
+                        limitPrice = new decimal(0);
+                        stopPrice = new decimal(0);
 
                         if (orderList[orderIndex].OrderType == StringTable.uEfjyDnp8I(56560))
                         {
