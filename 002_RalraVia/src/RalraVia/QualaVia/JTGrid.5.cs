@@ -611,7 +611,7 @@ namespace RalraVia.QualaVia {
             try {
                 // If this key is absent, OpenSubKey returns null and the next line throws. The
                 // exception leaves this method after the key is released.
-                key = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey("htmlfile/shell/open/command", false);
+                key = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey(@"htmlfile\shell\open\command", false);
 
                 // USE REGISTRY TO GET MACHINE SPECIFIC BROWSER PATH
                 _softwareInstallationPath = key.GetValue(null).ToString().ToLower().Replace("\"", "");
