@@ -671,6 +671,7 @@ namespace RalraVia.QualaVia
                     JTLogger.Log(StringTable.Get(85344) + e3.ToString());
                     gridDataByKey = new SerializableDictionary<string, JTGridData>();
                     EnsureDefaultLayouts();
+                    theAppearance = gridDataByKey[StringTable.Get(56740)];
                 }
             }
 
