@@ -733,6 +733,8 @@ namespace RalraVia.QualaVia
 			this.ocoState = (bool)info.GetValue("OcoState", typeof(bool));
 			this.l2pstate =	(bool)info.GetValue("L2pstate", typeof(bool));
 			this.s2pstate =	(bool)info.GetValue("S2pstate", typeof(bool));
+			this.l2pAlwaysOn = (bool)info.GetValue("L2pAlwaysOn", typeof(bool));
+			this.s2pAlwaysOn = (bool)info.GetValue("S2pAlwaysOn", typeof(bool));
 			this.stopRadioState =	(bool)info.GetValue("StopRadioState", typeof(bool));
 			this.limitRadioState =	(bool)info.GetValue("LimitRadioState", typeof(bool));
 			this.stopLimitRadioState =	(bool)info.GetValue("StopLimitRadioState", typeof(bool));
@@ -2871,6 +2873,8 @@ namespace RalraVia.QualaVia
 			
 			info.AddValue("L2pstate", this.l2pstate);
 			info.AddValue("S2pstate", this.s2pstate);
+			info.AddValue("L2pAlwaysOn", this.l2pAlwaysOn);
+			info.AddValue("S2pAlwaysOn", this.s2pAlwaysOn);
 			info.AddValue("StopRadioState", this.stopRadioState);
 			info.AddValue("LimitRadioState", this.limitRadioState);
 			info.AddValue("StopLimitRadioState", this.stopLimitRadioState);
