@@ -54,8 +54,9 @@ namespace RalraVia.QualaVia
 			// disposed.
 			_Instance = new JTKeyInputDialog();
 			_Instance.TopMost = true;
-			// Blocks until a button handler disposes the form. Closing by the title bar leaves the
-			// return string and KeyInput as the previous call left them.
+			// Blocks until a button handler disposes the form. Closing by the title bar returns
+			// "Cancel".
+			_MyReturnString = "Cancel";
 			_Instance.ShowDialog();
 			
 			//return the value captured
