@@ -25,10 +25,11 @@ namespace RalraVia.QualaVia
         {
             // Each call builds a fresh dialog, so a disposed instance from an earlier call is
             // never reused.
+            okOrCancel = "";
             myinstance = new RalraVia.QualaVia.JTSaveAsDialog();
             myinstance.ShowDialog();
-            // Returns "OK" or "Cancel" from the last button pressed; closing by the window's own
-            // close box leaves the previous call's value, or "" before any press.
+            // Returns "OK" or "Cancel" from the button pressed in this call; closing by the
+            // window's own close box returns "".
             return okOrCancel;
         }
 
