@@ -150,7 +150,7 @@ namespace RalraVia.ReconstructedTapeV5
         /// <returns>The JTRTTrade item at the last row position</returns>
         public JTRTTrade Get()
         {
-            return (JTRTTrade)data[numRows - 1];
+            return (JTRTTrade)data[(pointer2 + count) % 1000];
         }
 
         /// <summary>
@@ -198,20 +198,13 @@ namespace RalraVia.ReconstructedTapeV5
             get 
             {
                 // We do this because we want the smallest value of new data
-                if (count == numRows)
-                {
-                    pointer1 = pointer2;
-                }
-                else
-                {
-                    pointer1 = numRows - 1;
-                }
+                pointer1 = (pointer2 + count) % 1000;
 
                 for (int i = 0, j = pointer1; i < count; ++i, --j)
                 {
                     if (j < 0)
                     {
-                        j = numRows - 1;
+                        j = 999;
                     }
 
                     yield return data[j];
