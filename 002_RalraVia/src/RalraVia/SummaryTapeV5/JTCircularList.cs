@@ -195,13 +195,10 @@ namespace RalraVia.SummaryTapeV5
             [MethodImpl(MethodImplOptions.NoInlining)]
             get 
 			{
-				// check if we are full
-				if (Count == numRows)
-					index = rear;
-				else
-					index = numRows - 1;
+				// The oldest item sits Count slots above rear.
+				index = (rear + Count) % SIZE;
 				int j;
-				// This walks downward and wraps to numRows - 1, not to SIZE - 1.
+				// This walks downward from the oldest item and wraps to SIZE - 1.
 				int i = index;
 				for (j = 0; j < Count; j++)
 				{
@@ -211,7 +208,7 @@ namespace RalraVia.SummaryTapeV5
 					// go to the current element
 					i--;
 					if (i < 0)
-						i = numRows-1;
+						i = SIZE-1;
 				}
 			}
 		}
