@@ -65,11 +65,10 @@ namespace RalraVia.SummaryTapeV5
         // -----------------------------------------------------------------
         private void LoadEverything()
         {
-            // Each Value below is assigned before its Maximum is widened, so a stored value must
-            // still fit the designer range at that moment (for example NumRows up to 1000,
-            // DivAlertMin up to 10000). A value outside it makes the setter throw, the catch
-            // swallows the exception, and every control after that point keeps its designer
-            // default.
+            // Each Maximum below is widened to the int range before its Value is assigned, so a
+            // stored value only has to meet the designer Minimum. A value outside the range makes
+            // the setter throw, the catch swallows the exception, and every control after that
+            // point keeps its designer default.
             try
             {
                 InSettings = true;
@@ -82,23 +81,24 @@ namespace RalraVia.SummaryTapeV5
                 checkBoxResetDelta.Checked   = jtsData.Data.ResetDelta;
 
                 // The cast assumes NumRows is numeric. The designer Minimum of 1 still applies, so
-                // a stored 0 is rejected here just as an oversized value would be.
+                // a stored 0 is rejected here.
+                // Maximum is widened to the int range before the load, so stored values and later
+                // user input are not bounded by the designer limits and still fit the int casts
+                // in the change handlers.
+                numericNumRows.Maximum  = int.MaxValue;
                 numericNumRows.Value    = (decimal)jtsData.Data.NumRows;
-                // Maximum is widened after the load so that later user input is bounded only by
-                // the int casts in the change handlers, not by the designer limits.
-                numericNumRows.Maximum  = decimal.MaxValue;
 
+                numericLeastSignificantDigits.Maximum  = int.MaxValue;
                 numericLeastSignificantDigits.Value    = (decimal)jtsData.Data.LeastSignificantDigits;
-                numericLeastSignificantDigits.Maximum  = decimal.MaxValue;
 
+                numericColumnSpacing.Maximum  = int.MaxValue;
                 numericColumnSpacing.Value    = (decimal)jtsData.Data.ColumnSpacing;
-                numericColumnSpacing.Maximum  = decimal.MaxValue;
 
+                numericDepthMult.Maximum  = int.MaxValue;
                 numericDepthMult.Value    = (decimal)jtsData.Data.DepthMult;
-                numericDepthMult.Maximum  = decimal.MaxValue;
 
+                numericMaxPrints.Maximum  = int.MaxValue;
                 numericMaxPrints.Value    = (decimal)jtsData.Data.MaxPrints;
-                numericMaxPrints.Maximum  = decimal.MaxValue;
 
                 // Only DType 1 selects Type 1. Any other stored value, including 0, leaves Type 1
                 // unchecked, and the handler later saves that state as 2.
@@ -118,8 +118,8 @@ namespace RalraVia.SummaryTapeV5
                 */
                 checkBoxDivergenceAlert.Checked       = jtsData.Data.DivergenceAlert;
 
+                numericDivAlertMin.Maximum       = int.MaxValue;
                 numericDivAlertMin.Value         = (decimal)jtsData.Data.DivAlertMin;
-                numericDivAlertMin.Maximum       = decimal.MaxValue;
 
                 checkBoxPlotDivergence.Checked         = jtsData.Data.PlotDivergence;
 
@@ -139,8 +139,8 @@ namespace RalraVia.SummaryTapeV5
                 */
                 checkBoxIcebergAlert.Checked      = jtsData.Data.IcebergAlert;
 
+                numericIcebergMinQty.Maximum      = int.MaxValue;
                 numericIcebergMinQty.Value        = (decimal)jtsData.Data.IceberAlertMinQty;
-                numericIcebergMinQty.Maximum      = decimal.MaxValue;
 
                 checkBoxPlotIceberg.Checked      = jtsData.Data.PlotIceberg;
 
@@ -157,8 +157,8 @@ namespace RalraVia.SummaryTapeV5
                 */
                 checkBoxLargeQtyAlert.Checked      = jtsData.Data.LargeQtyAlert;
 
+                numericLargeQtyMin.Maximum      = int.MaxValue;
                 numericLargeQtyMin.Value        = (decimal)jtsData.Data.LargeQtyMin;
-                numericLargeQtyMin.Maximum      = decimal.MaxValue;
 
                 checkBoxPlotLargeQty.Checked      = jtsData.Data.PlotLargeQty;
 
