@@ -178,7 +178,7 @@ namespace DorvoLor.Lib
             {
                 // ToInt32 throws OverflowException on a 64-bit process when the handle does not
                 // fit in 32 bits. In that case the logged fallback is 0.
-                return _modifier ^ _key ^ _hwnd.ToInt32();
+                return (_modifier << 24) ^ _key ^ _hwnd.ToInt32();
             }
             catch (Exception ex)
             {
