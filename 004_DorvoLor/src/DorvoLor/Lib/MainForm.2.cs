@@ -180,8 +180,8 @@ namespace DorvoLor.Lib
                         ackedLvl.SetSnapshotPrice(0.0);
                     }
                     // Removal happens after the loop because a List cannot be modified while
-                    // foreach runs over it. The timer thread and AcknowledgeAlerts may touch
-                    // alertRows concurrently.
+                    // foreach runs over it. The timer raises this event on the UI thread, the
+                    // same thread AcknowledgeAlerts runs on.
                     alertRows.RemoveAll(IsPriceZero);
                 }
                 if (alertRows.Count == 0)
@@ -356,6 +356,7 @@ namespace DorvoLor.Lib
                 // A new timer is created on every session start. The earlier one is not disposed
                 // here.
                 alertTimer = new System.Timers.Timer(1000.0);
+                alertTimer.SynchronizingObject = this;
                 alertTimer.Elapsed += new System.Timers.ElapsedEventHandler(AlertTimerElapsed);
                 CheckLicense(platform);
                 statusLabel.ForeColor = Color.DarkBlue;
