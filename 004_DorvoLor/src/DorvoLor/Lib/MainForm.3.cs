@@ -71,7 +71,7 @@ namespace DorvoLor.Lib
                         // Ends the group when the next trade's price differs from the reference.
                         // The second rule used depends on whether cooldownSeconds is below 10 or
                         // not.
-                        if (checkNextQ.Price != nextQ.Price || (this.cooldownSeconds < 10 && checkNextQ.BidOrAsk != nextQ.BidOrAsk) || (this.cooldownSeconds >= 10 && Math.Abs(checkNextQ.Bid - nextQ.Bid) < 0.0000001))
+                        if (checkNextQ.Price != nextQ.Price || (this.cooldownSeconds < 10 && checkNextQ.BidOrAsk != nextQ.BidOrAsk) || (this.cooldownSeconds >= 10 && Math.Abs(checkNextQ.Bid - nextQ.Bid) >= 0.0000001))
                         {
                             break;
                         }
@@ -772,7 +772,7 @@ namespace DorvoLor.Lib
                         {
                             for (int i = 1; i <= numOfVestigos; i++)
                             {
-                                double vestigoInList = this.basePrice + i * this.tickSize;
+                                double vestigoInList = Math.Round(this.basePrice + i * this.tickSize, 8);
                                 if (this.AlertsList.FindIndex(n => n == vestigoInList) >= 0)
                                 {
                                     isNonAggTrade = true;
@@ -784,7 +784,7 @@ namespace DorvoLor.Lib
                         {
                             for (int i = 1; i <= numOfVestigos; i++)
                             {
-                                double vestigoInList = this.basePrice - i * this.tickSize;
+                                double vestigoInList = Math.Round(this.basePrice - i * this.tickSize, 8);
                                 if (this.AlertsList.FindIndex(n => n == vestigoInList) >= 0)
                                 {
                                     isNonAggTrade = true;
