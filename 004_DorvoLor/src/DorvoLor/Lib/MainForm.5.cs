@@ -108,6 +108,9 @@ namespace DorvoLor.Lib
     {
       // The scale is reset for each pass, so bars are sized relative to this pass only.
       maxVolumeProfile = 1;
+      foreach (AnimationCell cell in input)
+        if (cell.VolumeProfile > maxVolumeProfile)
+          maxVolumeProfile = cell.VolumeProfile;
       foreach (AnimationCell a in input)
       {
         // Rows are matched by exact price equality. A cell whose price is no longer in the ladder
@@ -323,7 +326,8 @@ namespace DorvoLor.Lib
     {
       // This is skipped while SetAllAlertChecks is writing every row, so bulk updates do not add
       // or remove single alerts.
-      if (!suppressRowEvents)
+      if (!suppressRowEvents && e.RowIndex >= 0 && e.ColumnIndex >= 0
+          && priceGrid.Columns[e.ColumnIndex].Name == "ColumnAlert")
       {
         UpdateEqualizerCheckState(priceGrid[e.ColumnIndex, e.RowIndex]);
         PriceData rowData = priceRows[e.RowIndex];
