@@ -376,12 +376,16 @@ namespace DorvoLor.Lib
       {
         SettingsHandler.DorvoLorSettingsClass settingsObject = SettingsHandler.OpenSettingsFromXml();
         SettingsHandler.SettingsCollection settingsCollection = SettingsHandler.GetSettingsCollection(this);
-        // Only an existing profile with the same name is replaced. A new name is not added, but
-        // the file is still rewritten.
+        // An existing profile with the same name is replaced. A new name is added to the list
+        // before the file is rewritten.
         int foundIndex = settingsObject.SettingsList.FindIndex(sc => sc.SettingsName == settingsCollection.SettingsName);
         if (foundIndex != -1)
         {
           settingsObject.SettingsList[foundIndex] = settingsCollection;
+        }
+        else
+        {
+          settingsObject.SettingsList.Add(settingsCollection);
         }
         SettingsHandler.SaveSettingsToXml(settingsObject);
       }
