@@ -352,12 +352,12 @@ namespace DorvoLor.Lib
 						TextBox inputBox = new TextBox() { Left = 80, Top = 10, Width = 140 };
 						
 						Button confirmation = new Button() { Text = "Ok", Left = 10, Width = 50, Top = 40 };
-						// Ok and Cancel both only close the form, so the typed text is returned
-						// either way.
+						// Ok closes the form keeping the typed text; Cancel clears it first so an
+						// empty string is returned.
 						confirmation.Click += (sender, e) => { prompt.Close(); };
 						
 						Button cancel = new Button() { Text = "Cancel", Left = 160, Width = 50, Top = 40 };
-						cancel.Click += (sender, e) => { prompt.Close(); };
+						cancel.Click += (sender, e) => { inputBox.Text = string.Empty; prompt.Close(); };
 
 						prompt.Controls.Add(confirmation);
 						prompt.AcceptButton = confirmation;
