@@ -268,10 +268,12 @@ namespace DorvoLor.Lib
 	int askChannel= 0;
 	int bidChannel= 0;
 	
-	// Only a hand still unassigned (-1) asks the device for a new channel; a hand left unassigned
-	// keeps 0 here and is then set to channel 0, which SetChannel maps to Channel1.
+	// Only a hand still unassigned (-1) asks the device for a new channel; an assigned hand keeps
+	// its own 1-based channel number.
 	if(leftChannel == ((Channel) (- 1)))
 	bidChannel= SoundOutputDevice.Instance.GetChannel();
+	else
+	bidChannel= ((int) leftChannel) + 1;
 	
 	if(rightChannel == ((Channel) (- 1))) {
 	// identical trade sounds share the bid channel
@@ -280,6 +282,8 @@ namespace DorvoLor.Lib
 	else
 	askChannel= bidChannel;
 	}
+	else
+	askChannel= ((int) rightChannel) + 1;
 	if(bidChannel > - 1)
 	SetChannel(0, bidChannel);
 	else
