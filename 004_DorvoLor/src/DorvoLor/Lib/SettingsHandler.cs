@@ -32,10 +32,8 @@ namespace DorvoLor.Lib
             }
             catch (Exception ex)
             {
-                // Only a missing file produces and saves defaults. A missing "DorvoLor" folder
-                // raises DirectoryNotFoundException instead, which takes the error branch below
-                // and returns an empty settings object without writing anything.
-                if (ex is FileNotFoundException)
+                // A missing file or a missing "DorvoLor" folder produces and saves defaults.
+                if (ex is FileNotFoundException || ex is DirectoryNotFoundException)
                 {
                     logger.AddLog(LogEntryType.Debug, "Settings not found, loading defaults.");
                     var tempSettings = new DorvoLorSettingsClass();
