@@ -95,7 +95,7 @@ using System.Text;
 			/// The handle is passed by value to winmm and filled through out parameters, so this
 			/// struct must keep this single field and no other fields.
 			/// </summary>
-			public int Value;
+			public nint Value;
 			}
 
 		/// <summary>
@@ -138,7 +138,7 @@ using System.Text;
 			/// The same single-field layout rule as the output handle applies, because winmm fills
 			/// this through an out parameter.
 			/// </summary>
-			public int Value;
+			public nint Value;
 			}
 
 		/// <summary>

@@ -49,7 +49,7 @@ unsigned int midiOutGetDevCaps(uintptr_t id, MidiOutCaps *caps, unsigned int siz
     return 0;
 }
 
-unsigned int midiOutOpen(int *handle, uintptr_t id, void *callback, uintptr_t instance, unsigned int flags)
+unsigned int midiOutOpen(uintptr_t *handle, uintptr_t id, void *callback, uintptr_t instance, unsigned int flags)
 {
     if (id != 0)
         return 2;
@@ -60,9 +60,9 @@ unsigned int midiOutOpen(int *handle, uintptr_t id, void *callback, uintptr_t in
     return 0;
 }
 
-unsigned int midiOutReset(int handle) { return handle == 1 && opened ? 0 : 5; }
+unsigned int midiOutReset(uintptr_t handle) { return handle == 1 && opened ? 0 : 5; }
 
-unsigned int midiOutClose(int handle)
+unsigned int midiOutClose(uintptr_t handle)
 {
     if (handle != 1 || !opened)
         return 5; /* MMSYSERR_INVALHANDLE */
@@ -70,7 +70,7 @@ unsigned int midiOutClose(int handle)
     return 0;
 }
 
-unsigned int midiOutShortMsg(int handle, unsigned int message)
+unsigned int midiOutShortMsg(uintptr_t handle, unsigned int message)
 {
     char line[16];
     if (handle != 1 || !opened)
