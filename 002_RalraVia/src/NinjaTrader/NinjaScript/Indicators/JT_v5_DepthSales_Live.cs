@@ -275,8 +275,8 @@ namespace NinjaTrader.NinjaScript.Indicators
         }
         /// <summary>
         /// Switches the selected account. Handlers are moved from the old account to the new one,
-        /// so events arrive for exactly one account. If the name is not found, accountIndex keeps
-        /// its previous value. accountsReady is cleared during the switch.
+        /// so events arrive for exactly one account. If the name is not found, no account is
+        /// selected. accountsReady is cleared during the switch.
         /// </summary>
         public void ChangeAccountDetails(string accountName)
         {
@@ -289,7 +289,7 @@ namespace NinjaTrader.NinjaScript.Indicators
                     account.PositionUpdate -= new EventHandler<PositionEventArgs>(AccountPositionUpdate);
                     ladder.ClearGridPositions(); account = null;
                 }
-                selectedAccountName = accountName;
+                selectedAccountName = accountName; accountIndex = -1;
                 for (int i = 0; i < Account.Accounts.Count; i++)
                 {
                     if (Account.Accounts[i].Name == accountName)
@@ -297,6 +297,7 @@ namespace NinjaTrader.NinjaScript.Indicators
                         accountIndex = i; break;
                     }
                 }
+                if (accountIndex == -1) { accountsReady = true; return; }
                 account = Account.Accounts[accountIndex];
                 account.OrderUpdate += new EventHandler<OrderEventArgs>(AccountOrderUpdate);
                 account.PositionUpdate += new EventHandler<PositionEventArgs>(AccountPositionUpdate);
