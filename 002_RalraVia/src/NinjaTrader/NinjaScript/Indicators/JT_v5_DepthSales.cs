@@ -1556,11 +1556,11 @@ namespace NinjaTrader.NinjaScript.Indicators
 
                         }
 
-                        // This trims the ladder back toward the size of the platform's depth book,
+                        // This trims the ladder back to the size of the platform's depth book,
                         // removing rows from the end.
                         if (updateLadder.Count > depthCount)
                         {
-                            for (int i = updateLadder.Count - 1; i >= depthCount - 1; i--)
+                            for (int i = updateLadder.Count - 1; i >= depthCount; i--)
                             {
                                 try
                                 {

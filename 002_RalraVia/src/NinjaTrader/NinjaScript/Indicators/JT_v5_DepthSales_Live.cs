@@ -926,7 +926,7 @@ namespace NinjaTrader.NinjaScript.Indicators
                             else if (b.Operation == Operation.Update)
                             { try { rows[b.Position].Price = b.Price; rows[b.Position].Volume = (int)b.Volume + (int)ownVolume; } catch (Exception) { try { rows.Insert(b.Position, new JTDepthRow(b.Price, (int)b.Volume + (int)ownVolume)); } catch (Exception) { } } }
                         }
-                        if (rows.Count > rowLimit) { for (int i = rowLimit; i < rows.Count; i++) { try { rows.RemoveAt(i); } catch (Exception) { } } }
+                        if (rows.Count > rowLimit) { for (int i = rows.Count - 1; i >= rowLimit; i--) { try { rows.RemoveAt(i); } catch (Exception) { } } }
                     }
                 }
             }
