@@ -451,7 +451,7 @@ namespace RalraVia.ReconstructedTapeV5
             foreach (KnownColor kn in Enum.GetValues(typeof(KnownColor)))
             {
                 Color known = Color.FromKnownColor(kn);
-                if (!known.IsSystemColor)
+                if (!known.IsSystemColor && known.A != 0)
                 {
                     if ((known.ToArgb() & 0xffffff) == argb)
                     {

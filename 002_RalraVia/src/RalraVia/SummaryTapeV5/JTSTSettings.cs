@@ -272,7 +272,7 @@ namespace RalraVia.SummaryTapeV5
 
                 // System colours are skipped because their values follow the current Windows
                 // theme, and the name would then describe a UI role rather than the colour.
-                if (currentColor.IsSystemColor == false)
+                if (currentColor.IsSystemColor == false && currentColor.A != 0)
                 {
 
                     int rgb2 = currentColor.ToArgb() & 0xFFFFFF;
