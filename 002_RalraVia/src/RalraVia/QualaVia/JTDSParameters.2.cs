@@ -248,7 +248,7 @@ namespace RalraVia.QualaVia
 				// Maximum is raised before Value on every NumericUpDown because setting a Value
 				// above Maximum throws. Minimum is left as designed, so a value below it still
 				// throws.
-				this.opacityUpDown.Maximum = decimal.MaxValue;
+				this.opacityUpDown.Maximum = int.MaxValue;
 				this.opacityUpDown.Value = (decimal)this.grid.SnapShotFilter;
 				if (this.grid.InsideSnapshotStyle)
 				{
@@ -263,9 +263,9 @@ namespace RalraVia.QualaVia
 				// so the dialog floats over the ladder exactly when the ladder does.
 				this.alertEmailCheck.Checked = (this.TopMost = this.grid.Data.AlwaysOnTop);
 				this.alertSoundCheck.Checked = this.grid.Data.AutoCenter;
-				this.fontSizeUpDown.Maximum = decimal.MaxValue;
+				this.fontSizeUpDown.Maximum = int.MaxValue;
 				this.fontSizeUpDown.Value = (decimal)this.grid.Data.TicksBeforeAutoCenter;
-				this.volumeUpDown.Maximum = decimal.MaxValue;
+				this.volumeUpDown.Maximum = int.MaxValue;
 				this.volumeUpDown.Value = (decimal)this.grid.Data.OrderQtyStep;
 				// A ladder that is not a static DOM must auto-centre. The box is forced on and
 				// locked, and the grid setting itself is overwritten. Ticks before re-centre are
@@ -282,17 +282,17 @@ namespace RalraVia.QualaVia
 						this.fontSizeUpDown.Value = 20m;
 					}
 				}
-				this.columnsUpDown.Maximum = decimal.MaxValue;
+				this.columnsUpDown.Maximum = int.MaxValue;
 				this.columnsUpDown.Value = (decimal)this.grid.Data.MarketDepth;
-				this.rowsUpDown.Maximum = decimal.MaxValue;
+				this.rowsUpDown.Maximum = int.MaxValue;
 				this.rowsUpDown.Value = (decimal)this.grid.Data.SnapshotDepth;
-				this.thresholdUpDown.Maximum = decimal.MaxValue;
+				this.thresholdUpDown.Maximum = int.MaxValue;
 				this.thresholdUpDown.Value = (decimal)this.grid.Data.ClearLevelInterval;
-				this.marginUpDown.Maximum = decimal.MaxValue;
+				this.marginUpDown.Maximum = int.MaxValue;
 				this.marginUpDown.Value = (decimal)this.grid.Data.UpdateInterval;
-				this.spacingUpDown.Maximum = decimal.MaxValue;
+				this.spacingUpDown.Maximum = int.MaxValue;
 				this.spacingUpDown.Value = (decimal)this.grid.Data.UpdateIntervalPrints;
-				this.volumeUpDown.Maximum = decimal.MaxValue;
+				this.volumeUpDown.Maximum = int.MaxValue;
 				this.volumeUpDown.Value = (decimal)this.grid.Data.OrderQtyStep;
 				this.showVolumeCheck.Checked = this.grid.Data.PrintOutliners;
 				// This reads AutoCenter again after the block above, so a non-static ladder still
@@ -309,7 +309,7 @@ namespace RalraVia.QualaVia
 				{
 					this.grid.Data.ESignalFactor = 1;
 				}
-				this.delayUpDown.Maximum = decimal.MaxValue;
+				this.delayUpDown.Maximum = int.MaxValue;
 				this.delayUpDown.Value = (decimal)this.grid.Data.ScrollWheelCells;
 				this.filterEnabledCheck.Checked = this.grid.Data.CancelOutstandingOrders;
 				// The list is cleared first so reopening the dialog does not add each scheme name
@@ -365,9 +365,9 @@ namespace RalraVia.QualaVia
 				this.footerEnabledCheck.Checked = this.grid.Data.BidDepthHistogram;
 				this.filterBuyCheck.Checked = this.grid.Data.HighlightLargsAsks;
 				this.footerLockedCheck.Checked = this.grid.Data.AskDepthHistogram;
-				this.filterMinUpDown.Maximum = decimal.MaxValue;
+				this.filterMinUpDown.Maximum = int.MaxValue;
 				this.filterMinUpDown.Value = (decimal)this.grid.Data.LargeBidSize;
-				this.filterMaxUpDown.Maximum = decimal.MaxValue;
+				this.filterMaxUpDown.Maximum = int.MaxValue;
 				this.filterMaxUpDown.Value = (decimal)this.grid.Data.LargeAskSize;
 				// An empty shortcut table is filled with defaults before the dialog goes on. An
 				// existing table, even a partial one, is left alone.
@@ -382,9 +382,9 @@ namespace RalraVia.QualaVia
 				this.displayBoldCheck.Checked = this.grid.Data.StrengthMeterOn;
 				this.displayAnimateCheck.Checked = this.grid.Data.BidAskMeterOn;
 				this.displayAntialiasCheck.Checked = this.grid.Data.SnapshotMeterOn;
-				this.displayOpacityUpDown.Maximum = decimal.MaxValue;
+				this.displayOpacityUpDown.Maximum = int.MaxValue;
 				this.displayOpacityUpDown.Value = (decimal)this.grid.Data.BidAskMeterLevels;
-				this.displayWidthUpDown.Maximum = decimal.MaxValue;
+				this.displayWidthUpDown.Maximum = int.MaxValue;
 				this.displayWidthUpDown.Value = (decimal)this.grid.Data.SnapshotMeterLevels;
 				this.displayFooterCheck.Checked = this.grid.Data.ClearCurrentTradesNewPosition;
 				this.displayHeaderCheck.Checked = this.grid.Data.ClearCurrentTradesNewPositionAllWin;
@@ -392,9 +392,9 @@ namespace RalraVia.QualaVia
 				this.displayFlashCheck.Checked = this.grid.Data.ReCenterNewPositionAllWin;
 				this.displayScrollCheck.Checked = this.grid.Data.ResetSMClearCurrentTrades;
 				this.displayTooltipCheck.Checked = this.grid.Data.HideAccountName;
-				this.displayRowsUpDown.Maximum = decimal.MaxValue;
+				this.displayRowsUpDown.Maximum = int.MaxValue;
 				this.displayRowsUpDown.Value = (decimal)this.grid.Data.HideAccountDigits;
-				this.displayMarginUpDown.Maximum = decimal.MaxValue;
+				this.displayMarginUpDown.Maximum = int.MaxValue;
 				this.displayMarginUpDown.Value = (decimal)this.grid.Data.RelativeHistogramScalingVolume;
 				this.centerVisibleCheck.Checked = this.grid.Data.PointOfControl;
 				this.centerLockCheck.Checked = this.grid.Data.ValueArea;

@@ -212,29 +212,28 @@ namespace RalraVia.ReconstructedTapeV5
 
                 alwaysOnTopCheck.Checked = consolidator.Data.AlwaysOnTop;
 
-                // A NumericUpDown throws when Value falls outside Minimum..Maximum, and Maximum is
-                // lifted only after Value is assigned. A stored number above the designer maximum
-                // therefore jumps to the catch below, and every later control keeps its designer
-                // state.
+                // A NumericUpDown throws when Value falls outside Minimum..Maximum, so Maximum is
+                // lifted to the int range, which the change handlers' int casts hold, before Value
+                // is assigned.
+                numRowsInput.Maximum = int.MaxValue;
                 numRowsInput.Value = consolidator.Data.NumRows;
-                numRowsInput.Maximum = decimal.MaxValue;
 
+                blockTradeInput.Maximum = int.MaxValue;
                 blockTradeInput.Value = consolidator.Data.BlockTrade;
-                blockTradeInput.Maximum = decimal.MaxValue;
 
+                displayDurationInput.Maximum = int.MaxValue;
                 displayDurationInput.Value = consolidator.Data.DisplayDuration;
-                displayDurationInput.Maximum = decimal.MaxValue;
 
                 reconstructTradesCheck.Checked = consolidator.Data.ReconstructTrades;
 
+                filterFromInput.Maximum = int.MaxValue;
                 filterFromInput.Value = consolidator.Data.FilterFrom;
-                filterFromInput.Maximum = decimal.MaxValue;
 
+                filterToInput.Maximum = int.MaxValue;
                 filterToInput.Value = consolidator.Data.FilterTo;
-                filterToInput.Maximum = decimal.MaxValue;
 
+                maxPrintsInput.Maximum = int.MaxValue;
                 maxPrintsInput.Value = consolidator.Data.MaxPrints;
-                maxPrintsInput.Maximum = decimal.MaxValue;
 
                 // This runs only after all the filter and print inputs hold the stored values.
                 consolidator.AdjustFilterValues();
