@@ -285,6 +285,28 @@ public class DorvoLorTests
         Assert.Equal(42, loaded.NoteDuration);
     }
 
+    [Fact]
+    public void AFirstStartWithNoSettingsFolderSavesTheDefaults()
+    {
+        string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "DorvoLor");
+        string kept = folder + "-" + Guid.NewGuid().ToString("N");
+        if (Directory.Exists(folder))
+            Directory.Move(folder, kept);
+        try
+        {
+            SettingsHandler.DorvoLorSettingsClass settings = OnUi(() => SettingsHandler.OpenSettingsFromXml());
+            Assert.Equal("Default", settings.SettingsList.Single().SettingsName);
+            Assert.True(File.Exists(Path.Combine(folder, "settings.xml")));
+        }
+        finally
+        {
+            if (Directory.Exists(folder))
+                Directory.Delete(folder, true);
+            if (Directory.Exists(kept))
+                Directory.Move(kept, folder);
+        }
+    }
+
     static T Field<T>(object owner, string name) =>
         (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
 

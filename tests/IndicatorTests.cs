@@ -90,6 +90,12 @@ public class IndicatorTests
 
             account.RaiseOrderUpdate(new OrderEventArgs { Order = order, OrderState = OrderState.Cancelled, Quantity = 2 });
             Assert.Empty(grid.OrderStructure);
+
+            // A switch to an account no longer listed selects none, so the old account's orders stay off the grid.
+            Call(indicator, "ChangeAccountDetails", account.Name);
+            Call(indicator, "ChangeAccountDetails", "Gone");
+            account.RaiseOrderUpdate(new OrderEventArgs { Order = order, OrderState = OrderState.Working, Quantity = 2 });
+            Assert.Empty(grid.OrderStructure);
         }
         finally
         {

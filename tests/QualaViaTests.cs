@@ -112,8 +112,10 @@ public class QualaViaTests
         var data = new JTGridData();
         data.AlertDictionary[100.25] = "breakout";
         data.ShortcutDictionary["F5"] = "Buy";
+        data.S2pAlwaysOn = true;
         JTGridData clone = data.DeepClone();
         Assert.NotSame(data.AlertDictionary, clone.AlertDictionary);
+        Assert.True(clone.S2pAlwaysOn);
         Assert.Equal("breakout", clone.AlertDictionary[100.25]);
 
         var schemes = new SerializableDictionary<string, JTGridData> { { "Default", clone } };

@@ -120,7 +120,10 @@ public class SummaryTapeTests
     {
         var host = new Host();
         var tape = Open(host);
+        // A stored value above the box's designed maximum is shown as it is.
+        host.Settings.DivAlertMin = 20000;
         var settings = OpenSettings(tape);
+        Assert.Equal(20000m, ((NumericUpDown)Get(settings, "numericDivAlertMin")).Value);
         host.Settings = null;
         ((CheckBox)Get(settings, "checkBoxAlwaysOnTop")).Checked = true;
         Assert.True(host.Settings.AlwaysOnTop);

@@ -143,6 +143,14 @@ public class TradingTests : IDisposable
         // A left click in the order column opens the editor on the orders at that price; up adds a step, then add.
         Click("HandleMouseClick", 4500.0, 2);
         object editor = Get(grid, "displayOptions");
+        // An emptied box is left as it is by the step buttons.
+        var box = (TextBox)Get(editor, "quantityTextBox");
+        string typed = box.Text;
+        box.Text = "";
+        Call(editor, "UpButton_Click", editor, EventArgs.Empty);
+        Call(editor, "DownButton_Click", editor, EventArgs.Empty);
+        Assert.Equal("", box.Text);
+        box.Text = typed;
         Call(editor, "UpButton_Click", editor, EventArgs.Empty);
         InTheLoop(() => Call(editor, "AddButton_Click", editor, EventArgs.Empty));
         Assert.Null(Get(grid, "displayOptions"));
