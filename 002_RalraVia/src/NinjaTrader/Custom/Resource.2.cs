@@ -4,7 +4,7 @@ namespace NinjaTrader.Custom {
         /// <summary>
         /// Every getter in this part follows one pattern. It asks StringTable.StringTable.Get for
         /// the resource key at a fixed integer index, then reads that key from ResourceManager in
-        /// the culture held by SpUsbDELk. Nothing is cached, so each read repeats both lookups.
+        /// the culture held by resourceCulture. Nothing is cached, so each read repeats both lookups.
         /// </summary>
         public static string NinjaScriptDrawingToolsGannAngleRatioY {
             // NoInlining keeps this getter as its own method, so the JIT never folds the lookup
@@ -15,7 +15,7 @@ namespace NinjaTrader.Custom {
                 // The integer is an index into StringTable, not the text itself. A property is
                 // tied to its text only through this index, so copying a getter without changing
                 // the number returns the copied property's text.
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(16108), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(16108), resourceCulture);
             }
         }
         
@@ -30,7 +30,7 @@ namespace NinjaTrader.Custom {
                 // ResourceManager.GetString returns null when no resource set on the culture
                 // fallback chain holds the key. A missing entry therefore shows up as a null
                 // label, not as an exception.
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(16188), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(16188), resourceCulture);
             }
         }
         
@@ -43,7 +43,7 @@ namespace NinjaTrader.Custom {
             get {
                 // The prompt has its own index. It shares nothing with the GannAngles name except
                 // the culture argument.
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(16258), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(16258), resourceCulture);
             }
         }
         
@@ -54,36 +54,36 @@ namespace NinjaTrader.Custom {
         public static string NinjaScriptDrawingToolShapesAreaBrush {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                // When SpUsbDELk is null, ResourceManager falls back to the current UI culture of
+                // When resourceCulture is null, ResourceManager falls back to the current UI culture of
                 // the calling thread. Text can then differ from thread to thread.
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(16340), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(16340), resourceCulture);
             }
         }
         
         public static string NinjaScriptDrawingToolShapesOutlineBrush {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(16418), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(16418), resourceCulture);
             }
         }
         
         /// <summary>
         /// The PriceLevel labels from here on are read one at a time. Nothing here checks that they
-        /// come from the same culture, except the shared SpUsbDELk value read at each call.
+        /// come from the same culture, except the shared resourceCulture value read at each call.
         /// </summary>
         public static string NinjaScriptDrawingToolsPriceLevelIsVisible {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                // SpUsbDELk is read anew on every access. If it changes between two reads, two
+                // resourceCulture is read anew on every access. If it changes between two reads, two
                 // labels shown on one screen can come from different cultures.
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(16502), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(16502), resourceCulture);
             }
         }
         
         public static string NinjaScriptDrawingToolsPriceLevelLineStroke {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(16590), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(16590), resourceCulture);
             }
         }
         
@@ -93,14 +93,14 @@ namespace NinjaTrader.Custom {
         public static string NinjaScriptDrawingToolsPriceLevels {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(16680), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(16680), resourceCulture);
             }
         }
         
         public static string NinjaScriptDrawingToolsPriceLevelsPrompt {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(16752), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(16752), resourceCulture);
             }
         }
         
@@ -110,14 +110,14 @@ namespace NinjaTrader.Custom {
         public static string NinjaScriptDrawingToolsPriceLevelUnset {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(16836), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(16836), resourceCulture);
             }
         }
         
         public static string NinjaScriptDrawingToolsPriceLevelValue {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(16916), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(16916), resourceCulture);
             }
         }
         
@@ -128,14 +128,14 @@ namespace NinjaTrader.Custom {
         public static string NinjaScriptDrawingToolStroke {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(16996), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(16996), resourceCulture);
             }
         }
         
         public static string NinjaScriptDrawingToolText {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(17056), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(17056), resourceCulture);
             }
         }
         
@@ -146,21 +146,21 @@ namespace NinjaTrader.Custom {
         public static string NinjaScriptDrawingToolTextAlignment {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(17112), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(17112), resourceCulture);
             }
         }
         
         public static string NinjaScriptDrawingToolTextBackBrush {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(17186), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(17186), resourceCulture);
             }
         }
         
         public static string NinjaScriptDrawingToolTextBrush {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(17260), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(17260), resourceCulture);
             }
         }
         
@@ -171,35 +171,35 @@ namespace NinjaTrader.Custom {
         public static string NinjaScriptDrawingToolTextFixed {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(17326), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(17326), resourceCulture);
             }
         }
         
         public static string NinjaScriptDrawingToolTextFixedTextPosition {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(17392), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(17392), resourceCulture);
             }
         }
         
         public static string NinjaScriptDrawingToolTextFont {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(17482), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(17482), resourceCulture);
             }
         }
         
         public static string NinjaScriptDrawingToolTextOutlineStroke {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(17546), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(17546), resourceCulture);
             }
         }
         
         public static string NinjaScriptDrawingToolTextOutlineVisible {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(17628), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(17628), resourceCulture);
             }
         }
         
@@ -210,7 +210,7 @@ namespace NinjaTrader.Custom {
         public static string NinjaScriptDrawingToolTrendChannel {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(17712), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(17712), resourceCulture);
             }
         }
         
@@ -221,7 +221,7 @@ namespace NinjaTrader.Custom {
         public static string NinjaScriptDrawingToolTrendChannelDescription {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(17784), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(17784), resourceCulture);
             }
         }
         
@@ -232,7 +232,7 @@ namespace NinjaTrader.Custom {
         public static string NinjaScriptDrawingToolTrendChannelEnd1AnchorDisplayName {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(17878), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(17878), resourceCulture);
             }
         }
         
@@ -243,14 +243,14 @@ namespace NinjaTrader.Custom {
         public static string NinjaScriptDrawingToolTrendChannelEnd2AnchorDisplayName {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(17992), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(17992), resourceCulture);
             }
         }
         
         public static string NinjaScriptDrawingToolTrendChannelParallelStroke {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(18106), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(18106), resourceCulture);
             }
         }
         
@@ -261,21 +261,21 @@ namespace NinjaTrader.Custom {
         public static string NinjaScriptDrawingToolTrendChannelStart1AnchorDisplayName {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(18206), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(18206), resourceCulture);
             }
         }
         
         public static string NinjaScriptDrawingToolTrendChannelStart2AnchorDisplayName {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(18324), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(18324), resourceCulture);
             }
         }
         
         public static string NinjaScriptDrawingToolTrendChannelTrendStroke {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(18442), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(18442), resourceCulture);
             }
         }
         
@@ -286,14 +286,14 @@ namespace NinjaTrader.Custom {
         public static string NinjaScriptDrawingToolTriangle {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(18536), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(18536), resourceCulture);
             }
         }
         
         public static string NinjaScriptDrawingToolVerticalLine {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(18600), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(18600), resourceCulture);
             }
         }
         
@@ -304,7 +304,7 @@ namespace NinjaTrader.Custom {
         public static string NinjaScriptGeneral {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(18672), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(18672), resourceCulture);
             }
         }
         
@@ -317,28 +317,28 @@ namespace NinjaTrader.Custom {
             get {
                 // Only the label text is returned. The optimizer values these labels describe are
                 // not read or checked in this type.
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(18712), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(18712), resourceCulture);
             }
         }
         
         public static string NinjaScriptGeneticOptimizerConvergenceThreshold {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(18832), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(18832), resourceCulture);
             }
         }
         
         public static string NinjaScriptGeneticOptimizerCrossoverIndex {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(18930), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(18930), resourceCulture);
             }
         }
         
         public static string NinjaScriptGeneticOptimizerCrossoverRatePercent {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(19016), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(19016), resourceCulture);
             }
         }
         
@@ -349,14 +349,14 @@ namespace NinjaTrader.Custom {
         public static string NinjaScriptGeneticOptimizerFastGenerations {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(19114), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(19114), resourceCulture);
             }
         }
         
         public static string NinjaScriptGeneticOptimizerGenerations {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(19202), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(19202), resourceCulture);
             }
         }
         
@@ -367,49 +367,49 @@ namespace NinjaTrader.Custom {
         public static string NinjaScriptGeneticOptimizerGenerationSize {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(19282), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(19282), resourceCulture);
             }
         }
         
         public static string NinjaScriptGeneticOptimizerMinimumPerformance {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(19368), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(19368), resourceCulture);
             }
         }
         
         public static string NinjaScriptGeneticOptimizerMutationRatePercent {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(19462), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(19462), resourceCulture);
             }
         }
         
         public static string NinjaScriptGeneticOptimizerMutationStrengthPercent {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(19558), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(19558), resourceCulture);
             }
         }
         
         public static string NinjaScriptGeneticOptimizerResetSizePercent {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(19662), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(19662), resourceCulture);
             }
         }
         
         public static string NinjaScriptGeneticOptimizerSlowGenerations {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(19752), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(19752), resourceCulture);
             }
         }
         
         public static string NinjaScriptGeneticOptimizerStabilitySizePercent {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(19840), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(19840), resourceCulture);
             }
         }
         
@@ -420,7 +420,7 @@ namespace NinjaTrader.Custom {
         public static string NinjaScriptIndicator {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(19938), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(19938), resourceCulture);
             }
         }
         
@@ -431,9 +431,9 @@ namespace NinjaTrader.Custom {
         public static string NinjaScriptIndicatorDescriptionADL {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                // Each description resolves through the same ResourceManager and SpUsbDELk as the
+                // Each description resolves through the same ResourceManager and resourceCulture as the
                 // drawing tool labels, so a culture change affects both groups together.
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(19982), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(19982), resourceCulture);
             }
         }
         
@@ -444,28 +444,28 @@ namespace NinjaTrader.Custom {
         public static string NinjaScriptIndicatorDescriptionADX {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(20054), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(20054), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorDescriptionADXR {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(20126), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(20126), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorDescriptionAPZ {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(20200), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(20200), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorDescriptionAroon {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(20272), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(20272), resourceCulture);
             }
         }
         
@@ -475,35 +475,35 @@ namespace NinjaTrader.Custom {
         public static string NinjaScriptIndicatorDescriptionAroonOscillator {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(20348), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(20348), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorDescriptionATR {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(20444), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(20444), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorDescriptionBarTimer {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(20516), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(20516), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorDescriptionBollinger {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(20598), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(20598), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorDescriptionBOP {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(20682), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(20682), resourceCulture);
             }
         }
         
@@ -513,28 +513,28 @@ namespace NinjaTrader.Custom {
         public static string NinjaScriptIndicatorDescriptionBuySellPressure {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(20754), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(20754), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorDescriptionBuySellVolume {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(20850), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(20850), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorDescriptionCandlestickPattern {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(20942), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(20942), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorDescriptionCCI {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(21044), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(21044), resourceCulture);
             }
         }
         
@@ -545,63 +545,63 @@ namespace NinjaTrader.Custom {
         public static string NinjaScriptIndicatorDescriptionChaikinMoneyFlow {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(21116), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(21116), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorDescriptionChaikinOscillator {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(21214), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(21214), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorDescriptionChaikinVolatility {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(21314), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(21314), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorDescriptionCMO {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(21414), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(21414), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorDescriptionConstantLines {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(21486), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(21486), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorDescriptionCurrentDayOHL {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(21578), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(21578), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorDescriptionCustomPlotSample {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(21670), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(21670), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorDescriptionDarvas {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(21768), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(21768), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorDescriptionDEMA {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(21846), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(21846), resourceCulture);
             }
         }
         
@@ -612,95 +612,95 @@ namespace NinjaTrader.Custom {
         public static string NinjaScriptIndicatorDescriptionDM {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(21920), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(21920), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorDescriptionDMI {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(21990), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(21990), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorDescriptionDMIndex {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(22062), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(22062), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorDescriptionDonchianChannel {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(22142), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(22142), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorDescriptionDoubleStochastics {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(22238), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(22238), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorDescriptionEaseOfMovement {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(22338), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(22338), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorDescriptionEMA {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(22432), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(22432), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorDescriptionFisherTransform {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(22504), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(22504), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorDescriptionFOSC {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(22600), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(22600), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorDescriptionHMA {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(22674), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(22674), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorDescriptionKAMA {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(22746), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(22746), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorDescriptionKeltnerChannel {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(22820), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(22820), resourceCulture);
             }
         }
         
         /// <summary>
         /// KeyReversalDown ends this part. Any further description property should follow the same
-        /// pattern, a fixed index plus SpUsbDELk, to stay consistent.
+        /// pattern, a fixed index plus resourceCulture, to stay consistent.
         /// </summary>
         public static string NinjaScriptIndicatorDescriptionKeyReversalDown {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(global::StringTable.StringTable.Get(22914), SpUsbDELk);
+                return ResourceManager.GetString(global::StringTable.StringTable.Get(22914), resourceCulture);
             }
         }
     }

@@ -13,7 +13,7 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string NinjaScriptMarketAnalyzerColumnDescriptionCalendarYearLow {
             get {
-                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionCalendarYearLow", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionCalendarYearLow", resourceCulture);
             }
         }
         
@@ -22,7 +22,7 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string NinjaScriptMarketAnalyzerColumnDescriptionCalendarYearLowDate {
             get {
-                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionCalendarYearLowDate", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionCalendarYearLowDate", resourceCulture);
             }
         }
         
@@ -31,7 +31,7 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string NinjaScriptMarketAnalyzerColumnDescriptionCurrentRatio {
             get {
-                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionCurrentRatio", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionCurrentRatio", resourceCulture);
             }
         }
         
@@ -40,7 +40,7 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string NinjaScriptMarketAnalyzerColumnDescriptionDailyHigh {
             get {
-                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionDailyHigh", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionDailyHigh", resourceCulture);
             }
         }
         
@@ -49,7 +49,7 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string NinjaScriptMarketAnalyzerColumnDescriptionDailyLow {
             get {
-                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionDailyLow", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionDailyLow", resourceCulture);
             }
         }
         
@@ -58,7 +58,7 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string NinjaScriptMarketAnalyzerColumnDescriptionDailyVolume {
             get {
-                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionDailyVolume", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionDailyVolume", resourceCulture);
             }
         }
         
@@ -67,7 +67,7 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string NinjaScriptMarketAnalyzerColumnDescriptionDescription {
             get {
-                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionDescription", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionDescription", resourceCulture);
             }
         }
         
@@ -76,7 +76,7 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string NinjaScriptMarketAnalyzerColumnDescriptionDividendAmount {
             get {
-                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionDividendAmount", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionDividendAmount", resourceCulture);
             }
         }
         
@@ -85,7 +85,7 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string NinjaScriptMarketAnalyzerColumnDescriptionDividendPayDate {
             get {
-                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionDividendPayDate", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionDividendPayDate", resourceCulture);
             }
         }
         
@@ -94,7 +94,7 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string NinjaScriptMarketAnalyzerColumnDescriptionDividendYield {
             get {
-                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionDividendYield", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionDividendYield", resourceCulture);
             }
         }
         
@@ -103,7 +103,7 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string NinjaScriptMarketAnalyzerColumnDescriptionEarningsPerShare {
             get {
-                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionEarningsPerShare", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionEarningsPerShare", resourceCulture);
             }
         }
         
@@ -112,7 +112,7 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string NinjaScriptMarketAnalyzerColumnDescriptionFiveYearsGrowthPercentage {
             get {
-                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionFiveYearsGrowthPercentage", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionFiveYearsGrowthPercentage", resourceCulture);
             }
         }
         
@@ -121,7 +121,7 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string NinjaScriptMarketAnalyzerColumnDescriptionHigh52Weeks {
             get {
-                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionHigh52Weeks", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionHigh52Weeks", resourceCulture);
             }
         }
         
@@ -130,7 +130,7 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string NinjaScriptMarketAnalyzerColumnDescriptionHigh52WeeksDate {
             get {
-                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionHigh52WeeksDate", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionHigh52WeeksDate", resourceCulture);
             }
         }
         
@@ -139,7 +139,7 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string NinjaScriptMarketAnalyzerColumnDescriptionHistoricalVolatility {
             get {
-                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionHistoricalVolatility", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionHistoricalVolatility", resourceCulture);
             }
         }
         
@@ -148,7 +148,7 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string NinjaScriptMarketAnalyzerColumnDescriptionInstrument {
             get {
-                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionInstrument", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionInstrument", resourceCulture);
             }
         }
         
@@ -157,7 +157,7 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string NinjaScriptMarketAnalyzerColumnDescriptionLastClose {
             get {
-                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionLastClose", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionLastClose", resourceCulture);
             }
         }
         
@@ -166,7 +166,7 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string NinjaScriptMarketAnalyzerColumnDescriptionLastPrice {
             get {
-                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionLastPrice", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionLastPrice", resourceCulture);
             }
         }
         
@@ -175,7 +175,7 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string NinjaScriptMarketAnalyzerColumnDescriptionLastSize {
             get {
-                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionLastSize", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionLastSize", resourceCulture);
             }
         }
         
@@ -184,7 +184,7 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string NinjaScriptMarketAnalyzerColumnDescriptionLow52Weeks {
             get {
-                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionLow52Weeks", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionLow52Weeks", resourceCulture);
             }
         }
         
@@ -193,7 +193,7 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string NinjaScriptMarketAnalyzerColumnDescriptionLow52WeeksDate {
             get {
-                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionLow52WeeksDate", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionLow52WeeksDate", resourceCulture);
             }
         }
         
@@ -202,7 +202,7 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string NinjaScriptMarketAnalyzerColumnDescriptionMarketCap {
             get {
-                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionMarketCap", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionMarketCap", resourceCulture);
             }
         }
         
@@ -211,7 +211,7 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string NinjaScriptMarketAnalyzerColumnDescriptionNetChange {
             get {
-                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionNetChange", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionNetChange", resourceCulture);
             }
         }
         
@@ -220,7 +220,7 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string NinjaScriptMarketAnalyzerColumnDescriptionNextYearsEarningsPerShare {
             get {
-                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionNextYearsEarningsPerShare", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionNextYearsEarningsPerShare", resourceCulture);
             }
         }
         
@@ -229,7 +229,7 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string NinjaScriptMarketAnalyzerColumnDescriptionNotes {
             get {
-                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionNotes", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionNotes", resourceCulture);
             }
         }
         
@@ -238,7 +238,7 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string NinjaScriptMarketAnalyzerColumnDescriptionOpening {
             get {
-                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionOpening", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionOpening", resourceCulture);
             }
         }
         
@@ -247,7 +247,7 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string NinjaScriptMarketAnalyzerColumnDescriptionOpenInterest {
             get {
-                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionOpenInterest", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionOpenInterest", resourceCulture);
             }
         }
         
@@ -256,7 +256,7 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string NinjaScriptMarketAnalyzerColumnDescriptionPercentHeldByInstitutions {
             get {
-                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionPercentHeldByInstitutions", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionPercentHeldByInstitutions", resourceCulture);
             }
         }
         
@@ -265,7 +265,7 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string NinjaScriptMarketAnalyzerColumnDescriptionPositionAvgPrice {
             get {
-                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionPositionAvgPrice", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionPositionAvgPrice", resourceCulture);
             }
         }
         
@@ -274,7 +274,7 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string NinjaScriptMarketAnalyzerColumnDescriptionPositionSize {
             get {
-                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionPositionSize", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionPositionSize", resourceCulture);
             }
         }
         
@@ -283,7 +283,7 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string NinjaScriptMarketAnalyzerColumnDescriptionPriceEarningsRatio {
             get {
-                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionPriceEarningsRatio", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionPriceEarningsRatio", resourceCulture);
             }
         }
         
@@ -292,7 +292,7 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string NinjaScriptMarketAnalyzerColumnDescriptionProfitLoss {
             get {
-                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionProfitLoss", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionProfitLoss", resourceCulture);
             }
         }
         
@@ -301,7 +301,7 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string NinjaScriptMarketAnalyzerColumnDescriptionRealizedProfitLoss {
             get {
-                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionRealizedProfitLoss", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionRealizedProfitLoss", resourceCulture);
             }
         }
         
@@ -310,7 +310,7 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string NinjaScriptMarketAnalyzerColumnDescriptionRevenuePerShare {
             get {
-                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionRevenuePerShare", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionRevenuePerShare", resourceCulture);
             }
         }
         
@@ -319,7 +319,7 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string NinjaScriptMarketAnalyzerColumnDescriptionSettlement {
             get {
-                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionSettlement", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionSettlement", resourceCulture);
             }
         }
         
@@ -328,7 +328,7 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string NinjaScriptMarketAnalyzerColumnDescriptionSharesOutstanding {
             get {
-                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionSharesOutstanding", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionSharesOutstanding", resourceCulture);
             }
         }
         
@@ -337,7 +337,7 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string NinjaScriptMarketAnalyzerColumnDescriptionShortInterest {
             get {
-                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionShortInterest", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionShortInterest", resourceCulture);
             }
         }
         
@@ -346,7 +346,7 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string NinjaScriptMarketAnalyzerColumnDescriptionShortInterestRatio {
             get {
-                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionShortInterestRatio", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionShortInterestRatio", resourceCulture);
             }
         }
         
@@ -355,7 +355,7 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string NinjaScriptMarketAnalyzerColumnDescriptionTimeLastTick {
             get {
-                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionTimeLastTick", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionTimeLastTick", resourceCulture);
             }
         }
         
@@ -364,7 +364,7 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string NinjaScriptMarketAnalyzerColumnDescriptionTradedContracts {
             get {
-                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionTradedContracts", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionTradedContracts", resourceCulture);
             }
         }
         
@@ -373,7 +373,7 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string NinjaScriptMarketAnalyzerColumnDescriptionUnrealizedProfitLoss {
             get {
-                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionUnrealizedProfitLoss", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionUnrealizedProfitLoss", resourceCulture);
             }
         }
         
@@ -382,7 +382,7 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string NinjaScriptMarketAnalyzerColumnDescriptionVwap {
             get {
-                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionVwap", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnDescriptionVwap", resourceCulture);
             }
         }
         
@@ -391,7 +391,7 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string NinjaScriptMarketAnalyzerColumnNameAskPrice {
             get {
-                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnNameAskPrice", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnNameAskPrice", resourceCulture);
             }
         }
         
@@ -400,7 +400,7 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string NinjaScriptMarketAnalyzerColumnNameAskSize {
             get {
-                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnNameAskSize", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnNameAskSize", resourceCulture);
             }
         }
         
@@ -409,7 +409,7 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string NinjaScriptMarketAnalyzerColumnNameAverageDailyVolume {
             get {
-                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnNameAverageDailyVolume", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnNameAverageDailyVolume", resourceCulture);
             }
         }
         
@@ -418,7 +418,7 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string NinjaScriptMarketAnalyzerColumnNameBeta {
             get {
-                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnNameBeta", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnNameBeta", resourceCulture);
             }
         }
         
@@ -427,7 +427,7 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string NinjaScriptMarketAnalyzerColumnNameBidAskSpread {
             get {
-                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnNameBidAskSpread", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnNameBidAskSpread", resourceCulture);
             }
         }
         
@@ -436,7 +436,7 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string NinjaScriptMarketAnalyzerColumnNameBidPrice {
             get {
-                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnNameBidPrice", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnNameBidPrice", resourceCulture);
             }
         }
         
@@ -445,7 +445,7 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string NinjaScriptMarketAnalyzerColumnNameBidSize {
             get {
-                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnNameBidSize", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnNameBidSize", resourceCulture);
             }
         }
         
@@ -454,7 +454,7 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string NinjaScriptMarketAnalyzerColumnNameCalendarYearHigh {
             get {
-                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnNameCalendarYearHigh", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnNameCalendarYearHigh", resourceCulture);
             }
         }
         
@@ -463,7 +463,7 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string NinjaScriptMarketAnalyzerColumnNameCalendarYearHighDate {
             get {
-                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnNameCalendarYearHighDate", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnNameCalendarYearHighDate", resourceCulture);
             }
         }
         
@@ -472,7 +472,7 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string NinjaScriptMarketAnalyzerColumnNameCalendarYearLow {
             get {
-                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnNameCalendarYearLow", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnNameCalendarYearLow", resourceCulture);
             }
         }
         
@@ -481,7 +481,7 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string NinjaScriptMarketAnalyzerColumnNameCalendarYearLowDate {
             get {
-                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnNameCalendarYearLowDate", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnNameCalendarYearLowDate", resourceCulture);
             }
         }
         
@@ -490,7 +490,7 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string NinjaScriptMarketAnalyzerColumnNameCurrentRatio {
             get {
-                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnNameCurrentRatio", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnNameCurrentRatio", resourceCulture);
             }
         }
         
@@ -499,7 +499,7 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string NinjaScriptMarketAnalyzerColumnNameDailyHigh {
             get {
-                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnNameDailyHigh", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnNameDailyHigh", resourceCulture);
             }
         }
         
@@ -508,7 +508,7 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string NinjaScriptMarketAnalyzerColumnNameDailyLow {
             get {
-                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnNameDailyLow", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnNameDailyLow", resourceCulture);
             }
         }
         
@@ -517,7 +517,7 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string NinjaScriptMarketAnalyzerColumnNameDailyVolume {
             get {
-                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnNameDailyVolume", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnNameDailyVolume", resourceCulture);
             }
         }
         
@@ -526,7 +526,7 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string NinjaScriptMarketAnalyzerColumnNameDescription {
             get {
-                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnNameDescription", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnNameDescription", resourceCulture);
             }
         }
         
@@ -535,7 +535,7 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string NinjaScriptMarketAnalyzerColumnNameDividendAmount {
             get {
-                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnNameDividendAmount", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnNameDividendAmount", resourceCulture);
             }
         }
         
@@ -544,7 +544,7 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string NinjaScriptMarketAnalyzerColumnNameDividendPayDate {
             get {
-                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnNameDividendPayDate", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnNameDividendPayDate", resourceCulture);
             }
         }
         
@@ -553,7 +553,7 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string NinjaScriptMarketAnalyzerColumnNameDividendYield {
             get {
-                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnNameDividendYield", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnNameDividendYield", resourceCulture);
             }
         }
         
@@ -562,7 +562,7 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string NinjaScriptMarketAnalyzerColumnNameEarningsPerShare {
             get {
-                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnNameEarningsPerShare", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnNameEarningsPerShare", resourceCulture);
             }
         }
         
@@ -571,7 +571,7 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string NinjaScriptMarketAnalyzerColumnNameFiveYearsGrowthPercentage {
             get {
-                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnNameFiveYearsGrowthPercentage", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnNameFiveYearsGrowthPercentage", resourceCulture);
             }
         }
         
@@ -580,7 +580,7 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string NinjaScriptMarketAnalyzerColumnNameHigh52Weeks {
             get {
-                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnNameHigh52Weeks", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnNameHigh52Weeks", resourceCulture);
             }
         }
         
@@ -589,7 +589,7 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string NinjaScriptMarketAnalyzerColumnNameHigh52WeeksDate {
             get {
-                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnNameHigh52WeeksDate", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnNameHigh52WeeksDate", resourceCulture);
             }
         }
         
@@ -598,7 +598,7 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string NinjaScriptMarketAnalyzerColumnNameHistoricalVolatility {
             get {
-                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnNameHistoricalVolatility", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnNameHistoricalVolatility", resourceCulture);
             }
         }
         
@@ -607,7 +607,7 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string NinjaScriptMarketAnalyzerColumnNameInstrument {
             get {
-                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnNameInstrument", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnNameInstrument", resourceCulture);
             }
         }
         
@@ -616,7 +616,7 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string NinjaScriptMarketAnalyzerColumnNameLastClose {
             get {
-                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnNameLastClose", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnNameLastClose", resourceCulture);
             }
         }
         
@@ -625,7 +625,7 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string NinjaScriptMarketAnalyzerColumnNameLastPrice {
             get {
-                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnNameLastPrice", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnNameLastPrice", resourceCulture);
             }
         }
         
@@ -634,7 +634,7 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string NinjaScriptMarketAnalyzerColumnNameLastSize {
             get {
-                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnNameLastSize", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnNameLastSize", resourceCulture);
             }
         }
         
@@ -643,7 +643,7 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string NinjaScriptMarketAnalyzerColumnNameLow52Weeks {
             get {
-                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnNameLow52Weeks", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnNameLow52Weeks", resourceCulture);
             }
         }
         
@@ -652,7 +652,7 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string NinjaScriptMarketAnalyzerColumnNameLow52WeeksDate {
             get {
-                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnNameLow52WeeksDate", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnNameLow52WeeksDate", resourceCulture);
             }
         }
         
@@ -661,7 +661,7 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string NinjaScriptMarketAnalyzerColumnNameMarketCap {
             get {
-                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnNameMarketCap", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnNameMarketCap", resourceCulture);
             }
         }
         
@@ -670,7 +670,7 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string NinjaScriptMarketAnalyzerColumnNameNetChange {
             get {
-                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnNameNetChange", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnNameNetChange", resourceCulture);
             }
         }
         
@@ -679,7 +679,7 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string NinjaScriptMarketAnalyzerColumnNameNextYearsEarningsPerShare {
             get {
-                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnNameNextYearsEarningsPerShare", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnNameNextYearsEarningsPerShare", resourceCulture);
             }
         }
         
@@ -688,7 +688,7 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string NinjaScriptMarketAnalyzerColumnNameNotes {
             get {
-                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnNameNotes", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnNameNotes", resourceCulture);
             }
         }
         
@@ -697,7 +697,7 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string NinjaScriptMarketAnalyzerColumnNameOpening {
             get {
-                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnNameOpening", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnNameOpening", resourceCulture);
             }
         }
         
@@ -706,7 +706,7 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string NinjaScriptMarketAnalyzerColumnNameOpenInterest {
             get {
-                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnNameOpenInterest", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptMarketAnalyzerColumnNameOpenInterest", resourceCulture);
             }
         }
     }

@@ -16,12 +16,12 @@ namespace NinjaTrader.Custom
 			get
 			{
 				// The resource key is not a literal. It comes from StringTable.Get with a numeric
-				// id, and that number alone decides which entry is read. SpUsbDELk is passed
+				// id, and that number alone decides which entry is read. resourceCulture is passed
 				// unchanged as the second argument of every lookup in this class, so all
 				// properties resolve against whatever that member holds at the moment of the read.
 				// The getter adds no fallback of its own: whatever GetString returns for a missing
 				// or untranslated key reaches the caller as is.
-				return ResourceManager.GetString(StringTable.Get(23010), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(23010), resourceCulture);
 			}
 		}
 
@@ -39,7 +39,7 @@ namespace NinjaTrader.Custom
 				// The ids rise with the position of the property in the file, e.g. 23010, 23102,
 				// 23180 and 23276 for the first four. The steps between them are uneven (92, 78,
 				// 96), so a new id cannot be worked out by adding a fixed stride to its neighbour.
-				return ResourceManager.GetString(StringTable.Get(23102), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(23102), resourceCulture);
 			}
 		}
 
@@ -48,7 +48,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(23180), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(23180), resourceCulture);
 			}
 		}
 
@@ -57,7 +57,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(23276), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(23276), resourceCulture);
 			}
 		}
 
@@ -66,7 +66,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(23364), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(23364), resourceCulture);
 			}
 		}
 
@@ -75,7 +75,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(23438), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(23438), resourceCulture);
 			}
 		}
 
@@ -84,7 +84,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(23526), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(23526), resourceCulture);
 			}
 		}
 
@@ -93,7 +93,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(23600), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(23600), resourceCulture);
 			}
 		}
 
@@ -102,7 +102,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(23672), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(23672), resourceCulture);
 			}
 		}
 
@@ -111,7 +111,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(23744), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(23744), resourceCulture);
 			}
 		}
 
@@ -120,7 +120,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(23816), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(23816), resourceCulture);
 			}
 		}
 
@@ -129,7 +129,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(23898), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(23898), resourceCulture);
 			}
 		}
 
@@ -138,7 +138,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(23982), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(23982), resourceCulture);
 			}
 		}
 
@@ -147,7 +147,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(24062), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(24062), resourceCulture);
 			}
 		}
 
@@ -156,7 +156,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(24134), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(24134), resourceCulture);
 			}
 		}
 
@@ -165,7 +165,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(24224), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(24224), resourceCulture);
 			}
 		}
 
@@ -174,7 +174,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(24296), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(24296), resourceCulture);
 			}
 		}
 
@@ -183,7 +183,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(24374), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(24374), resourceCulture);
 			}
 		}
 
@@ -192,7 +192,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(24446), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(24446), resourceCulture);
 			}
 		}
 
@@ -201,7 +201,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(24542), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(24542), resourceCulture);
 			}
 		}
 
@@ -210,7 +210,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(24632), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(24632), resourceCulture);
 			}
 		}
 
@@ -219,7 +219,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(24708), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(24708), resourceCulture);
 			}
 		}
 
@@ -228,7 +228,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(24798), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(24798), resourceCulture);
 			}
 		}
 
@@ -237,7 +237,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(24898), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(24898), resourceCulture);
 			}
 		}
 
@@ -246,7 +246,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(24972), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(24972), resourceCulture);
 			}
 		}
 
@@ -255,7 +255,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(25044), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(25044), resourceCulture);
 			}
 		}
 
@@ -264,7 +264,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(25116), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(25116), resourceCulture);
 			}
 		}
 
@@ -273,7 +273,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(25198), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(25198), resourceCulture);
 			}
 		}
 
@@ -282,7 +282,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(25270), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(25270), resourceCulture);
 			}
 		}
 
@@ -291,7 +291,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(25342), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(25342), resourceCulture);
 			}
 		}
 
@@ -300,7 +300,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(25414), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(25414), resourceCulture);
 			}
 		}
 
@@ -309,7 +309,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(25492), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(25492), resourceCulture);
 			}
 		}
 
@@ -318,7 +318,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(25574), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(25574), resourceCulture);
 			}
 		}
 
@@ -327,7 +327,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(25662), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(25662), resourceCulture);
 			}
 		}
 
@@ -336,7 +336,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(25758), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(25758), resourceCulture);
 			}
 		}
 
@@ -345,7 +345,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(25840), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(25840), resourceCulture);
 			}
 		}
 
@@ -354,7 +354,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(25912), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(25912), resourceCulture);
 			}
 		}
 
@@ -363,7 +363,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(25988), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(25988), resourceCulture);
 			}
 		}
 
@@ -372,7 +372,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(26058), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(26058), resourceCulture);
 			}
 		}
 
@@ -381,7 +381,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(26132), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(26132), resourceCulture);
 			}
 		}
 
@@ -390,7 +390,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(26220), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(26220), resourceCulture);
 			}
 		}
 
@@ -399,7 +399,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(26292), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(26292), resourceCulture);
 			}
 		}
 
@@ -408,7 +408,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(26366), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(26366), resourceCulture);
 			}
 		}
 
@@ -417,7 +417,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(26438), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(26438), resourceCulture);
 			}
 		}
 
@@ -426,7 +426,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(26510), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(26510), resourceCulture);
 			}
 		}
 
@@ -435,7 +435,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(26612), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(26612), resourceCulture);
 			}
 		}
 
@@ -444,7 +444,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(26684), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(26684), resourceCulture);
 			}
 		}
 
@@ -453,7 +453,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(26756), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(26756), resourceCulture);
 			}
 		}
 
@@ -462,7 +462,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(26832), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(26832), resourceCulture);
 			}
 		}
 
@@ -471,7 +471,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(26924), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(26924), resourceCulture);
 			}
 		}
 
@@ -480,7 +480,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(27022), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(27022), resourceCulture);
 			}
 		}
 
@@ -489,7 +489,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(27114), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(27114), resourceCulture);
 			}
 		}
 
@@ -498,7 +498,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(27204), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(27204), resourceCulture);
 			}
 		}
 
@@ -507,7 +507,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(27292), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(27292), resourceCulture);
 			}
 		}
 
@@ -516,7 +516,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(27366), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(27366), resourceCulture);
 			}
 		}
 
@@ -525,7 +525,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(27440), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(27440), resourceCulture);
 			}
 		}
 
@@ -534,7 +534,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(27524), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(27524), resourceCulture);
 			}
 		}
 
@@ -543,7 +543,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(27596), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(27596), resourceCulture);
 			}
 		}
 
@@ -552,7 +552,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(27674), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(27674), resourceCulture);
 			}
 		}
 
@@ -569,7 +569,7 @@ namespace NinjaTrader.Custom
 				// A name and the description of the same indicator are two independent lookups
 				// with different ids. A translation can exist for one and be absent for the other,
 				// and each property reports its own result.
-				return ResourceManager.GetString(StringTable.Get(27750), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(27750), resourceCulture);
 			}
 		}
 
@@ -578,7 +578,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(27808), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(27808), resourceCulture);
 			}
 		}
 
@@ -587,7 +587,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(27866), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(27866), resourceCulture);
 			}
 		}
 
@@ -596,7 +596,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(27926), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(27926), resourceCulture);
 			}
 		}
 
@@ -605,7 +605,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(27984), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(27984), resourceCulture);
 			}
 		}
 
@@ -614,7 +614,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(28046), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(28046), resourceCulture);
 			}
 		}
 
@@ -623,7 +623,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(28128), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(28128), resourceCulture);
 			}
 		}
 
@@ -632,7 +632,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(28186), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(28186), resourceCulture);
 			}
 		}
 
@@ -641,7 +641,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(28254), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(28254), resourceCulture);
 			}
 		}
 
@@ -650,7 +650,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(28324), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(28324), resourceCulture);
 			}
 		}
 
@@ -659,7 +659,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(28382), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(28382), resourceCulture);
 			}
 		}
 
@@ -668,7 +668,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(28464), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(28464), resourceCulture);
 			}
 		}
 
@@ -677,7 +677,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(28542), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(28542), resourceCulture);
 			}
 		}
 
@@ -686,7 +686,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(28630), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(28630), resourceCulture);
 			}
 		}
 
@@ -695,7 +695,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(28688), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(28688), resourceCulture);
 			}
 		}
 
@@ -704,7 +704,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(28772), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(28772), resourceCulture);
 			}
 		}
 
@@ -713,7 +713,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(28858), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(28858), resourceCulture);
 			}
 		}
 
@@ -722,7 +722,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(28944), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(28944), resourceCulture);
 			}
 		}
 
@@ -731,7 +731,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(29002), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(29002), resourceCulture);
 			}
 		}
 
@@ -740,7 +740,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(29080), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(29080), resourceCulture);
 			}
 		}
 
@@ -749,7 +749,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(29158), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(29158), resourceCulture);
 			}
 		}
 
@@ -758,7 +758,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(29242), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(29242), resourceCulture);
 			}
 		}
 
@@ -767,7 +767,7 @@ namespace NinjaTrader.Custom
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(StringTable.Get(29306), SpUsbDELk);
+				return ResourceManager.GetString(StringTable.Get(29306), resourceCulture);
 			}
 		}
 	}

@@ -4,7 +4,7 @@ namespace NinjaTrader.Custom
 	{
 		/// <summary>
 		/// Each getter turns a numeric id into a resource key through StringTable.Get and then
-		/// reads that key from ResourceManager together with SpUsbDELk. Nothing is cached in this
+		/// reads that key from ResourceManager together with resourceCulture. Nothing is cached in this
 		/// class, so every read of the property repeats both lookups.
 		/// </summary>
 		public static string NinjaScriptMarketAnalyzerColumnNamePercentHeldByInstitutions
@@ -13,7 +13,7 @@ namespace NinjaTrader.Custom
 			 // the caller. Every getter in this class carries the same attribute, so any property
 			 // added here should carry it too.
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(43634), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(43634), resourceCulture);
 		}
 
 		/// <summary>
@@ -24,85 +24,85 @@ namespace NinjaTrader.Custom
 		public static string NinjaScriptMarketAnalyzerColumnNamePositionAvgPrice
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(43758), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(43758), resourceCulture);
 		}
 
 		public static string NinjaScriptMarketAnalyzerColumnNamePositionSize
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(43864), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(43864), resourceCulture);
 		}
 
 		public static string NinjaScriptMarketAnalyzerColumnNamePriceEarningsRatio
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(43962), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(43962), resourceCulture);
 		}
 
 		public static string NinjaScriptMarketAnalyzerColumnNameProfitLoss
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(44072), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(44072), resourceCulture);
 		}
 
 		public static string NinjaScriptMarketAnalyzerColumnNameRealizedProfitLoss
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(44166), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(44166), resourceCulture);
 		}
 
 		public static string NinjaScriptMarketAnalyzerColumnNameRevenuePerShare
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(44276), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(44276), resourceCulture);
 		}
 
 		public static string NinjaScriptMarketAnalyzerColumnNameSettlement
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(44380), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(44380), resourceCulture);
 		}
 
 		public static string NinjaScriptMarketAnalyzerColumnNameSharesOutstanding
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(44474), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(44474), resourceCulture);
 		}
 
 		public static string NinjaScriptMarketAnalyzerColumnNameShortInterest
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(44582), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(44582), resourceCulture);
 		}
 
 		public static string NinjaScriptMarketAnalyzerColumnNameShortInterestRatio
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(44682), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(44682), resourceCulture);
 		}
 
 		public static string NinjaScriptMarketAnalyzerColumnNameTimeLastTick
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(44792), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(44792), resourceCulture);
 		}
 
 		public static string NinjaScriptMarketAnalyzerColumnNameTradedContracts
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(44890), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(44890), resourceCulture);
 		}
 
 		public static string NinjaScriptMarketAnalyzerColumnNameUnrealizedProfitLoss
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(44994), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(44994), resourceCulture);
 		}
 
 		public static string NinjaScriptMarketAnalyzerColumnNameVwap
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(45108), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(45108), resourceCulture);
 		}
 
 		/// <summary>
@@ -113,73 +113,73 @@ namespace NinjaTrader.Custom
 		public static string NinjaScriptOptimizationFitnessNameMaxAvgMfe
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(45190), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(45190), resourceCulture);
 		}
 
 		public static string NinjaScriptOptimizationFitnessNameMaxAvgMfeLong
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(45280), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(45280), resourceCulture);
 		}
 
 		public static string NinjaScriptOptimizationFitnessNameMaxAvgMfeShort
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(45378), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(45378), resourceCulture);
 		}
 
 		public static string NinjaScriptOptimizationFitnessNameMaxAvgProfit
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(45478), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(45478), resourceCulture);
 		}
 
 		public static string NinjaScriptOptimizationFitnessNameMaxAvgProfitLong
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(45574), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(45574), resourceCulture);
 		}
 
 		public static string NinjaScriptOptimizationFitnessNameMaxAvgProfitShort
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(45678), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(45678), resourceCulture);
 		}
 
 		public static string NinjaScriptOptimizationFitnessNameMaxNetProfit
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(45784), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(45784), resourceCulture);
 		}
 
 		public static string NinjaScriptOptimizationFitnessNameMaxNetProfitLong
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(45880), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(45880), resourceCulture);
 		}
 
 		public static string NinjaScriptOptimizationFitnessNameMaxNetProfitShort
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(45984), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(45984), resourceCulture);
 		}
 
 		public static string NinjaScriptOptimizationFitnessNameMaxPercentProfitable
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(46090), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(46090), resourceCulture);
 		}
 
 		public static string NinjaScriptOptimizationFitnessNameMaxPercentProfitableLong
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(46202), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(46202), resourceCulture);
 		}
 
 		public static string NinjaScriptOptimizationFitnessNameMaxPercentProfitableShort
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(46322), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(46322), resourceCulture);
 		}
 
 		/// <summary>
@@ -190,127 +190,127 @@ namespace NinjaTrader.Custom
 		public static string NinjaScriptOptimizationFitnessNameMaxProbablity
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(46444), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(46444), resourceCulture);
 		}
 
 		public static string NinjaScriptOptimizationFitnessNameMaxProbablityLong
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(46542), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(46542), resourceCulture);
 		}
 
 		public static string NinjaScriptOptimizationFitnessNameMaxProbablityShort
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(46648), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(46648), resourceCulture);
 		}
 
 		public static string NinjaScriptOptimizationFitnessNameMaxProfitFactor
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(46756), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(46756), resourceCulture);
 		}
 
 		public static string NinjaScriptOptimizationFitnessNameMaxProfitFactorLong
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(46858), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(46858), resourceCulture);
 		}
 
 		public static string NinjaScriptOptimizationFitnessNameMaxProfitFactorShort
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(46968), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(46968), resourceCulture);
 		}
 
 		public static string NinjaScriptOptimizationFitnessNameMaxR2
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(47080), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(47080), resourceCulture);
 		}
 
 		public static string NinjaScriptOptimizationFitnessNameMaxR2Long
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(47162), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(47162), resourceCulture);
 		}
 
 		public static string NinjaScriptOptimizationFitnessNameMaxR2Short
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(47252), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(47252), resourceCulture);
 		}
 
 		public static string NinjaScriptOptimizationFitnessNameMaxSharpeRatio
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(47344), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(47344), resourceCulture);
 		}
 
 		public static string NinjaScriptOptimizationFitnessNameMaxSharpeRatioLong
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(47444), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(47444), resourceCulture);
 		}
 
 		public static string NinjaScriptOptimizationFitnessNameMaxSharpeRatioShort
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(47552), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(47552), resourceCulture);
 		}
 
 		public static string NinjaScriptOptimizationFitnessNameMaxSortinoRatio
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(47662), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(47662), resourceCulture);
 		}
 
 		public static string NinjaScriptOptimizationFitnessNameMaxSortinoRatioLong
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(47764), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(47764), resourceCulture);
 		}
 
 		public static string NinjaScriptOptimizationFitnessNameMaxSortinoRatioShort
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(47874), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(47874), resourceCulture);
 		}
 
 		public static string NinjaScriptOptimizationFitnessNameMaxUlcerRatio
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(47986), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(47986), resourceCulture);
 		}
 
 		public static string NinjaScriptOptimizationFitnessNameMaxUlcerRatioLong
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(48084), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(48084), resourceCulture);
 		}
 
 		public static string NinjaScriptOptimizationFitnessNameMaxUlcerRatioShort
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(48190), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(48190), resourceCulture);
 		}
 
 		public static string NinjaScriptOptimizationFitnessNameMaxWinLossRatio
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(48298), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(48298), resourceCulture);
 		}
 
 		public static string NinjaScriptOptimizationFitnessNameMaxWinLossRatioLong
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(48400), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(48400), resourceCulture);
 		}
 
 		public static string NinjaScriptOptimizationFitnessNameMaxWinLossRatioShort
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(48510), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(48510), resourceCulture);
 		}
 
 		/// <summary>
@@ -320,37 +320,37 @@ namespace NinjaTrader.Custom
 		public static string NinjaScriptOptimizationFitnessNameMinAvgMae
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(48622), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(48622), resourceCulture);
 		}
 
 		public static string NinjaScriptOptimizationFitnessNameMinAvgMaeLong
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(48712), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(48712), resourceCulture);
 		}
 
 		public static string NinjaScriptOptimizationFitnessNameMinAvgMaeShort
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(48810), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(48810), resourceCulture);
 		}
 
 		public static string NinjaScriptOptimizationFitnessNameMinDrawDown
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(48910), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(48910), resourceCulture);
 		}
 
 		public static string NinjaScriptOptimizationFitnessNameMinDrawDownLong
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(49004), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(49004), resourceCulture);
 		}
 
 		public static string NinjaScriptOptimizationFitnessNameMinDrawDownShort
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(49106), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(49106), resourceCulture);
 		}
 
 		/// <summary>
@@ -360,19 +360,19 @@ namespace NinjaTrader.Custom
 		public static string NinjaScriptOptimizerDefault
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(49210), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(49210), resourceCulture);
 		}
 
 		public static string NinjaScriptOptimizerGenetic
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(49268), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(49268), resourceCulture);
 		}
 
 		public static string NinjaScriptParameters
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(49326), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(49326), resourceCulture);
 		}
 
 		/// <summary>
@@ -383,37 +383,37 @@ namespace NinjaTrader.Custom
 		public static string NinjaScriptStrategyDescriptionSampleATMStrategy
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(49372), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(49372), resourceCulture);
 		}
 
 		public static string NinjaScriptStrategyDescriptionSampleCustomPerformance
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(49470), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(49470), resourceCulture);
 		}
 
 		public static string NinjaScriptStrategyDescriptionSampleFramework
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(49580), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(49580), resourceCulture);
 		}
 
 		public static string NinjaScriptStrategyDescriptionSampleMACrossOver
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(49674), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(49674), resourceCulture);
 		}
 
 		public static string NinjaScriptStrategyDescriptionSampleMultiInstrument
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(49772), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(49772), resourceCulture);
 		}
 
 		public static string NinjaScriptStrategyDescriptionSampleMultiTimeFrame
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(49878), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(49878), resourceCulture);
 		}
 
 		/// <summary>
@@ -423,49 +423,49 @@ namespace NinjaTrader.Custom
 		public static string NinjaScriptStrategyNameSampleATMStrategy
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(49982), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(49982), resourceCulture);
 		}
 
 		public static string NinjaScriptStrategyNameSampleCustomPerformance
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(50066), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(50066), resourceCulture);
 		}
 
 		public static string NinjaScriptStrategyNameSampleFramework
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(50162), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(50162), resourceCulture);
 		}
 
 		public static string NinjaScriptStrategyNameSampleMACrossOver
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(50242), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(50242), resourceCulture);
 		}
 
 		public static string NinjaScriptStrategyNameSampleMultiInstrument
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(50326), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(50326), resourceCulture);
 		}
 
 		public static string NinjaScriptStrategyNameSampleMultiTimeFrame
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(50418), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(50418), resourceCulture);
 		}
 
 		public static string NinjaScriptStrategyParameters
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(50508), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(50508), resourceCulture);
 		}
 
 		public static string NinjaScriptSuperDomColumnApq
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(50570), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(50570), resourceCulture);
 		}
 
 		/// <summary>
@@ -476,31 +476,31 @@ namespace NinjaTrader.Custom
 		public static string NinjaScriptSuperDomColumnBaseInitializeBarsPoolError
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(50630), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(50630), resourceCulture);
 		}
 
 		public static string NinjaScriptSuperDomColumnDescriptionNotes
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(50738), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(50738), resourceCulture);
 		}
 
 		public static string NinjaScriptSuperDomColumnNotes
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(50824), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(50824), resourceCulture);
 		}
 
 		public static string NinjaScriptSuperDomColumnProfitAndLoss
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(50888), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(50888), resourceCulture);
 		}
 
 		public static string NinjaScriptSuperDomColumnVolume
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(50968), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(50968), resourceCulture);
 		}
 
 		/// <summary>
@@ -511,19 +511,19 @@ namespace NinjaTrader.Custom
 		public static string NumStdDev
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(51034), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(51034), resourceCulture);
 		}
 
 		public static string OffsetMultiplier
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(51056), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(51056), resourceCulture);
 		}
 
 		public static string Opacity
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(51092), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(51092), resourceCulture);
 		}
 
 		/// <summary>
@@ -533,7 +533,7 @@ namespace NinjaTrader.Custom
 		public static string PerformanceMetricSampleCumProfit
 		{
 			 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get => ResourceManager.GetString(StringTable.Get(51110), SpUsbDELk);
+			get => ResourceManager.GetString(StringTable.Get(51110), resourceCulture);
 		}
 	}
 }

@@ -7,13 +7,13 @@ namespace NinjaTrader.Custom {
         /// </summary>
         public static string Period {
             // NoInlining keeps this getter a real call, so the lookup runs inside this class on
-            // every read. A change of ResourceManager or SpUsbDELk between reads is picked up on
+            // every read. A change of ResourceManager or resourceCulture between reads is picked up on
             // the next access.
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
                 // The key name comes from StringTable.uEfjyDnp8I, not from a literal. Renaming
                 // this property does not change which resource entry it reads.
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(51178), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(51178), resourceCulture);
             }
         }
         
@@ -27,35 +27,35 @@ namespace NinjaTrader.Custom {
                 // The number passed to uEfjyDnp8I selects the key, so each property must keep its
                 // own number. Copying a getter without changing the number makes two properties
                 // show the same text.
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(51194), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(51194), resourceCulture);
             }
         }
         
         public static string PeriodK {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(51212), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(51212), resourceCulture);
             }
         }
         
         public static string PeriodQ {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(51230), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(51230), resourceCulture);
             }
         }
         
         public static string PivotRange {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(51248), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(51248), resourceCulture);
             }
         }
         
         public static string PlotCurrentValue {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(51272), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(51272), resourceCulture);
             }
         }
         
@@ -69,14 +69,14 @@ namespace NinjaTrader.Custom {
                 // An underscore name like this is often paired with an enum value when a settings
                 // grid shows it. Renaming it can break that pairing even though the lookup key
                 // stays the same.
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(51308), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(51308), resourceCulture);
             }
         }
         
         public static string RegionHighlightDirection_Vertical {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(51382), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(51382), resourceCulture);
             }
         }
         
@@ -87,84 +87,84 @@ namespace NinjaTrader.Custom {
         public static string RegressionChannelType_Segment {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(51452), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(51452), resourceCulture);
             }
         }
         
         public static string RegressionChannelType_StandardDeviation {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(51514), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(51514), resourceCulture);
             }
         }
         
         public static string ROCPeriod {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(51596), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(51596), resourceCulture);
             }
         }
         
         public static string SampleAddOnDescription {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(51618), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(51618), resourceCulture);
             }
         }
         
         public static string SampleAddOnHiThere {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(51666), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(51666), resourceCulture);
             }
         }
         
         public static string SampleAddOnName {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(51706), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(51706), resourceCulture);
             }
         }
         
         public static string SampleCumProfit {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(51740), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(51740), resourceCulture);
             }
         }
         
         public static string SampleCumProfitDescription {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(51774), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(51774), resourceCulture);
             }
         }
         
         public static string SelectPattern {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(51830), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(51830), resourceCulture);
             }
         }
         
         public static string SelectPatternDescription {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(51860), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(51860), resourceCulture);
             }
         }
         
         public static string SendAlerts {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(51912), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(51912), resourceCulture);
             }
         }
         
         public static string SendAlertsDescription {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(51936), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(51936), resourceCulture);
             }
         }
         
@@ -179,14 +179,14 @@ namespace NinjaTrader.Custom {
                 // A translation that drops or renumbers a placeholder only fails when this message
                 // is shown. That usually happens on a failed share, which makes the problem rare
                 // to see in testing.
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(51982), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(51982), resourceCulture);
             }
         }
         
         public static string ShareBadRequestError {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(52026), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(52026), resourceCulture);
             }
         }
         
@@ -197,7 +197,7 @@ namespace NinjaTrader.Custom {
         public static string ShareException {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(52070), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(52070), resourceCulture);
             }
         }
         
@@ -209,35 +209,35 @@ namespace NinjaTrader.Custom {
         public static string ShareFacebookCouldNotRetrieveUser {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(52102), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(52102), resourceCulture);
             }
         }
         
         public static string ShareFacebookCouldNotVerifyToken {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(52172), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(52172), resourceCulture);
             }
         }
         
         public static string ShareFacebookNoResult {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(52240), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(52240), resourceCulture);
             }
         }
         
         public static string ShareFacebookPermissionDenied {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(52286), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(52286), resourceCulture);
             }
         }
         
         public static string ShareFacebookScopesNotFound {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(52348), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(52348), resourceCulture);
             }
         }
         
@@ -248,56 +248,56 @@ namespace NinjaTrader.Custom {
         public static string ShareFacebookSentSuccessfully {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(52406), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(52406), resourceCulture);
             }
         }
         
         public static string ShareForbidden {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(52468), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(52468), resourceCulture);
             }
         }
         
         public static string ShareGatewayTimeoutError {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(52500), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(52500), resourceCulture);
             }
         }
         
         public static string ShareImageNoLongerExists {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(52552), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(52552), resourceCulture);
             }
         }
         
         public static string ShareInternalServerError {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(52604), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(52604), resourceCulture);
             }
         }
         
         public static string ShareMailException {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(52656), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(52656), resourceCulture);
             }
         }
         
         public static string ShareMailSendError {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(52696), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(52696), resourceCulture);
             }
         }
         
         public static string ShareMailSentSuccessfully {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(52736), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(52736), resourceCulture);
             }
         }
         
@@ -308,14 +308,14 @@ namespace NinjaTrader.Custom {
         public static string ShareNonSuccessCode {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(52790), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(52790), resourceCulture);
             }
         }
         
         public static string ShareNotAuthorized {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(52832), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(52832), resourceCulture);
             }
         }
         
@@ -327,7 +327,7 @@ namespace NinjaTrader.Custom {
         public static string ShareServiceParameters {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(52872), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(52872), resourceCulture);
             }
         }
         
@@ -338,21 +338,21 @@ namespace NinjaTrader.Custom {
         public static string ShareServicePassword {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(52920), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(52920), resourceCulture);
             }
         }
         
         public static string ShareServiceSignature {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(52964), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(52964), resourceCulture);
             }
         }
         
         public static string ShareServiceUserName {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(53010), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(53010), resourceCulture);
             }
         }
         
@@ -363,28 +363,28 @@ namespace NinjaTrader.Custom {
         public static string ShareStockTwitsNoAccount {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(53054), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(53054), resourceCulture);
             }
         }
         
         public static string ShareStockTwitsSentSuccessfully {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(53106), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(53106), resourceCulture);
             }
         }
         
         public static string ShareTooManyRequests {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(53172), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(53172), resourceCulture);
             }
         }
         
         public static string ShareTwitterSentSuccessfully {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(53216), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(53216), resourceCulture);
             }
         }
         
@@ -395,28 +395,28 @@ namespace NinjaTrader.Custom {
         public static string ShowClose {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(53276), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(53276), resourceCulture);
             }
         }
         
         public static string ShowHigh {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(53298), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(53298), resourceCulture);
             }
         }
         
         public static string ShowLow {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(53318), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(53318), resourceCulture);
             }
         }
         
         public static string ShowOpen {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(53336), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(53336), resourceCulture);
             }
         }
         
@@ -428,28 +428,28 @@ namespace NinjaTrader.Custom {
         public static string ShowPatternCount {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(53356), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(53356), resourceCulture);
             }
         }
         
         public static string ShowPatternCountDescription {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(53392), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(53392), resourceCulture);
             }
         }
         
         public static string ShowPercent {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(53450), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(53450), resourceCulture);
             }
         }
         
         public static string SignalPeriod {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(53476), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(53476), resourceCulture);
             }
         }
         
@@ -460,28 +460,28 @@ namespace NinjaTrader.Custom {
         public static string Slow {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(53504), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(53504), resourceCulture);
             }
         }
         
         public static string SlowLimit {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(53516), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(53516), resourceCulture);
             }
         }
         
         public static string SmallAreaColor {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(53538), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(53538), resourceCulture);
             }
         }
         
         public static string Smooth {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(53570), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(53570), resourceCulture);
             }
         }
         
@@ -492,21 +492,21 @@ namespace NinjaTrader.Custom {
         public static string Smoothing {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(53586), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(53586), resourceCulture);
             }
         }
         
         public static string StockTwitsSentiment {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(53608), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(53608), resourceCulture);
             }
         }
         
         public static string StockTwitsSentimentDescription {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(53650), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(53650), resourceCulture);
             }
         }
         
@@ -517,25 +517,25 @@ namespace NinjaTrader.Custom {
         public static string StockTwitsServiceName {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(53714), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(53714), resourceCulture);
             }
         }
         
         /// <summary>
         /// The signature texts are read per culture like every other entry. Text added to a shared
-        /// post follows SpUsbDELk at the moment of sharing.
+        /// post follows resourceCulture at the moment of sharing.
         /// </summary>
         public static string StockTwitsSignature {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(53760), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(53760), resourceCulture);
             }
         }
         
         public static string Strength {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(53802), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(53802), resourceCulture);
             }
         }
         
@@ -545,63 +545,63 @@ namespace NinjaTrader.Custom {
         public static string TCount {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(53822), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(53822), resourceCulture);
             }
         }
         
         public static string TextColor {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(53838), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(53838), resourceCulture);
             }
         }
         
         public static string TextFont {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(53860), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(53860), resourceCulture);
             }
         }
         
         public static string TrendStrength {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(53880), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(53880), resourceCulture);
             }
         }
         
         public static string TrendStrengthDescription {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(53910), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(53910), resourceCulture);
             }
         }
         
         public static string TwitterServiceName {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(53962), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(53962), resourceCulture);
             }
         }
         
         public static string TwitterSignature {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(54002), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(54002), resourceCulture);
             }
         }
         
         public static string UpBarColor {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(54038), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(54038), resourceCulture);
             }
         }
         
         public static string UseHighLow {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(54062), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(54062), resourceCulture);
             }
         }
         
@@ -612,21 +612,21 @@ namespace NinjaTrader.Custom {
         public static string UserDefinedClose {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(54086), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(54086), resourceCulture);
             }
         }
         
         public static string UserDefinedHigh {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(54122), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(54122), resourceCulture);
             }
         }
         
         public static string UserDefinedLow {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(54156), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(54156), resourceCulture);
             }
         }
         
@@ -636,14 +636,14 @@ namespace NinjaTrader.Custom {
         public static string VFactor {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(54188), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(54188), resourceCulture);
             }
         }
         
         public static string VolatilityPeriod {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(54206), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(54206), resourceCulture);
             }
         }
         
@@ -654,7 +654,7 @@ namespace NinjaTrader.Custom {
         public static string VolumeDivisor {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(54242), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(54242), resourceCulture);
             }
         }
         
@@ -665,21 +665,21 @@ namespace NinjaTrader.Custom {
         public static string VolumeDownColor {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(54272), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(54272), resourceCulture);
             }
         }
         
         public static string VolumeNeutralColor {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(54306), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(54306), resourceCulture);
             }
         }
         
         public static string VolumeUpColor {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(54346), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(54346), resourceCulture);
             }
         }
         
@@ -688,7 +688,7 @@ namespace NinjaTrader.Custom {
             get {
                 // This is the last getter in this part of the class, and it follows the same
                 // lookup and null rules as those above.
-                return ResourceManager.GetString(StringTable.uEfjyDnp8I(54376), SpUsbDELk);
+                return ResourceManager.GetString(StringTable.uEfjyDnp8I(54376), resourceCulture);
             }
         }
     }

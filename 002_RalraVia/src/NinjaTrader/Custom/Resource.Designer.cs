@@ -47,12 +47,6 @@ namespace NinjaTrader.Custom {
             }
         }
         
-        private static global::System.Globalization.CultureInfo SpUsbDELk {
-            get {
-                return resourceCulture;
-            }
-        }
-        
         public static string Acceleration {
             get {
                 return ResourceManager.GetString("Acceleration", resourceCulture);

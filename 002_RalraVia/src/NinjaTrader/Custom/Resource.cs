@@ -17,9 +17,9 @@ namespace NinjaTrader.Custom {
             get {
                 // The key must match the resource name exactly and is separate from the property
                 // name, so renaming the property leaves the lookup unchanged. GetString returns
-                // null when no resource carries this key. SpUsbDELk is passed as the culture
+                // null when no resource carries this key. resourceCulture is passed as the culture
                 // argument; if it is null, ResourceManager uses the current UI culture.
-                return ResourceManager.GetString("HighlightVerticalRangeUnit_Pips", SpUsbDELk);
+                return ResourceManager.GetString("HighlightVerticalRangeUnit_Pips", resourceCulture);
             }
         }
 
@@ -32,7 +32,7 @@ namespace NinjaTrader.Custom {
                 // Each lookup searches the requested culture first and then its parent cultures,
                 // ending at the neutral resources, so an untranslated key still yields the neutral
                 // text.
-                return ResourceManager.GetString("HighlightVerticalRangeUnit_Price", SpUsbDELk);
+                return ResourceManager.GetString("HighlightVerticalRangeUnit_Price", resourceCulture);
             }
         }
 
@@ -44,7 +44,7 @@ namespace NinjaTrader.Custom {
             get {
                 // Pips, Price and Ticks are three separate keys, so each unit name can be
                 // translated on its own.
-                return ResourceManager.GetString("HighlightVerticalRangeUnit_Ticks", SpUsbDELk);
+                return ResourceManager.GetString("HighlightVerticalRangeUnit_Ticks", resourceCulture);
             }
         }
 
@@ -56,7 +56,7 @@ namespace NinjaTrader.Custom {
             get {
                 // This is the short label; the long help text is under its own key,
                 // HLCCalculationModeDescription.
-                return ResourceManager.GetString("HLCCalculationMode", SpUsbDELk);
+                return ResourceManager.GetString("HLCCalculationMode", resourceCulture);
             }
         }
 
@@ -79,7 +79,7 @@ namespace NinjaTrader.Custom {
                 // The stored text spans several lines with tabs and is returned as stored. Its
                 // wording lists the options Open, Close, HighLow and ChronologicalOrder, so it has
                 // to be edited by hand if those options change.
-                return ResourceManager.GetString("HLCCalculationModeDescription", SpUsbDELk);
+                return ResourceManager.GetString("HLCCalculationModeDescription", resourceCulture);
             }
         }
 
@@ -89,7 +89,7 @@ namespace NinjaTrader.Custom {
         public static string Import {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString("Import", SpUsbDELk);
+                return ResourceManager.GetString("Import", resourceCulture);
             }
         }
 
@@ -101,7 +101,7 @@ namespace NinjaTrader.Custom {
             get {
                 // The sample times in parentheses belong to the stored text. The getter returns
                 // them unchanged and does no formatting.
-                return ResourceManager.GetString("ImportTypeNinjaTraderBeginningOfBar", SpUsbDELk);
+                return ResourceManager.GetString("ImportTypeNinjaTraderBeginningOfBar", resourceCulture);
             }
         }
 
@@ -113,7 +113,7 @@ namespace NinjaTrader.Custom {
             get {
                 // The token line_Line is part of the stored text. This getter does not replace it,
                 // so any line number has to be filled in by whoever uses the string.
-                return ResourceManager.GetString("ImportTypeNinjaTraderDateTimeFormatError", SpUsbDELk);
+                return ResourceManager.GetString("ImportTypeNinjaTraderDateTimeFormatError", resourceCulture);
             }
         }
 
@@ -125,7 +125,7 @@ namespace NinjaTrader.Custom {
             get {
                 // The parenthesized example is the same as in the beginning-of-bar text. The two
                 // keys differ, so their translations can differ.
-                return ResourceManager.GetString("ImportTypeNinjaTraderEndOfBar", SpUsbDELk);
+                return ResourceManager.GetString("ImportTypeNinjaTraderEndOfBar", resourceCulture);
             }
         }
 
@@ -137,7 +137,7 @@ namespace NinjaTrader.Custom {
             get {
                 // The getter returns the message only; nothing here checks the separator or
                 // throws.
-                return ResourceManager.GetString("ImportTypeNinjaTraderFieldSeparatorNotIdentified", SpUsbDELk);
+                return ResourceManager.GetString("ImportTypeNinjaTraderFieldSeparatorNotIdentified", resourceCulture);
             }
         }
 
@@ -149,7 +149,7 @@ namespace NinjaTrader.Custom {
             get {
                 // This contains the same line_Line token as the date/time error. Any replacement
                 // is left to the caller.
-                return ResourceManager.GetString("ImportTypeNinjaTraderFormatError", SpUsbDELk);
+                return ResourceManager.GetString("ImportTypeNinjaTraderFormatError", resourceCulture);
             }
         }
 
@@ -160,7 +160,7 @@ namespace NinjaTrader.Custom {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
                 // The line_Line token again stays in the returned text as is.
-                return ResourceManager.GetString("ImportTypeNinjaTraderInstrumentNotSupported", SpUsbDELk);
+                return ResourceManager.GetString("ImportTypeNinjaTraderInstrumentNotSupported", resourceCulture);
             }
         }
 
@@ -171,7 +171,7 @@ namespace NinjaTrader.Custom {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
                 // This returns the message text only; reading the file happens elsewhere.
-                return ResourceManager.GetString("ImportTypeNinjaTraderUnableReadData", SpUsbDELk);
+                return ResourceManager.GetString("ImportTypeNinjaTraderUnableReadData", resourceCulture);
             }
         }
 
@@ -183,7 +183,7 @@ namespace NinjaTrader.Custom {
             get {
                 // This is a single shared word. Any UI that reuses the key gets the same
                 // translation.
-                return ResourceManager.GetString("Intermediate", SpUsbDELk);
+                return ResourceManager.GetString("Intermediate", resourceCulture);
             }
         }
 
@@ -193,7 +193,7 @@ namespace NinjaTrader.Custom {
         public static string Interval {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString("Interval", SpUsbDELk);
+                return ResourceManager.GetString("Interval", resourceCulture);
             }
         }
 
@@ -203,7 +203,7 @@ namespace NinjaTrader.Custom {
         public static string Length {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString("Length", SpUsbDELk);
+                return ResourceManager.GetString("Length", resourceCulture);
             }
         }
 
@@ -215,7 +215,7 @@ namespace NinjaTrader.Custom {
             get {
                 // Line1Value through Line4Value are separate keys that differ only by number.
                 // Adding a fifth line needs a new resource entry as well as a new property.
-                return ResourceManager.GetString("Line1Value", SpUsbDELk);
+                return ResourceManager.GetString("Line1Value", resourceCulture);
             }
         }
 
@@ -225,7 +225,7 @@ namespace NinjaTrader.Custom {
         public static string Line2Value {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString("Line2Value", SpUsbDELk);
+                return ResourceManager.GetString("Line2Value", resourceCulture);
             }
         }
 
@@ -235,7 +235,7 @@ namespace NinjaTrader.Custom {
         public static string Line3Value {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString("Line3Value", SpUsbDELk);
+                return ResourceManager.GetString("Line3Value", resourceCulture);
             }
         }
 
@@ -245,7 +245,7 @@ namespace NinjaTrader.Custom {
         public static string Line4Value {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString("Line4Value", SpUsbDELk);
+                return ResourceManager.GetString("Line4Value", resourceCulture);
             }
         }
 
@@ -255,7 +255,7 @@ namespace NinjaTrader.Custom {
         public static string LineColor {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString("LineColor", SpUsbDELk);
+                return ResourceManager.GetString("LineColor", resourceCulture);
             }
         }
 
@@ -265,7 +265,7 @@ namespace NinjaTrader.Custom {
         public static string Load {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString("Load", SpUsbDELk);
+                return ResourceManager.GetString("Load", resourceCulture);
             }
         }
 
@@ -277,7 +277,7 @@ namespace NinjaTrader.Custom {
             get {
                 // LowerHigh and LowerLow currently map to the same text, "Line broken". Their keys
                 // differ, so a translation can change one without the other.
-                return ResourceManager.GetString("LowerHigh", SpUsbDELk);
+                return ResourceManager.GetString("LowerHigh", resourceCulture);
             }
         }
 
@@ -289,7 +289,7 @@ namespace NinjaTrader.Custom {
             get {
                 // The text is the same as LowerHigh's. Editing the resource for one key does not
                 // affect the other.
-                return ResourceManager.GetString("LowerLow", SpUsbDELk);
+                return ResourceManager.GetString("LowerLow", resourceCulture);
             }
         }
 
@@ -301,7 +301,7 @@ namespace NinjaTrader.Custom {
             get {
                 // The property name says Address but the key text reads "From mail". The key, not
                 // the name, decides what is shown.
-                return ResourceManager.GetString("MailServiceMailAddress", SpUsbDELk);
+                return ResourceManager.GetString("MailServiceMailAddress", resourceCulture);
             }
         }
 
@@ -311,7 +311,7 @@ namespace NinjaTrader.Custom {
         public static string MailServiceName {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString("MailServiceName", SpUsbDELk);
+                return ResourceManager.GetString("MailServiceName", resourceCulture);
             }
         }
 
@@ -321,7 +321,7 @@ namespace NinjaTrader.Custom {
         public static string MailServicePort {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString("MailServicePort", SpUsbDELk);
+                return ResourceManager.GetString("MailServicePort", resourceCulture);
             }
         }
 
@@ -333,7 +333,7 @@ namespace NinjaTrader.Custom {
             get {
                 // The property is named Server but the text reads "Host". Keep the key unchanged
                 // when renaming the property.
-                return ResourceManager.GetString("MailServiceServer", SpUsbDELk);
+                return ResourceManager.GetString("MailServiceServer", resourceCulture);
             }
         }
 
@@ -343,7 +343,7 @@ namespace NinjaTrader.Custom {
         public static string MailServiceSSL {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString("MailServiceSSL", SpUsbDELk);
+                return ResourceManager.GetString("MailServiceSSL", resourceCulture);
             }
         }
 
@@ -354,7 +354,7 @@ namespace NinjaTrader.Custom {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
                 // This is the short label. The matching help text is under MailSubjectDescription.
-                return ResourceManager.GetString("MailSubject", SpUsbDELk);
+                return ResourceManager.GetString("MailSubject", resourceCulture);
             }
         }
 
@@ -365,7 +365,7 @@ namespace NinjaTrader.Custom {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
                 // The ';' separator appears only in this help text. The getter does no splitting.
-                return ResourceManager.GetString("MailSubjectDescription", SpUsbDELk);
+                return ResourceManager.GetString("MailSubjectDescription", resourceCulture);
             }
         }
 
@@ -377,7 +377,7 @@ namespace NinjaTrader.Custom {
             get {
                 // This is the label paired with MailToAddressDescription; the two must be kept
                 // consistent by hand.
-                return ResourceManager.GetString("MailToAddress", SpUsbDELk);
+                return ResourceManager.GetString("MailToAddress", resourceCulture);
             }
         }
 
@@ -389,7 +389,7 @@ namespace NinjaTrader.Custom {
             get {
                 // The same ';' rule as the subject description; it is stated here but not applied
                 // here.
-                return ResourceManager.GetString("MailToAddressDescription", SpUsbDELk);
+                return ResourceManager.GetString("MailToAddressDescription", resourceCulture);
             }
         }
 
@@ -399,7 +399,7 @@ namespace NinjaTrader.Custom {
         public static string MAPeriod {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString("MAPeriod", SpUsbDELk);
+                return ResourceManager.GetString("MAPeriod", resourceCulture);
             }
         }
 
@@ -409,7 +409,7 @@ namespace NinjaTrader.Custom {
         public static string MAType {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString("MAType", SpUsbDELk);
+                return ResourceManager.GetString("MAType", resourceCulture);
             }
         }
 
@@ -422,7 +422,7 @@ namespace NinjaTrader.Custom {
                 // Bar type names share the NinjaScriptBarsType prefix. The chart style names below
                 // use NinjaScriptChartStyle, so the same word, for example Heiken Ashi, exists
                 // under two keys.
-                return ResourceManager.GetString("NinjaScriptBarsTypeDay", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptBarsTypeDay", resourceCulture);
             }
         }
 
@@ -434,7 +434,7 @@ namespace NinjaTrader.Custom {
             get {
                 // This has the same text as NinjaScriptChartStyleHeikenAshi, but it is a separate
                 // key. Translating one does not translate the other.
-                return ResourceManager.GetString("NinjaScriptBarsTypeHeikenAshi", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptBarsTypeHeikenAshi", resourceCulture);
             }
         }
 
@@ -444,7 +444,7 @@ namespace NinjaTrader.Custom {
         public static string NinjaScriptBarsTypeKagi {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString("NinjaScriptBarsTypeKagi", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptBarsTypeKagi", resourceCulture);
             }
         }
 
@@ -456,7 +456,7 @@ namespace NinjaTrader.Custom {
             get {
                 // This is a parameter label for the Kagi bar type. It is not the chart style's
                 // color labels.
-                return ResourceManager.GetString("NinjaScriptBarsTypeKagiReversal", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptBarsTypeKagiReversal", resourceCulture);
             }
         }
 
@@ -466,7 +466,7 @@ namespace NinjaTrader.Custom {
         public static string NinjaScriptBarsTypeLineBreak {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString("NinjaScriptBarsTypeLineBreak", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptBarsTypeLineBreak", resourceCulture);
             }
         }
 
@@ -478,7 +478,7 @@ namespace NinjaTrader.Custom {
             get {
                 // The plural "Line breaks" labels the count setting. The singular key above is the
                 // bar type's name.
-                return ResourceManager.GetString("NinjaScriptBarsTypeLineBreakLineBreaks", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptBarsTypeLineBreakLineBreaks", resourceCulture);
             }
         }
 
@@ -488,7 +488,7 @@ namespace NinjaTrader.Custom {
         public static string NinjaScriptBarsTypeMinute {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString("NinjaScriptBarsTypeMinute", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptBarsTypeMinute", resourceCulture);
             }
         }
 
@@ -498,7 +498,7 @@ namespace NinjaTrader.Custom {
         public static string NinjaScriptBarsTypeMonth {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString("NinjaScriptBarsTypeMonth", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptBarsTypeMonth", resourceCulture);
             }
         }
 
@@ -508,7 +508,7 @@ namespace NinjaTrader.Custom {
         public static string NinjaScriptBarsTypePointAndFigure {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString("NinjaScriptBarsTypePointAndFigure", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptBarsTypePointAndFigure", resourceCulture);
             }
         }
 
@@ -518,7 +518,7 @@ namespace NinjaTrader.Custom {
         public static string NinjaScriptBarsTypePointAndFigureBoxSize {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString("NinjaScriptBarsTypePointAndFigureBoxSize", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptBarsTypePointAndFigureBoxSize", resourceCulture);
             }
         }
 
@@ -530,7 +530,7 @@ namespace NinjaTrader.Custom {
             get {
                 // This is distinct from NinjaScriptBarsTypeKagiReversal even though both read as a
                 // reversal setting.
-                return ResourceManager.GetString("NinjaScriptBarsTypePointAndFigureReversal", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptBarsTypePointAndFigureReversal", resourceCulture);
             }
         }
 
@@ -540,7 +540,7 @@ namespace NinjaTrader.Custom {
         public static string NinjaScriptBarsTypeRange {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString("NinjaScriptBarsTypeRange", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptBarsTypeRange", resourceCulture);
             }
         }
 
@@ -550,7 +550,7 @@ namespace NinjaTrader.Custom {
         public static string NinjaScriptBarsTypeRenko {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString("NinjaScriptBarsTypeRenko", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptBarsTypeRenko", resourceCulture);
             }
         }
 
@@ -560,7 +560,7 @@ namespace NinjaTrader.Custom {
         public static string NinjaScriptBarsTypeRenkoBrickSize {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString("NinjaScriptBarsTypeRenkoBrickSize", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptBarsTypeRenkoBrickSize", resourceCulture);
             }
         }
 
@@ -570,7 +570,7 @@ namespace NinjaTrader.Custom {
         public static string NinjaScriptBarsTypeSecond {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString("NinjaScriptBarsTypeSecond", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptBarsTypeSecond", resourceCulture);
             }
         }
 
@@ -580,7 +580,7 @@ namespace NinjaTrader.Custom {
         public static string NinjaScriptBarsTypeTick {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString("NinjaScriptBarsTypeTick", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptBarsTypeTick", resourceCulture);
             }
         }
 
@@ -590,7 +590,7 @@ namespace NinjaTrader.Custom {
         public static string NinjaScriptBarsTypeVolume {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString("NinjaScriptBarsTypeVolume", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptBarsTypeVolume", resourceCulture);
             }
         }
 
@@ -600,7 +600,7 @@ namespace NinjaTrader.Custom {
         public static string NinjaScriptBarsTypeWeek {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString("NinjaScriptBarsTypeWeek", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptBarsTypeWeek", resourceCulture);
             }
         }
 
@@ -610,7 +610,7 @@ namespace NinjaTrader.Custom {
         public static string NinjaScriptChartStyleBarWidth {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString("NinjaScriptChartStyleBarWidth", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptChartStyleBarWidth", resourceCulture);
             }
         }
 
@@ -620,7 +620,7 @@ namespace NinjaTrader.Custom {
         public static string NinjaScriptChartStyleBox {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString("NinjaScriptChartStyleBox", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptChartStyleBox", resourceCulture);
             }
         }
 
@@ -633,7 +633,7 @@ namespace NinjaTrader.Custom {
                 // The Box, Candle, OHLC and Open Close styles each have their own up/down color
                 // keys with repeated texts. Changing one style's label leaves the others as they
                 // are.
-                return ResourceManager.GetString("NinjaScriptChartStyleBoxDownBarsColor", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptChartStyleBoxDownBarsColor", resourceCulture);
             }
         }
 
@@ -643,7 +643,7 @@ namespace NinjaTrader.Custom {
         public static string NinjaScriptChartStyleBoxDownBarsOutline {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString("NinjaScriptChartStyleBoxDownBarsOutline", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptChartStyleBoxDownBarsOutline", resourceCulture);
             }
         }
 
@@ -653,7 +653,7 @@ namespace NinjaTrader.Custom {
         public static string NinjaScriptChartStyleBoxUpBarsColor {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString("NinjaScriptChartStyleBoxUpBarsColor", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptChartStyleBoxUpBarsColor", resourceCulture);
             }
         }
 
@@ -663,7 +663,7 @@ namespace NinjaTrader.Custom {
         public static string NinjaScriptChartStyleBoxUpBarsOutline {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString("NinjaScriptChartStyleBoxUpBarsOutline", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptChartStyleBoxUpBarsOutline", resourceCulture);
             }
         }
 
@@ -675,7 +675,7 @@ namespace NinjaTrader.Custom {
             get {
                 // This has the same text as the Box style's down fill key, but is looked up
                 // separately.
-                return ResourceManager.GetString("NinjaScriptChartStyleCandleDownBarsColor", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptChartStyleCandleDownBarsColor", resourceCulture);
             }
         }
 
@@ -685,7 +685,7 @@ namespace NinjaTrader.Custom {
         public static string NinjaScriptChartStyleCandleOutline {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString("NinjaScriptChartStyleCandleOutline", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptChartStyleCandleOutline", resourceCulture);
             }
         }
 
@@ -695,7 +695,7 @@ namespace NinjaTrader.Custom {
         public static string NinjaScriptChartStyleCandlestick {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString("NinjaScriptChartStyleCandlestick", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptChartStyleCandlestick", resourceCulture);
             }
         }
 
@@ -705,7 +705,7 @@ namespace NinjaTrader.Custom {
         public static string NinjaScriptChartStyleCandleUpBarsColor {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString("NinjaScriptChartStyleCandleUpBarsColor", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptChartStyleCandleUpBarsColor", resourceCulture);
             }
         }
 
@@ -715,7 +715,7 @@ namespace NinjaTrader.Custom {
         public static string NinjaScriptChartStyleCandleWick {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString("NinjaScriptChartStyleCandleWick", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptChartStyleCandleWick", resourceCulture);
             }
         }
 
@@ -725,7 +725,7 @@ namespace NinjaTrader.Custom {
         public static string NinjaScriptChartStyleHeikenAshi {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString("NinjaScriptChartStyleHeikenAshi", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptChartStyleHeikenAshi", resourceCulture);
             }
         }
 
@@ -735,7 +735,7 @@ namespace NinjaTrader.Custom {
         public static string NinjaScriptChartStyleKagi {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString("NinjaScriptChartStyleKagi", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptChartStyleKagi", resourceCulture);
             }
         }
 
@@ -747,7 +747,7 @@ namespace NinjaTrader.Custom {
             get {
                 // The key says Thick but does not say Down, while the text reads "Down Thick
                 // color". The displayed wording comes only from the resource.
-                return ResourceManager.GetString("NinjaScriptChartStyleKagiThickLine", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptChartStyleKagiThickLine", resourceCulture);
             }
         }
 
@@ -759,7 +759,7 @@ namespace NinjaTrader.Custom {
             get {
                 // Like the thick-line key, the text adds "Down", which is not part of the key
                 // name.
-                return ResourceManager.GetString("NinjaScriptChartStyleKagiThinLine", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptChartStyleKagiThinLine", resourceCulture);
             }
         }
 
@@ -769,7 +769,7 @@ namespace NinjaTrader.Custom {
         public static string NinjaScriptChartStyleLineOnClose {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString("NinjaScriptChartStyleLineOnClose", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptChartStyleLineOnClose", resourceCulture);
             }
         }
 
@@ -779,7 +779,7 @@ namespace NinjaTrader.Custom {
         public static string NinjaScriptChartStyleLineOnCloseColor {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString("NinjaScriptChartStyleLineOnCloseColor", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptChartStyleLineOnCloseColor", resourceCulture);
             }
         }
 
@@ -789,7 +789,7 @@ namespace NinjaTrader.Custom {
         public static string NinjaScriptChartStyleLineOnCloseWidth {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString("NinjaScriptChartStyleLineOnCloseWidth", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptChartStyleLineOnCloseWidth", resourceCulture);
             }
         }
 
@@ -799,7 +799,7 @@ namespace NinjaTrader.Custom {
         public static string NinjaScriptChartStyleMountain {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString("NinjaScriptChartStyleMountain", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptChartStyleMountain", resourceCulture);
             }
         }
 
@@ -809,7 +809,7 @@ namespace NinjaTrader.Custom {
         public static string NinjaScriptChartStyleMountainColor {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString("NinjaScriptChartStyleMountainColor", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptChartStyleMountainColor", resourceCulture);
             }
         }
 
@@ -819,7 +819,7 @@ namespace NinjaTrader.Custom {
         public static string NinjaScriptChartStyleMountainOutline {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString("NinjaScriptChartStyleMountainOutline", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptChartStyleMountainOutline", resourceCulture);
             }
         }
 
@@ -831,7 +831,7 @@ namespace NinjaTrader.Custom {
             get {
                 // The key says OHLC but the displayed name is "Bar". Code that matches on the text
                 // instead of the key would break under translation.
-                return ResourceManager.GetString("NinjaScriptChartStyleOHLC", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptChartStyleOHLC", resourceCulture);
             }
         }
 
@@ -843,7 +843,7 @@ namespace NinjaTrader.Custom {
             get {
                 // The key ends in Color but the text reads "outline color". The resource text is
                 // what users see.
-                return ResourceManager.GetString("NinjaScriptChartStyleOhlcDownBarsColor", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptChartStyleOhlcDownBarsColor", resourceCulture);
             }
         }
 
@@ -853,7 +853,7 @@ namespace NinjaTrader.Custom {
         public static string NinjaScriptChartStyleOhlcUpBarsColor {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString("NinjaScriptChartStyleOhlcUpBarsColor", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptChartStyleOhlcUpBarsColor", resourceCulture);
             }
         }
 
@@ -863,7 +863,7 @@ namespace NinjaTrader.Custom {
         public static string NinjaScriptChartStyleOpenClose {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString("NinjaScriptChartStyleOpenClose", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptChartStyleOpenClose", resourceCulture);
             }
         }
 
@@ -875,7 +875,7 @@ namespace NinjaTrader.Custom {
             get {
                 // Open Close keeps separate stroke and outline keys for each direction, so four
                 // entries must be kept in step when relabelling.
-                return ResourceManager.GetString("NinjaScriptChartStyleOpenCloseDownBarsColor", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptChartStyleOpenCloseDownBarsColor", resourceCulture);
             }
         }
 
@@ -885,7 +885,7 @@ namespace NinjaTrader.Custom {
         public static string NinjaScriptChartStyleOpenCloseDownBarsOutline {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString("NinjaScriptChartStyleOpenCloseDownBarsOutline", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptChartStyleOpenCloseDownBarsOutline", resourceCulture);
             }
         }
 
@@ -895,7 +895,7 @@ namespace NinjaTrader.Custom {
         public static string NinjaScriptChartStyleOpenCloseUpBarsColor {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString("NinjaScriptChartStyleOpenCloseUpBarsColor", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptChartStyleOpenCloseUpBarsColor", resourceCulture);
             }
         }
 
@@ -905,7 +905,7 @@ namespace NinjaTrader.Custom {
         public static string NinjaScriptChartStyleOpenCloseUpBarsOutline {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString("NinjaScriptChartStyleOpenCloseUpBarsOutline", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptChartStyleOpenCloseUpBarsOutline", resourceCulture);
             }
         }
 
@@ -917,7 +917,7 @@ namespace NinjaTrader.Custom {
             get {
                 // This has the same text as the bar type NinjaScriptBarsTypePointAndFigure but is
                 // a separate key.
-                return ResourceManager.GetString("NinjaScriptChartStylePointAndFigure", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptChartStylePointAndFigure", resourceCulture);
             }
         }
 
@@ -927,7 +927,7 @@ namespace NinjaTrader.Custom {
         public static string NinjaScriptChartStylePointAndFigureDownColor {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString("NinjaScriptChartStylePointAndFigureDownColor", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptChartStylePointAndFigureDownColor", resourceCulture);
             }
         }
 
@@ -937,7 +937,7 @@ namespace NinjaTrader.Custom {
         public static string NinjaScriptChartStylePointAndFigureUpColor {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString("NinjaScriptChartStylePointAndFigureUpColor", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptChartStylePointAndFigureUpColor", resourceCulture);
             }
         }
 
@@ -947,7 +947,7 @@ namespace NinjaTrader.Custom {
         public static string NinjaScriptDrawingToolAnchor {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString("NinjaScriptDrawingToolAnchor", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptDrawingToolAnchor", resourceCulture);
             }
         }
 
@@ -957,7 +957,7 @@ namespace NinjaTrader.Custom {
         public static string NinjaScriptDrawingToolFibonacciLevelsBaseAnchorLineStroke {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString("NinjaScriptDrawingToolFibonacciLevelsBaseAnchorLineStroke", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptDrawingToolFibonacciLevelsBaseAnchorLineStroke", resourceCulture);
             }
         }
 
@@ -967,7 +967,7 @@ namespace NinjaTrader.Custom {
         public static string NinjaScriptDrawingToolRegionHiglightX {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString("NinjaScriptDrawingToolRegionHiglightX", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptDrawingToolRegionHiglightX", resourceCulture);
             }
         }
 
@@ -977,7 +977,7 @@ namespace NinjaTrader.Custom {
         public static string NinjaScriptDrawingToolRegionHiglightY {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString("NinjaScriptDrawingToolRegionHiglightY", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptDrawingToolRegionHiglightY", resourceCulture);
             }
         }
 
@@ -987,7 +987,7 @@ namespace NinjaTrader.Custom {
         public static string NinjaScriptDrawingToolsChartArrowDownMarkerName {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString("NinjaScriptDrawingToolsChartArrowDownMarkerName", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptDrawingToolsChartArrowDownMarkerName", resourceCulture);
             }
         }
 
@@ -997,7 +997,7 @@ namespace NinjaTrader.Custom {
         public static string NinjaScriptDrawingToolsChartArrowUpMarkerName {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString("NinjaScriptDrawingToolsChartArrowUpMarkerName", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptDrawingToolsChartArrowUpMarkerName", resourceCulture);
             }
         }
 
@@ -1007,7 +1007,7 @@ namespace NinjaTrader.Custom {
         public static string NinjaScriptDrawingToolsChartDiamondMarkerName {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString("NinjaScriptDrawingToolsChartDiamondMarkerName", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptDrawingToolsChartDiamondMarkerName", resourceCulture);
             }
         }
 
@@ -1017,7 +1017,7 @@ namespace NinjaTrader.Custom {
         public static string NinjaScriptDrawingToolsChartSquareMarkerName {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString("NinjaScriptDrawingToolsChartSquareMarkerName", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptDrawingToolsChartSquareMarkerName", resourceCulture);
             }
         }
 
@@ -1027,7 +1027,7 @@ namespace NinjaTrader.Custom {
         public static string NinjaScriptDrawingToolsChartTriangleDownMarkerName {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString("NinjaScriptDrawingToolsChartTriangleDownMarkerName", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptDrawingToolsChartTriangleDownMarkerName", resourceCulture);
             }
         }
 
@@ -1037,7 +1037,7 @@ namespace NinjaTrader.Custom {
         public static string NinjaScriptDrawingToolsChartTriangleUpMarkerName {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString("NinjaScriptDrawingToolsChartTriangleUpMarkerName", SpUsbDELk);
+                return ResourceManager.GetString("NinjaScriptDrawingToolsChartTriangleUpMarkerName", resourceCulture);
             }
         }
     }
