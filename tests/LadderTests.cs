@@ -101,7 +101,7 @@ public class LadderTests
             Trade(ladder, 57658, 100.5, 10);
             Trade(ladder, 57678, 100.5, 7);
         }
-        var button = (ToolStripItem)Get(grids[0], "OJpYX2XuaT");
+        var button = (ToolStripItem)Get(grids[0], "clearTotalsAllButton");
         foreach (MouseButtons click in new[] { MouseButtons.Left, MouseButtons.Right })
         {
             Call(button, "OnMouseDown", new MouseEventArgs(click, 1, 1, 1, 0));

@@ -17,25 +17,25 @@ namespace RalraVia.QualaVia
         }
 
         // Tool strip items that JTGrid.cs has no field for
-        private ToolStripSeparator No5Y17QA6k;
-        private ToolStripButton OJpYX2XuaT;
-        private ToolStripSeparator QdPYnBsOM5;
-        private ToolStripButton GNTAJv82pg;
-        private ToolStripSeparator rOoANZuiKS;
-        private ToolStripButton lGtAZVP3gs;
-        private ToolStripSeparator LnoAuELImn;
-        private ToolStripButton COPYhG1Gn9;
-        private ToolStripSeparator vkVYwQete3;
-        private ToolStripButton ao9Y2HWRvu;
-        private ToolStripSeparator SjPYiH3URA;
-        private ToolStripButton REKYt7FQn5;
-        private ToolStripSeparator oA9Ye9XWaU;
-        private ToolStripButton AOHY4wHowo;
-        private ToolStripSeparator fLFYaXEsvF;
-        private ToolStripButton AUTABcRyxj;
-        private ToolStripSeparator BBfALUhO49;
-        private ToolStripButton vKcYM6b5nS;
-        private ToolStripButton aR2A9ieshp;
+        private ToolStripSeparator separatorAfterCenter;
+        private ToolStripButton clearTotalsAllButton;
+        private ToolStripSeparator separatorAfterClearTotalsAll;
+        private ToolStripButton clearTotalTradesUpButton;
+        private ToolStripSeparator separatorAfterClearTotalTradesUp;
+        private ToolStripButton clearTotalTradesDownButton;
+        private ToolStripSeparator separatorAfterClearTotalTradesDown;
+        private ToolStripButton clearTempTotalsAllButton;
+        private ToolStripSeparator separatorAfterClearTempTotalsAll;
+        private ToolStripButton clearTempTotalsUpButton;
+        private ToolStripSeparator separatorAfterClearTempTotalsUp;
+        private ToolStripButton clearTempTotalsDownButton;
+        private ToolStripSeparator separatorAfterClearTempTotalsDown;
+        private ToolStripButton clearAlertsButton;
+        private ToolStripSeparator separatorAfterClearAlerts;
+        private ToolStripButton clearVolumeProfileButton;
+        private ToolStripSeparator separatorAfterClearVolumeProfile;
+        private ToolStripButton tradingWindowButton;
+        private ToolStripButton helpButton;
 
         #region InitializeComponent
 
@@ -49,31 +49,31 @@ namespace RalraVia.QualaVia
             ComponentResourceManager resources = new ComponentResourceManager(typeof(JTGrid));
             toolStrip = new ToolStripEx();
             centerButton = new ToolStripButton();
-            No5Y17QA6k = new ToolStripSeparator();
-            OJpYX2XuaT = new ToolStripButton();
-            QdPYnBsOM5 = new ToolStripSeparator();
-            GNTAJv82pg = new ToolStripButton();
-            rOoANZuiKS = new ToolStripSeparator();
-            lGtAZVP3gs = new ToolStripButton();
-            LnoAuELImn = new ToolStripSeparator();
-            COPYhG1Gn9 = new ToolStripButton();
-            vkVYwQete3 = new ToolStripSeparator();
-            ao9Y2HWRvu = new ToolStripButton();
-            SjPYiH3URA = new ToolStripSeparator();
-            REKYt7FQn5 = new ToolStripButton();
-            oA9Ye9XWaU = new ToolStripSeparator();
-            AOHY4wHowo = new ToolStripButton();
-            fLFYaXEsvF = new ToolStripSeparator();
-            AUTABcRyxj = new ToolStripButton();
-            BBfALUhO49 = new ToolStripSeparator();
+            separatorAfterCenter = new ToolStripSeparator();
+            clearTotalsAllButton = new ToolStripButton();
+            separatorAfterClearTotalsAll = new ToolStripSeparator();
+            clearTotalTradesUpButton = new ToolStripButton();
+            separatorAfterClearTotalTradesUp = new ToolStripSeparator();
+            clearTotalTradesDownButton = new ToolStripButton();
+            separatorAfterClearTotalTradesDown = new ToolStripSeparator();
+            clearTempTotalsAllButton = new ToolStripButton();
+            separatorAfterClearTempTotalsAll = new ToolStripSeparator();
+            clearTempTotalsUpButton = new ToolStripButton();
+            separatorAfterClearTempTotalsUp = new ToolStripSeparator();
+            clearTempTotalsDownButton = new ToolStripButton();
+            separatorAfterClearTempTotalsDown = new ToolStripSeparator();
+            clearAlertsButton = new ToolStripButton();
+            separatorAfterClearAlerts = new ToolStripSeparator();
+            clearVolumeProfileButton = new ToolStripButton();
+            separatorAfterClearVolumeProfile = new ToolStripSeparator();
             strengthMeterButton = new ToolStripButton();
             separatorBeforeSettings = new ToolStripSeparator();
             settingsButton = new ToolStripButton();
             separatorAfterSettings = new ToolStripSeparator();
-            vKcYM6b5nS = new ToolStripButton();
+            tradingWindowButton = new ToolStripButton();
             armButton = new ToolStripButton();
             separatorBeforeHelp = new ToolStripSeparator();
-            aR2A9ieshp = new ToolStripButton();
+            helpButton = new ToolStripButton();
             toolStrip.SuspendLayout();
             SuspendLayout();
 
@@ -82,10 +82,14 @@ namespace RalraVia.QualaVia
             toolStrip.BackColor = SystemColors.Control;
             toolStrip.Items.AddRange(new ToolStripItem[]
             {
-                centerButton, No5Y17QA6k, OJpYX2XuaT, QdPYnBsOM5, GNTAJv82pg, rOoANZuiKS, lGtAZVP3gs, LnoAuELImn,
-                COPYhG1Gn9, vkVYwQete3, ao9Y2HWRvu, SjPYiH3URA, REKYt7FQn5, oA9Ye9XWaU, AOHY4wHowo, fLFYaXEsvF,
-                AUTABcRyxj, BBfALUhO49, strengthMeterButton, separatorBeforeSettings, settingsButton, separatorAfterSettings, vKcYM6b5nS, armButton,
-                separatorBeforeHelp, aR2A9ieshp
+                centerButton, separatorAfterCenter, clearTotalsAllButton, separatorAfterClearTotalsAll,
+                clearTotalTradesUpButton, separatorAfterClearTotalTradesUp, clearTotalTradesDownButton,
+                separatorAfterClearTotalTradesDown, clearTempTotalsAllButton, separatorAfterClearTempTotalsAll,
+                clearTempTotalsUpButton, separatorAfterClearTempTotalsUp, clearTempTotalsDownButton,
+                separatorAfterClearTempTotalsDown, clearAlertsButton, separatorAfterClearAlerts,
+                clearVolumeProfileButton, separatorAfterClearVolumeProfile, strengthMeterButton,
+                separatorBeforeSettings, settingsButton, separatorAfterSettings, tradingWindowButton, armButton,
+                separatorBeforeHelp, helpButton
             });
             toolStrip.Location = new Point(0, 0);
             toolStrip.Name = StringTable.StringTable.GetString(90794);
@@ -105,113 +109,113 @@ namespace RalraVia.QualaVia
             centerButton.ToolTipText = StringTable.StringTable.GetString(90884);
             centerButton.MouseDown += OnAutoCenterClick;
 
-            No5Y17QA6k.ForeColor = SystemColors.Control;
-            No5Y17QA6k.Name = StringTable.StringTable.GetString(90900);
-            No5Y17QA6k.Size = new Size(6, 31);
+            separatorAfterCenter.ForeColor = SystemColors.Control;
+            separatorAfterCenter.Name = StringTable.StringTable.GetString(90900);
+            separatorAfterCenter.Size = new Size(6, 31);
 
             // Clear all totals
-            OJpYX2XuaT.DisplayStyle = ToolStripItemDisplayStyle.Image;
-            OJpYX2XuaT.Image = (Image)resources.GetObject(StringTable.StringTable.GetString(90942));
-            OJpYX2XuaT.ImageScaling = ToolStripItemImageScaling.None;
-            OJpYX2XuaT.ImageTransparentColor = Color.Transparent;
-            OJpYX2XuaT.Name = StringTable.StringTable.GetString(90986);
-            OJpYX2XuaT.Size = new Size(28, 28);
-            OJpYX2XuaT.ToolTipText = StringTable.StringTable.GetString(91018);
-            OJpYX2XuaT.MouseDown += OnClearTotalsAllClick;
+            clearTotalsAllButton.DisplayStyle = ToolStripItemDisplayStyle.Image;
+            clearTotalsAllButton.Image = (Image)resources.GetObject(StringTable.StringTable.GetString(90942));
+            clearTotalsAllButton.ImageScaling = ToolStripItemImageScaling.None;
+            clearTotalsAllButton.ImageTransparentColor = Color.Transparent;
+            clearTotalsAllButton.Name = StringTable.StringTable.GetString(90986);
+            clearTotalsAllButton.Size = new Size(28, 28);
+            clearTotalsAllButton.ToolTipText = StringTable.StringTable.GetString(91018);
+            clearTotalsAllButton.MouseDown += OnClearTotalsAllClick;
 
-            QdPYnBsOM5.Name = StringTable.StringTable.GetString(91058);
-            QdPYnBsOM5.Size = new Size(6, 31);
+            separatorAfterClearTotalsAll.Name = StringTable.StringTable.GetString(91058);
+            separatorAfterClearTotalsAll.Size = new Size(6, 31);
 
             // Clear total trades up
-            GNTAJv82pg.DisplayStyle = ToolStripItemDisplayStyle.Image;
-            GNTAJv82pg.Image = (Image)resources.GetObject(StringTable.StringTable.GetString(91100));
-            GNTAJv82pg.ImageScaling = ToolStripItemImageScaling.None;
-            GNTAJv82pg.ImageTransparentColor = Color.Transparent;
-            GNTAJv82pg.Name = StringTable.StringTable.GetString(91154);
-            GNTAJv82pg.Size = new Size(28, 28);
-            GNTAJv82pg.Text = StringTable.StringTable.GetString(59948);
-            GNTAJv82pg.MouseDown += OnClearTotalTradesUpClick;
+            clearTotalTradesUpButton.DisplayStyle = ToolStripItemDisplayStyle.Image;
+            clearTotalTradesUpButton.Image = (Image)resources.GetObject(StringTable.StringTable.GetString(91100));
+            clearTotalTradesUpButton.ImageScaling = ToolStripItemImageScaling.None;
+            clearTotalTradesUpButton.ImageTransparentColor = Color.Transparent;
+            clearTotalTradesUpButton.Name = StringTable.StringTable.GetString(91154);
+            clearTotalTradesUpButton.Size = new Size(28, 28);
+            clearTotalTradesUpButton.Text = StringTable.StringTable.GetString(59948);
+            clearTotalTradesUpButton.MouseDown += OnClearTotalTradesUpClick;
 
-            rOoANZuiKS.Name = StringTable.StringTable.GetString(91196);
-            rOoANZuiKS.Size = new Size(6, 31);
+            separatorAfterClearTotalTradesUp.Name = StringTable.StringTable.GetString(91196);
+            separatorAfterClearTotalTradesUp.Size = new Size(6, 31);
 
             // Clear total trades down
-            lGtAZVP3gs.DisplayStyle = ToolStripItemDisplayStyle.Image;
-            lGtAZVP3gs.Image = (Image)resources.GetObject(StringTable.StringTable.GetString(91238));
-            lGtAZVP3gs.ImageScaling = ToolStripItemImageScaling.None;
-            lGtAZVP3gs.ImageTransparentColor = Color.Transparent;
-            lGtAZVP3gs.Name = StringTable.StringTable.GetString(91296);
-            lGtAZVP3gs.Size = new Size(28, 28);
-            lGtAZVP3gs.Text = StringTable.StringTable.GetString(60064);
-            lGtAZVP3gs.MouseDown += OnClearTotalTradesDownClick;
+            clearTotalTradesDownButton.DisplayStyle = ToolStripItemDisplayStyle.Image;
+            clearTotalTradesDownButton.Image = (Image)resources.GetObject(StringTable.StringTable.GetString(91238));
+            clearTotalTradesDownButton.ImageScaling = ToolStripItemImageScaling.None;
+            clearTotalTradesDownButton.ImageTransparentColor = Color.Transparent;
+            clearTotalTradesDownButton.Name = StringTable.StringTable.GetString(91296);
+            clearTotalTradesDownButton.Size = new Size(28, 28);
+            clearTotalTradesDownButton.Text = StringTable.StringTable.GetString(60064);
+            clearTotalTradesDownButton.MouseDown += OnClearTotalTradesDownClick;
 
-            LnoAuELImn.Name = StringTable.StringTable.GetString(91342);
-            LnoAuELImn.Size = new Size(6, 31);
+            separatorAfterClearTotalTradesDown.Name = StringTable.StringTable.GetString(91342);
+            separatorAfterClearTotalTradesDown.Size = new Size(6, 31);
 
             // Clear all temporary totals
-            COPYhG1Gn9.DisplayStyle = ToolStripItemDisplayStyle.Image;
-            COPYhG1Gn9.Image = (Image)resources.GetObject(StringTable.StringTable.GetString(91386));
-            COPYhG1Gn9.ImageScaling = ToolStripItemImageScaling.None;
-            COPYhG1Gn9.ImageTransparentColor = Color.Transparent;
-            COPYhG1Gn9.Name = StringTable.StringTable.GetString(91424);
-            COPYhG1Gn9.Size = new Size(28, 28);
-            COPYhG1Gn9.ToolTipText = StringTable.StringTable.GetString(60188);
-            COPYhG1Gn9.MouseDown += OnClearTempTotalsAllClick;
+            clearTempTotalsAllButton.DisplayStyle = ToolStripItemDisplayStyle.Image;
+            clearTempTotalsAllButton.Image = (Image)resources.GetObject(StringTable.StringTable.GetString(91386));
+            clearTempTotalsAllButton.ImageScaling = ToolStripItemImageScaling.None;
+            clearTempTotalsAllButton.ImageTransparentColor = Color.Transparent;
+            clearTempTotalsAllButton.Name = StringTable.StringTable.GetString(91424);
+            clearTempTotalsAllButton.Size = new Size(28, 28);
+            clearTempTotalsAllButton.ToolTipText = StringTable.StringTable.GetString(60188);
+            clearTempTotalsAllButton.MouseDown += OnClearTempTotalsAllClick;
 
-            vkVYwQete3.Name = StringTable.StringTable.GetString(91450);
-            vkVYwQete3.Size = new Size(6, 31);
+            separatorAfterClearTempTotalsAll.Name = StringTable.StringTable.GetString(91450);
+            separatorAfterClearTempTotalsAll.Size = new Size(6, 31);
 
             // Clear temporary totals up
-            ao9Y2HWRvu.DisplayStyle = ToolStripItemDisplayStyle.Image;
-            ao9Y2HWRvu.Image = (Image)resources.GetObject(StringTable.StringTable.GetString(91492));
-            ao9Y2HWRvu.ImageScaling = ToolStripItemImageScaling.None;
-            ao9Y2HWRvu.ImageTransparentColor = Color.Transparent;
-            ao9Y2HWRvu.Name = StringTable.StringTable.GetString(91534);
-            ao9Y2HWRvu.Size = new Size(28, 28);
-            ao9Y2HWRvu.ToolTipText = StringTable.StringTable.GetString(60300);
-            ao9Y2HWRvu.MouseDown += OnClearTempTotalsUpClick;
+            clearTempTotalsUpButton.DisplayStyle = ToolStripItemDisplayStyle.Image;
+            clearTempTotalsUpButton.Image = (Image)resources.GetObject(StringTable.StringTable.GetString(91492));
+            clearTempTotalsUpButton.ImageScaling = ToolStripItemImageScaling.None;
+            clearTempTotalsUpButton.ImageTransparentColor = Color.Transparent;
+            clearTempTotalsUpButton.Name = StringTable.StringTable.GetString(91534);
+            clearTempTotalsUpButton.Size = new Size(28, 28);
+            clearTempTotalsUpButton.ToolTipText = StringTable.StringTable.GetString(60300);
+            clearTempTotalsUpButton.MouseDown += OnClearTempTotalsUpClick;
 
-            SjPYiH3URA.Name = StringTable.StringTable.GetString(91564);
-            SjPYiH3URA.Size = new Size(6, 31);
+            separatorAfterClearTempTotalsUp.Name = StringTable.StringTable.GetString(91564);
+            separatorAfterClearTempTotalsUp.Size = new Size(6, 31);
 
             // Clear temporary totals down
-            REKYt7FQn5.DisplayStyle = ToolStripItemDisplayStyle.Image;
-            REKYt7FQn5.Image = (Image)resources.GetObject(StringTable.StringTable.GetString(91606));
-            REKYt7FQn5.ImageScaling = ToolStripItemImageScaling.None;
-            REKYt7FQn5.ImageTransparentColor = Color.Transparent;
-            REKYt7FQn5.Name = StringTable.StringTable.GetString(91652);
-            REKYt7FQn5.Size = new Size(28, 28);
-            REKYt7FQn5.ToolTipText = StringTable.StringTable.GetString(60424);
-            REKYt7FQn5.MouseDown += OnClearTempTotalsDownClick;
+            clearTempTotalsDownButton.DisplayStyle = ToolStripItemDisplayStyle.Image;
+            clearTempTotalsDownButton.Image = (Image)resources.GetObject(StringTable.StringTable.GetString(91606));
+            clearTempTotalsDownButton.ImageScaling = ToolStripItemImageScaling.None;
+            clearTempTotalsDownButton.ImageTransparentColor = Color.Transparent;
+            clearTempTotalsDownButton.Name = StringTable.StringTable.GetString(91652);
+            clearTempTotalsDownButton.Size = new Size(28, 28);
+            clearTempTotalsDownButton.ToolTipText = StringTable.StringTable.GetString(60424);
+            clearTempTotalsDownButton.MouseDown += OnClearTempTotalsDownClick;
 
-            oA9Ye9XWaU.Name = StringTable.StringTable.GetString(91686);
-            oA9Ye9XWaU.Size = new Size(6, 31);
+            separatorAfterClearTempTotalsDown.Name = StringTable.StringTable.GetString(91686);
+            separatorAfterClearTempTotalsDown.Size = new Size(6, 31);
 
             // Clear alerts
-            AOHY4wHowo.DisplayStyle = ToolStripItemDisplayStyle.Image;
-            AOHY4wHowo.Image = (Image)resources.GetObject(StringTable.StringTable.GetString(91728));
-            AOHY4wHowo.ImageScaling = ToolStripItemImageScaling.None;
-            AOHY4wHowo.ImageTransparentColor = Color.Transparent;
-            AOHY4wHowo.Name = StringTable.StringTable.GetString(91776);
-            AOHY4wHowo.Size = new Size(28, 28);
-            AOHY4wHowo.ToolTipText = StringTable.StringTable.GetString(91812);
-            AOHY4wHowo.MouseDown += OnClearAlertsClick;
+            clearAlertsButton.DisplayStyle = ToolStripItemDisplayStyle.Image;
+            clearAlertsButton.Image = (Image)resources.GetObject(StringTable.StringTable.GetString(91728));
+            clearAlertsButton.ImageScaling = ToolStripItemImageScaling.None;
+            clearAlertsButton.ImageTransparentColor = Color.Transparent;
+            clearAlertsButton.Name = StringTable.StringTable.GetString(91776);
+            clearAlertsButton.Size = new Size(28, 28);
+            clearAlertsButton.ToolTipText = StringTable.StringTable.GetString(91812);
+            clearAlertsButton.MouseDown += OnClearAlertsClick;
 
-            fLFYaXEsvF.Name = StringTable.StringTable.GetString(91838);
-            fLFYaXEsvF.Size = new Size(6, 31);
+            separatorAfterClearAlerts.Name = StringTable.StringTable.GetString(91838);
+            separatorAfterClearAlerts.Size = new Size(6, 31);
 
             // Clear volume profile
-            AUTABcRyxj.DisplayStyle = ToolStripItemDisplayStyle.Image;
-            AUTABcRyxj.Image = (Image)resources.GetObject(StringTable.StringTable.GetString(91880));
-            AUTABcRyxj.ImageScaling = ToolStripItemImageScaling.None;
-            AUTABcRyxj.ImageTransparentColor = Color.Magenta;
-            AUTABcRyxj.Name = StringTable.StringTable.GetString(91934);
-            AUTABcRyxj.Size = new Size(28, 28);
-            AUTABcRyxj.ToolTipText = StringTable.StringTable.GetString(61554);
-            AUTABcRyxj.MouseDown += OnClearVolumeProfileClick;
+            clearVolumeProfileButton.DisplayStyle = ToolStripItemDisplayStyle.Image;
+            clearVolumeProfileButton.Image = (Image)resources.GetObject(StringTable.StringTable.GetString(91880));
+            clearVolumeProfileButton.ImageScaling = ToolStripItemImageScaling.None;
+            clearVolumeProfileButton.ImageTransparentColor = Color.Magenta;
+            clearVolumeProfileButton.Name = StringTable.StringTable.GetString(91934);
+            clearVolumeProfileButton.Size = new Size(28, 28);
+            clearVolumeProfileButton.ToolTipText = StringTable.StringTable.GetString(61554);
+            clearVolumeProfileButton.MouseDown += OnClearVolumeProfileClick;
 
-            BBfALUhO49.Name = StringTable.StringTable.GetString(91976);
-            BBfALUhO49.Size = new Size(6, 31);
+            separatorAfterClearVolumeProfile.Name = StringTable.StringTable.GetString(91976);
+            separatorAfterClearVolumeProfile.Size = new Size(6, 31);
 
             // Strength meter
             strengthMeterButton.DisplayStyle = ToolStripItemDisplayStyle.Image;
@@ -240,14 +244,14 @@ namespace RalraVia.QualaVia
             separatorAfterSettings.Size = new Size(6, 31);
 
             // Trading window
-            vKcYM6b5nS.DisplayStyle = ToolStripItemDisplayStyle.Image;
-            vKcYM6b5nS.Image = (Image)resources.GetObject(StringTable.StringTable.GetString(92308));
-            vKcYM6b5nS.ImageScaling = ToolStripItemImageScaling.None;
-            vKcYM6b5nS.ImageTransparentColor = Color.Transparent;
-            vKcYM6b5nS.Name = StringTable.StringTable.GetString(92346);
-            vKcYM6b5nS.Size = new Size(28, 28);
-            vKcYM6b5nS.ToolTipText = StringTable.StringTable.GetString(92372);
-            vKcYM6b5nS.Click += OnTradingWindowClick;
+            tradingWindowButton.DisplayStyle = ToolStripItemDisplayStyle.Image;
+            tradingWindowButton.Image = (Image)resources.GetObject(StringTable.StringTable.GetString(92308));
+            tradingWindowButton.ImageScaling = ToolStripItemImageScaling.None;
+            tradingWindowButton.ImageTransparentColor = Color.Transparent;
+            tradingWindowButton.Name = StringTable.StringTable.GetString(92346);
+            tradingWindowButton.Size = new Size(28, 28);
+            tradingWindowButton.ToolTipText = StringTable.StringTable.GetString(92372);
+            tradingWindowButton.Click += OnTradingWindowClick;
 
             // Arm button
             armButton.Alignment = ToolStripItemAlignment.Right;
@@ -269,14 +273,14 @@ namespace RalraVia.QualaVia
             separatorBeforeHelp.Size = new Size(6, 31);
 
             // Help
-            aR2A9ieshp.DisplayStyle = ToolStripItemDisplayStyle.Image;
-            aR2A9ieshp.Image = (Image)resources.GetObject(StringTable.StringTable.GetString(92534));
-            aR2A9ieshp.ImageScaling = ToolStripItemImageScaling.None;
-            aR2A9ieshp.ImageTransparentColor = Color.Transparent;
-            aR2A9ieshp.Name = StringTable.StringTable.GetString(92580);
-            aR2A9ieshp.Size = new Size(28, 28);
-            aR2A9ieshp.ToolTipText = StringTable.StringTable.GetString(92614);
-            aR2A9ieshp.Click += OnHelpClick;
+            helpButton.DisplayStyle = ToolStripItemDisplayStyle.Image;
+            helpButton.Image = (Image)resources.GetObject(StringTable.StringTable.GetString(92534));
+            helpButton.ImageScaling = ToolStripItemImageScaling.None;
+            helpButton.ImageTransparentColor = Color.Transparent;
+            helpButton.Name = StringTable.StringTable.GetString(92580);
+            helpButton.Size = new Size(28, 28);
+            helpButton.ToolTipText = StringTable.StringTable.GetString(92614);
+            helpButton.Click += OnHelpClick;
 
             // Form
             AutoScaleDimensions = new SizeF(6f, 13f);
