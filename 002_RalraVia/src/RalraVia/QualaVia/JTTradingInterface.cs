@@ -70,7 +70,7 @@ namespace RalraVia.QualaVia
 		// Set while a quantity button is being edited.
 		private bool buttonEditing;
 		
-		private PCrdQctBJ0ScLWEBvb.KZHx9LWblssbet9SN5 buttonEditor;
+		private JTOrderButtonEditor buttonEditor;
 		
 		
 		// Variables for button editing.
@@ -1681,7 +1681,7 @@ namespace RalraVia.QualaVia
                 else
                     buttonToHide.Hide();
 
-                buttonEditor = new PCrdQctBJ0ScLWEBvb.KZHx9LWblssbet9SN5(editedButton, txtBoxQuantity, grid);
+                buttonEditor = new JTOrderButtonEditor(editedButton, txtBoxQuantity, grid);
                 
                 this.Controls.Add(buttonEditor);
 

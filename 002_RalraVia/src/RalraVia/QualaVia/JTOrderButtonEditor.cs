@@ -1,17 +1,16 @@
-namespace PCrdQctBJ0ScLWEBvb
+namespace RalraVia.QualaVia
 {
     using System;
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
-    using RalraVia.QualaVia;
 
     /// <summary>
     /// Editor placed over a quantity button. It has a digits-only quantity box, stacked step up and
     /// step down buttons, and apply and close buttons. Enter, Escape, apply and close all end
     /// editing through the trading interface.
     /// </summary>
-    internal class KZHx9LWblssbet9SN5 : UserControl
+    internal class JTOrderButtonEditor : UserControl
     {
         // Fields
         private System.ComponentModel.IContainer components;
@@ -173,7 +172,7 @@ namespace PCrdQctBJ0ScLWEBvb
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public KZHx9LWblssbet9SN5(Button button, TextBox textBox, JTGrid jtGrid)
+        public JTOrderButtonEditor(Button button, TextBox textBox, JTGrid jtGrid)
         {
             // editedButton, grid, tradingInterface and sourceTextBox must all be set before
             // CalculateBounds, because it reads each of them.
@@ -287,7 +286,7 @@ namespace PCrdQctBJ0ScLWEBvb
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void InitializeComponent()
         {
-            ComponentResourceManager manager = new ComponentResourceManager(typeof(KZHx9LWblssbet9SN5));
+            ComponentResourceManager manager = new ComponentResourceManager(typeof(JTOrderButtonEditor));
             this.qtyTextBox = new TextBox();
             this.closeButton = new Button();
             this.applyButton = new Button();
