@@ -22,7 +22,7 @@ namespace DorvoLor.Lib
         private static extern bool RegisterHotKey(IntPtr hWnd, int id, int modifiers, int key);
         [DllImport("user32.dll", SetLastError = true)]
         private static extern bool UnregisterHotKey(IntPtr hWnd, int id);
-        private static readonly SimpleLogger Cinders = new SimpleLogger();
+        private static readonly SimpleLogger logger = new SimpleLogger();
         private string _name;
         public GlobalHotkey(int modifier, Keys key, Form form, string hkname)
         {
@@ -39,7 +39,7 @@ namespace DorvoLor.Lib
             }
             catch (Exception ex)
             {
-                Cinders.AddLog(LogEntryType.Error, MethodBase.GetCurrentMethod(), ex);
+                logger.AddLog(LogEntryType.Error, MethodBase.GetCurrentMethod(), ex);
             }
         }
 
@@ -54,7 +54,7 @@ namespace DorvoLor.Lib
             }
             catch (Exception ex)
             {
-                Cinders.AddLog(LogEntryType.Error, MethodBase.GetCurrentMethod(), ex);
+                logger.AddLog(LogEntryType.Error, MethodBase.GetCurrentMethod(), ex);
             }
         }
 
@@ -75,7 +75,7 @@ namespace DorvoLor.Lib
             }
             catch (Exception ex)
             {
-                Cinders.AddLog(LogEntryType.Error, MethodBase.GetCurrentMethod(), ex);
+                logger.AddLog(LogEntryType.Error, MethodBase.GetCurrentMethod(), ex);
             }
         }
 
@@ -155,7 +155,7 @@ namespace DorvoLor.Lib
             }
             catch (Exception ex)
             {
-                Cinders.AddLog(LogEntryType.Error, MethodBase.GetCurrentMethod(), ex);
+                logger.AddLog(LogEntryType.Error, MethodBase.GetCurrentMethod(), ex);
             }
         }
 
@@ -167,7 +167,7 @@ namespace DorvoLor.Lib
             }
             catch (Exception ex)
             {
-                Cinders.AddLog(LogEntryType.Error, MethodBase.GetCurrentMethod(), ex);
+                logger.AddLog(LogEntryType.Error, MethodBase.GetCurrentMethod(), ex);
                 return IntPtr.Zero;
             }
         }
@@ -182,7 +182,7 @@ namespace DorvoLor.Lib
             }
             catch (Exception ex)
             {
-                Cinders.AddLog(LogEntryType.Error, MethodBase.GetCurrentMethod(), ex);
+                logger.AddLog(LogEntryType.Error, MethodBase.GetCurrentMethod(), ex);
                 return 0;
             }
         }
@@ -204,7 +204,7 @@ namespace DorvoLor.Lib
             }
             catch (Exception ex)
             {
-                Cinders.AddLog(LogEntryType.Error, MethodBase.GetCurrentMethod(), ex);
+                logger.AddLog(LogEntryType.Error, MethodBase.GetCurrentMethod(), ex);
                 return false;
             }
         }
@@ -222,7 +222,7 @@ namespace DorvoLor.Lib
             }
             catch (Exception ex)
             {
-                Cinders.AddLog(LogEntryType.Error, MethodBase.GetCurrentMethod(), ex);
+                logger.AddLog(LogEntryType.Error, MethodBase.GetCurrentMethod(), ex);
                 return false;
             }
         }
@@ -254,7 +254,7 @@ namespace DorvoLor.Lib
             }
             catch (Exception ex)
             {
-                Cinders.AddLog(LogEntryType.Error, MethodBase.GetCurrentMethod(), ex);
+                logger.AddLog(LogEntryType.Error, MethodBase.GetCurrentMethod(), ex);
             }
             return string.Empty;
         }

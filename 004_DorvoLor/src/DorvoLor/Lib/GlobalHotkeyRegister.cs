@@ -14,7 +14,7 @@ namespace DorvoLor.Lib
     /// </summary>
     public sealed class GlobalHotkeyRegister
     {
-        private static readonly SimpleLogger Cinders = new SimpleLogger();
+        private static readonly SimpleLogger logger = new SimpleLogger();
         private static readonly GlobalHotkeyRegister SingletonInstance = new GlobalHotkeyRegister();
         private static List<IntPtr> _registeredForms = new List<IntPtr>();
         private static IntPtr _topWindowHandle;
@@ -37,7 +37,7 @@ namespace DorvoLor.Lib
                     GlobalHotkey hotkey = new GlobalHotkey(se.Sequence, formHandle, se.Name);
                     if (hotkey.Register())
                     {
-                        Cinders.AddLog(LogEntryType.Debug, string.Format("Hotkey: {0} successfully registered on form #{1}", se.Sequence, formHandle));
+                        logger.AddLog(LogEntryType.Debug, string.Format("Hotkey: {0} successfully registered on form #{1}", se.Sequence, formHandle));
                         // Add throws on a duplicate ID, which ends the loop for the remaining
                         // saved hotkeys. The already-registered hotkey then stays registered with
                         // the system but is no longer tracked.
@@ -47,7 +47,7 @@ namespace DorvoLor.Lib
             }
             catch (Exception ex)
             {
-                Cinders.AddLog(LogEntryType.Error, MethodBase.GetCurrentMethod(), ex);
+                logger.AddLog(LogEntryType.Error, MethodBase.GetCurrentMethod(), ex);
             }
         }
 
@@ -65,7 +65,7 @@ namespace DorvoLor.Lib
             }
             catch (Exception ex)
             {
-                Cinders.AddLog(LogEntryType.Error, MethodBase.GetCurrentMethod(), ex);
+                logger.AddLog(LogEntryType.Error, MethodBase.GetCurrentMethod(), ex);
             }
         }
 
@@ -85,7 +85,7 @@ namespace DorvoLor.Lib
             }
             catch (Exception ex)
             {
-                Cinders.AddLog(LogEntryType.Error, MethodBase.GetCurrentMethod(), ex);
+                logger.AddLog(LogEntryType.Error, MethodBase.GetCurrentMethod(), ex);
             }
         }
 
@@ -106,7 +106,7 @@ namespace DorvoLor.Lib
             }
             catch (Exception ex)
             {
-                Cinders.AddLog(LogEntryType.Error, MethodBase.GetCurrentMethod(), ex);                
+                logger.AddLog(LogEntryType.Error, MethodBase.GetCurrentMethod(), ex);                
             }
             return false;
         }
@@ -121,7 +121,7 @@ namespace DorvoLor.Lib
                 if (newHotkey.Register())
                 {
                     _registeredHotkeys.Add(newHotkey.ID, newHotkey);
-                    Cinders.AddLog(LogEntryType.Debug, string.Format("Hotkey: {0} successfully registered on form #{1}", sequence, _topWindowHandle));
+                    logger.AddLog(LogEntryType.Debug, string.Format("Hotkey: {0} successfully registered on form #{1}", sequence, _topWindowHandle));
                     // The new hotkey is registered before the old ones with the same name are
                     // released, so a failed change leaves the previous binding active. Because the
                     // IDs must differ, rebinding a name to the same combination fails at Register
@@ -134,11 +134,11 @@ namespace DorvoLor.Lib
                     return true;
                 }
 
-                Cinders.AddLog(LogEntryType.Error, string.Format("Hotkey {0} Failed to register on form #{1}", sequence, _topWindowHandle));
+                logger.AddLog(LogEntryType.Error, string.Format("Hotkey {0} Failed to register on form #{1}", sequence, _topWindowHandle));
             }
             catch (Exception ex)
             {
-                Cinders.AddLog(LogEntryType.Error, MethodBase.GetCurrentMethod(), ex);
+                logger.AddLog(LogEntryType.Error, MethodBase.GetCurrentMethod(), ex);
             }
             return false;
         }
@@ -158,7 +158,7 @@ namespace DorvoLor.Lib
             }
             catch (Exception ex)
             {
-                Cinders.AddLog(LogEntryType.Error, MethodBase.GetCurrentMethod(), ex);
+                logger.AddLog(LogEntryType.Error, MethodBase.GetCurrentMethod(), ex);
             }
             return false;
         }
@@ -172,14 +172,14 @@ namespace DorvoLor.Lib
                     // The entry is dropped from the dictionary only when the system call succeeds.
                     // A failed unregister keeps it, so presses for it are still dispatched.
                     _registeredHotkeys.Remove(gh.ID);
-                    Cinders.AddLog(LogEntryType.Debug, string.Format("Global Hotkey: {0} successfully unregistered from registered hotkeys on form #{1}", gh.GetKeySequence(), gh.GetForm()));
+                    logger.AddLog(LogEntryType.Debug, string.Format("Global Hotkey: {0} successfully unregistered from registered hotkeys on form #{1}", gh.GetKeySequence(), gh.GetForm()));
                     return true;
                 }
-                Cinders.AddLog(LogEntryType.Error, string.Format("Unable to Unregister Hotkey {0} from form {1}", gh.GetKeySequence(), gh.GetForm()));
+                logger.AddLog(LogEntryType.Error, string.Format("Unable to Unregister Hotkey {0} from form {1}", gh.GetKeySequence(), gh.GetForm()));
             }
             catch (Exception ex)
             {
-                Cinders.AddLog(LogEntryType.Error, MethodBase.GetCurrentMethod(), ex);
+                logger.AddLog(LogEntryType.Error, MethodBase.GetCurrentMethod(), ex);
             }
             return false;
         }
@@ -192,7 +192,7 @@ namespace DorvoLor.Lib
             _registeredHotkeys.TryGetValue(hotkeyID, out hk);
             if (hk != null)
             {
-                Cinders.AddLog(LogEntryType.Debug, string.Format("Global Hotkey: {0} pressed.", hk.Name));
+                logger.AddLog(LogEntryType.Debug, string.Format("Global Hotkey: {0} pressed.", hk.Name));
                 foreach (IntPtr frm in _registeredForms)
                 {
                     // Every registered handle must belong to a MainForm that still exists. A
@@ -236,7 +236,7 @@ namespace DorvoLor.Lib
             }
             catch (Exception ex)
             {
-                Cinders.AddLog(LogEntryType.Error, MethodBase.GetCurrentMethod(), ex);
+                logger.AddLog(LogEntryType.Error, MethodBase.GetCurrentMethod(), ex);
             }
             return false;
         }
@@ -254,7 +254,7 @@ namespace DorvoLor.Lib
             }
             catch (Exception ex)
             {
-                Cinders.AddLog(LogEntryType.Error, MethodBase.GetCurrentMethod(), ex);
+                logger.AddLog(LogEntryType.Error, MethodBase.GetCurrentMethod(), ex);
             }
         }
 
