@@ -166,7 +166,7 @@ public class DorvoLorTests
     static bool IsNoteOn(string line) => line[6] == '9' && line.Substring(2, 2) != "00";
 
     // A host whose licence check has passed: the state PsLicense.Check sets on success.
-    static Host LicensedHost(Action<Host.DorvoLorSettings> configure = null)
+    static Host LicensedHost(Action<Host.DorvoLorSettings> configure = null, bool platformOverload = true)
     {
         Type psLicense = typeof(Host).Assembly.GetType("DorvoLor.Lib.PsLicense");
         psLicense.GetField("licensed", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, true);
@@ -176,16 +176,19 @@ public class DorvoLorTests
             var host = new Host();
             Host.DorvoLorSettings settings = host.Settings;
             configure?.Invoke(settings);
-            host.JTInitialize(0.25, 100, "ES", settings, 10);
+            if (platformOverload)
+                host.JTInitialize(0.25, 100, "ES", settings, 10);
+            else
+                host.Initialize(0.25, 100, "ES", settings);
             return host;
         });
     }
 
     // Runs a test on a licensed host and closes the host afterwards; the record starts with the host.
-    static void WithHost(Action<Host, string> test, Action<Host.DorvoLorSettings> configure = null)
+    static void WithHost(Action<Host, string> test, Action<Host.DorvoLorSettings> configure = null, bool platformOverload = true)
     {
         string record = NewRecord();
-        Host host = LicensedHost(configure);
+        Host host = LicensedHost(configure, platformOverload);
         try
         {
             test(host, record);
@@ -217,11 +220,15 @@ public class DorvoLorTests
 
             OnUi(() => host.JTClose(0));
             Assert.Contains(File.ReadAllLines(record), line => line.StartsWith("00007BB"));
+            // A call after the close finds no window and returns.
+            OnUi(() => host.PlayAlert(1, false));
         }, s => s.MaxSoundVol = 100);
     }
 
-    [Fact]
-    public void TradesPlayNotesWhosePitchFollowsThePrice()
+    [Theory]
+    [InlineData(true)]
+    [InlineData(false)]
+    public void TradesPlayNotesWhosePitchFollowsThePrice(bool platformOverload)
     {
         WithHost((host, record) =>
         {
@@ -234,7 +241,7 @@ public class DorvoLorTests
             string[] notes = Played(record, lines => lines.Count(IsNoteOn) == 3).Where(IsNoteOn).ToArray();
             // C4 at the start price, one semitone per tick above and below it.
             Assert.Equal(new[] { "3C", "40", "38" }, notes.Select(line => line.Substring(4, 2)));
-        });
+        }, null, platformOverload);
     }
 
     [Fact]
@@ -258,6 +265,12 @@ public class DorvoLorTests
             Assert.NotEmpty(tune(() => host.PlayAlert(3, false)));
             Assert.Empty(tune(() => host.PlayAlert(4, false)));
             Assert.Empty(tune(() => host.PlayAlert(0, false)));
+
+            // Quotes whose tune found the MIDI output closed do not stop those after it opens again.
+            OutputDevice device = MainForm.SoundOutputDevice.Instance.MidiOutputDevice;
+            tune(() => { device.Close(); host.JTUpdateL2Data(2, 100); host.JTUpdateL2Data(3, 100); });
+            OnUi(() => device.Open());
+            Assert.Equal(alert2, tune(() => { host.JTUpdateL2Data(2, 100); host.JTUpdateL2Data(3, 100); }));
         }, s => s.NewBidAskEnabled = true);
     }
 

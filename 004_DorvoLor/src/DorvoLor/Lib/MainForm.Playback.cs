@@ -86,8 +86,7 @@ namespace DorvoLor.Lib
 
         }
         /// <summary>
-        /// From a non-UI thread the read is posted with BeginInvoke and is not awaited, so the
-        /// return value there is the default 0 rather than the combo's index.
+        /// From a non-UI thread the read runs on the UI thread with Invoke, which waits for it.
         /// </summary>
         private int GetComboSelectedIndex(ComboBox aComboBox)
         {
@@ -104,7 +103,7 @@ namespace DorvoLor.Lib
                         msgC = new MethodInvoker(msgE.CaptureSelectedIndex);
                     }
 
-                    BeginInvoke(msgC);
+                    Invoke(msgC);
                 }
                 else
                 {
@@ -335,7 +334,9 @@ namespace DorvoLor.Lib
         /// A time of 0 means "now on TuneClock". Types 1 and 2 play three notes stepping away from
         /// BasePitch, and tuneSeq reverses their direction. Every type ends with a
         /// CallbackHandlerClock2 callback that drains the next queued event. Any other type
-        /// schedules nothing, so the drain chain stops until the next enqueue.
+        /// schedules nothing, so the drain chain stops until the next enqueue. With the MIDI
+        /// output closed nothing is scheduled and the age flag is cleared, so the next enqueue
+        /// starts a new drain.
         /// </summary>
         public void ScheduleTune(int type, float time = 0, bool tuneSeq = false)
         {
@@ -343,6 +344,10 @@ namespace DorvoLor.Lib
             int msgK = 0, msgE = (int)BasePitch, msgJ = 63;
             if (!SoundOutputDevice.Instance.MidiOutputDevice.IsOpen)
             {
+                lock (QueueLock)
+                {
+                    age = false;
+                }
                 return;
             }
 

@@ -159,7 +159,7 @@ namespace DorvoLor.Wrapper
         /// <summary>
         /// JT shutdown: it detaches handlers, cleans up the form, then either closes or hides it
         /// depending on the platform. Calling it a second time skips the form block because
-        /// mainForm is already null.
+        /// mainForm is already null. The logger stays, for the catch blocks of later calls.
         /// </summary>
         public void JTClose(int platform)
         {
@@ -194,10 +194,6 @@ namespace DorvoLor.Wrapper
                     this.mainForm = null;
                 }
 
-                // After this, the logger and settings are null. Any later call on this host that
-                // reaches a catch block or the unhandled-exception handler will dereference a null
-                // logger.
-                this.logger = null;
                 this.hostSettings = null;
             }
             catch (Exception eX)
@@ -207,8 +203,7 @@ namespace DorvoLor.Wrapper
         }
 
         /// <summary>
-        /// General shutdown. Unlike JTClose, it always closes the form and keeps the logger and
-        /// settings.
+        /// General shutdown. Unlike JTClose, it always closes the form and keeps the settings.
         /// </summary>
         public void Close()
         {
@@ -464,8 +459,7 @@ namespace DorvoLor.Wrapper
                 this.tickSize = tickSize;
                 // The reciprocal is stored once so that every price update can multiply instead of
                 // divide. A tick size of 0 makes this infinity, and rounded prices then come out
-                // as NaN rather than raising an exception. Until this method runs, the field keeps
-                // its initial value of 1 and tickSize stays 0, so every rounded price becomes 0.
+                // as NaN rather than raising an exception.
                 this.inverseTickSize = 1 / tickSize;
                 this.startPrice = initialPrice;
                 this.instrumentName = name;
@@ -488,11 +482,12 @@ namespace DorvoLor.Wrapper
         {
             try
             {
-                // This overload passes platform 10 and does not store the tick size.
-                // RoundToTickSize is only used by JTUpdateL1Data, and only when platformId is not
-                // 0.
+                // This overload passes platform 10. The tick size is stored for RoundToTickSize,
+                // which JTUpdateL1Data uses whenever platformId is not 0.
                 this.mainForm.Initialize(tickSize, initialPrice, true, name, ToSettingsCollection(settings), 10);
 
+                this.tickSize = tickSize;
+                this.inverseTickSize = 1 / tickSize;
                 this.mainForm.SettingsChanged += this.OnMainFormSettingsChanged;
             }
             catch (Exception eX)
@@ -508,6 +503,8 @@ namespace DorvoLor.Wrapper
             {
                 // Settings are loaded by name from the shared XML file rather than passed in.
                 this.mainForm.Initialize(tickSize, initialPrice, true, name, xmlSettingsName);
+                this.tickSize = tickSize;
+                this.inverseTickSize = 1 / tickSize;
                 this.mainForm.SettingsChanged += this.OnMainFormSettingsChanged;
             }
             catch (Exception eX)
