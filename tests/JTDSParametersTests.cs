@@ -84,6 +84,16 @@ public class JTDSParametersTests : IDisposable
         Assert.Equal(0, host.CurrentAppearance.ColumnPositions[3]);
         Control<CheckBox>(dialog, "column3CheckBox").Checked = true;
         Assert.NotEqual(0, grid.Data.ColumnPositions[3]);
+
+        // A disarmed ladder stays disarmed when its order column is hidden and shown again.
+        License(ladder);
+        ladder.OnLevelOne(StringTable.Get(57668), DateTime.Now, 100.25, 12);
+        ladder.OnLevelOne(StringTable.Get(57658), DateTime.Now, 100.5, 10);
+        grid.EnableDisableTrades();
+        Control<CheckBox>(dialog, "column2CheckBox").Checked = false;
+        Control<CheckBox>(dialog, "column2CheckBox").Checked = true;
+        QualaViaTests.Click(grid, 100.0, 5);
+        Assert.Null(host.Order);
     }
 
     [Fact]
@@ -92,6 +102,8 @@ public class JTDSParametersTests : IDisposable
         JTGrid grid;
         JTDSParameters dialog = OpenSettings(new Host(), out grid);
         var schemes = Control<ComboBox>(dialog, "fontComboBox");
+        // A switch keeps the one strength meter open.
+        grid.LaunchStrengthMeter();
         // Schemes are kept in the settings file, so each run saves a new name.
         string mine = "Mine " + Guid.NewGuid().ToString("N");
         OnModal(form => { form.Controls.Find("tbSchemeName", true)[0].Text = mine; Click(form, "btnOK"); });
@@ -99,6 +111,7 @@ public class JTDSParametersTests : IDisposable
         Assert.True(grid.GridSchemes.ContainsKey(mine));
         Assert.Equal(mine, grid.DisplaySchemeName);
         Assert.Contains(mine, schemes.Items.Cast<string>());
+        Assert.Single(Application.OpenForms.OfType<JTStrengthMeter>(), meter => Get(meter, "_controllerWindow") == grid);
 
         schemes.SelectedItem = "Default";
         Assert.Equal("Default", grid.DisplaySchemeName);

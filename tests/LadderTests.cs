@@ -29,6 +29,15 @@ public class LadderTests
         Call(ladder, "StartChartInUse", null, EventArgs.Empty);
         Assert.Equal("25", Cell(grid, 100.5, 8));
         Assert.Equal("13", Cell(grid, 100.5, 9));
+
+        // The snapshot histogram on its own scales its bars to the largest value on screen.
+        host.Bids = new List<JTDepthRow> { new JTDepthRow(100.25, 31), new JTDepthRow(100.0, 41) };
+        Call(ladder, "StartChartInUse", null, EventArgs.Empty);
+        grid.Data.OrderOverviewOrdersHistogram = false;
+        grid.Data.OrderOverviewSnapshotHistogram = true;
+        grid.CalculateOrderBookHistograms(false);
+        int row = (int)Call(grid, "GetRowFromPrice", 100.5);
+        Assert.Equal(13f / 41, Get(((JTCell[,])Get(grid, "cells"))[row, grid.Data.ColumnPositions[0] - 1], "addOrdersHistColorPercent"));
         ladder.Dispose();
     }
 

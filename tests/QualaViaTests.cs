@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using System.Xml.Serialization;
 using RalraVia.QualaVia;
 using Xunit;
@@ -163,6 +165,16 @@ public class QualaViaTests
         ladder.Dispose();
     }
 
+    // A click in a cell of the grid, as the user makes it.
+    internal static void Click(JTGrid grid, double price, int column)
+    {
+        int row = (int)Call(grid, "GetRowFromPrice", price);
+        var cell = ((JTCell[,])Get(grid, "cells"))[row, grid.Data.ColumnPositions[column] - 1].Coordinates;
+        var click = new MouseEventArgs(MouseButtons.Left, 1,
+            cell.X + cell.Width / 2, cell.Y + (int)Get(grid, "scrollOffset") + cell.Height / 2, 0);
+        Call(grid, "HandleMouseDown", grid, click);
+    }
+
     [Fact]
     public void AClickInABidDepthCellSendsABuyOrderAtItsPrice()
     {
@@ -170,16 +182,55 @@ public class QualaViaTests
         var ladder = Open(host);
         var grid = (JTGrid)Get(ladder, "jtGrid");
         License(ladder);
-        ladder.OnLevelOne(StringTable.Get(57668), DateTime.Now, 100.25, 12);
+        // Before a level-one bid, a sell at the depth's inside bid is a limit.
         ladder.OnLevelOne(StringTable.Get(57658), DateTime.Now, 100.5, 10);
+        ladder.SetInsideAsk(100.5);
+        ladder.SetInsideBid(100.25);
+        Click(grid, 100.25, 8);
+        Assert.Equal("False Limit limit 100.25 stop 0", host.Order);
 
-        int row = (int)Call(grid, "GetRowFromPrice", 100.0);
-        var cell = ((JTCell[,])Get(grid, "cells"))[row, grid.Data.ColumnPositions[5] - 1].Coordinates;
-        var click = new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 1,
-            cell.X + cell.Width / 2, cell.Y + (int)Get(grid, "scrollOffset") + cell.Height / 2, 0);
-        Call(grid, "HandleMouseDown", grid, click);
+        ladder.OnLevelOne(StringTable.Get(57668), DateTime.Now, 100.25, 12);
+        // Trading lost with the market data comes back armed with it.
+        grid.JTTradeSwitch(false);
+        grid.JTTradeSwitch(true);
+        Click(grid, 100.0, 5);
         // Below the ask the default order type is a limit, sent in the limit price.
         Assert.Equal("True Limit limit 100 stop 0", host.Order);
+        ladder.Dispose();
+    }
+
+    static T Captioned<T>(Form window, string caption) where T : Control
+    {
+        return window.Controls.OfType<T>().Single(c => c.Text == caption);
+    }
+
+    [Fact]
+    public void TheTradingWindowSendsWhatItsCaptionsSay()
+    {
+        var host = new Host();
+        var ladder = Open(host);
+        var grid = (JTGrid)Get(ladder, "jtGrid");
+        License(ladder);
+        ladder.OnLevelOne(StringTable.Get(57668), DateTime.Now, 100.25, 12);
+        ladder.OnLevelOne(StringTable.Get(57658), DateTime.Now, 100.5, 10);
+        JTTradingInterface window = grid.JTTradingInterface;
+        foreach (string caption in new[] { "BUY MKT", "SELL MKT", "LIFT", "HIT", "JOIN BID", "JOIN ASK" })
+        {
+            Call(Captioned<Button>(window, caption), "OnClick", EventArgs.Empty);
+            Assert.StartsWith(caption == "BUY MKT" || caption == "LIFT" || caption == "JOIN BID" ? "True" : "False", host.Order);
+        }
+        // Above the ask a buy goes out as the order type picked.
+        Captioned<RadioButton>(window, "LMT").Checked = true;
+        Click(grid, 100.75, 5);
+        Assert.Equal("True Limit limit 100.75 stop 0", host.Order);
+
+        // OCO turned off after one leg and on again starts a new pair: the next order is a first leg.
+        Call(window, "OcoButton");
+        Click(grid, 100.0, 5);
+        Call(window, "OcoButton");
+        Call(window, "OcoButton");
+        Click(grid, 99.75, 5);
+        Assert.True((bool)Get(window, "ocoActive"));
         ladder.Dispose();
     }
 }

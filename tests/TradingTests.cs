@@ -100,6 +100,9 @@ public class TradingTests : IDisposable
         Click("HandleMouseClick", 4499.75, 2, MouseButtons.Right);
         Assert.Equal(OrderState.Cancelled, order.OrderState);
         Assert.Empty(grid.OrderStructure);
+        // A cancel of an order that the ladder does not show leaves its order sync running.
+        ladder.CancelOrder("unknown", false);
+        Assert.True(grid.OrderRefresh);
 
         // Above the ask a buy is a stop, sent in its stop price.
         Click("HandleMouseDown", 4501.0, 5);

@@ -786,10 +786,11 @@ namespace RalraVia.QualaVia
 						columnIndex,this);
 				}
 			}
-			// Index 2 is the order column; showing it again re-enables the armed state.
+			// Index 2 is the order column; showing it again restores the armed state that the arm
+			// button holds.
 			if (columnIndex == 2)
 			{
-				isChartVisible = true;
+				isChartVisible = armButton.Checked;
 			}
 			BuildCells(1);
 			RefreshOnUiThread();
@@ -997,16 +998,22 @@ namespace RalraVia.QualaVia
 		/// </summary>
 		protected internal void SetArmedButton()
 		{
-			// Trading is disarmed without market data or without the order column. The button is
-			// only disabled in those two cases, so a manual disarm can still be undone.
+			// Trading is disarmed without market data, without the order column, or while the arm
+			// button is unchecked by a manual disarm. The button is only disabled in the first two
+			// cases, so a manual disarm can still be undone, and it is enabled again once both are
+			// back.
 			if (hasMarketData == false || theAppearance.ColumnPositions[2] == 0 ||
-				isChartVisible == false)
+				armButton.Checked == false)
 			{
 				this.SetButtonImage("Jigsaw Orderbook - Trading System DISARMED");
 				isChartVisible = false;
 				if (hasMarketData == false ||theAppearance.ColumnPositions[2] == 0)
 				{
 					this.armButton.Enabled = false;
+				}
+				else
+				{
+					this.armButton.Enabled = true;
 				}
 				ClearSelectedCell();
 				JTTradingInterface.EnableDisableTrading(false);

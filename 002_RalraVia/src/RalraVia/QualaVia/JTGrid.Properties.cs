@@ -47,13 +47,13 @@ namespace RalraVia.QualaVia
 
                 // A scaling volume of zero means automatic scaling: every bar is divided by the
                 // largest absolute value on screen. For example, with a largest value of 400, a
-                // row holding 100 gets a ratio of 0.25.
-                if (theAppearance.OrderOverviewOrdersHistogram && theAppearance.RelativeHistogramScalingVolume == 0)
+                // row holding 100 gets a ratio of 0.25. Both histograms share this scale.
+                if (theAppearance.RelativeHistogramScalingVolume == 0)
                 {
                     LargestVolume = GetMaxAbsValue();
                 }
                 // Manual Scaling
-                else if (theAppearance.OrderOverviewOrdersHistogram && theAppearance.RelativeHistogramScalingVolume != 0)
+                else if (theAppearance.RelativeHistogramScalingVolume != 0)
                 {
                     LargestVolume = theAppearance.RelativeHistogramScalingVolume;
                 }
@@ -98,10 +98,6 @@ namespace RalraVia.QualaVia
                         cells[i, column - 1].AskDepthHistogramRatio = TempRatio;
                     }
 
-                    // Only the snapshot branches divide by LargestVolume without the
-                    // ordersHistogram switch having set it, so with the orders histogram off it
-                    // stays at zero and the division gives infinity or NaN in floating point
-                    // instead of throwing.
                     if (theAppearance.OrderOverviewSnapshotHistogram && theAppearance.RelativeHistogramScalingVolume == 0)
                     {
                         // The snapshot value is signed, and its magnitude sets the bar length
@@ -617,8 +613,7 @@ namespace RalraVia.QualaVia
         }
 
         /// <summary>
-        /// LatestInsideAskPrice and LatestInsideBidPrice both return minPrice, so the two values
-        /// are always equal.
+        /// The depth inside ask is minPrice and the depth inside bid is maxPrice.
         /// </summary>
         protected internal double LatestInsideAskPrice
         {
@@ -652,7 +647,7 @@ namespace RalraVia.QualaVia
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return minPrice;
+                return maxPrice;
             }
         }
 

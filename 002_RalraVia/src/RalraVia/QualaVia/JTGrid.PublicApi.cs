@@ -489,8 +489,8 @@ namespace RalraVia.QualaVia
                         ordersByPrice.Remove(price);
                     }
                     RedrawPriceCell(price);
-                    isUpdatingOrders = true;
                 }
+                isUpdatingOrders = true;
             }
             catch (Exception err)
             {

@@ -661,7 +661,11 @@ namespace RalraVia.QualaVia
             // StrengthMeter
             if ((this.theAppearance.StrengthMeterState))
             {
-                this.strengthMeter = new JTStrengthMeter(this);
+                // An open meter is kept and laid out again, so a refresh leaves one meter.
+                if ((this.strengthMeter == null))
+                {
+                    this.strengthMeter = new JTStrengthMeter(this);
+                }
 
                 // Create panel
                 if (this.theAppearance.StrengthMeterOrientation)

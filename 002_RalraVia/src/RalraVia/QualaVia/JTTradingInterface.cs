@@ -442,8 +442,8 @@ namespace RalraVia.QualaVia
         
         
         /// <summary>
-        /// Maps the order type radio buttons to the strings used by PlaceTrade. The mapping follows
-        /// the control names, not the button captions. When no radio is checked, the result is
+        /// Maps the order type radio buttons to the strings used by PlaceTrade, as their captions
+        /// name them: LMT, STP, S/L (stop limit) and AUTO. When no radio is checked, the result is
         /// Default.
         /// </summary>
         private string GetOrderType()
@@ -709,7 +709,7 @@ namespace RalraVia.QualaVia
       
         private string GetDatabasePath()
         {
-            StringBuilder dbPath = new StringBuilder("E:\\NT8-Workspaces_Workspace\\DorvoLorV4\\DorvoLorV4\\bin\\Debug\\DorvoLorV4.sdf");
+            StringBuilder dbPath = new StringBuilder();
             dbPath.Append(grid.JtPersistence.GetDatabaseDirectory());
             dbPath.Append("DorvoLorV4.sdf");
             
@@ -2376,6 +2376,9 @@ namespace RalraVia.QualaVia
             }
             else
             {
+                // A leg sent before OCO was last turned off is not paired with the next order.
+                ocoPending = false;
+                ocoId = "";
                 ocoActive = true;
                 l2pActive = false;
                 s2pActive = false;
@@ -3174,7 +3177,7 @@ namespace RalraVia.QualaVia
             this.buttonSellMarket.Name = "buttonSellMarket";
             this.buttonSellMarket.Size = new System.Drawing.Size(69, 32);
             this.buttonSellMarket.TabIndex = 22;
-            this.buttonSellMarket.Text = "BUY MKT";
+            this.buttonSellMarket.Text = "SELL MKT";
             this.buttonSellMarket.UseVisualStyleBackColor = false;
             this.buttonSellMarket.Click += new System.EventHandler(this.TradeButtonsClick);
             this.buttonSellMarket.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBox1KeyDown);
@@ -3204,7 +3207,7 @@ namespace RalraVia.QualaVia
             this.buttonHitBid.Name = "buttonHitBid";
             this.buttonHitBid.Size = new System.Drawing.Size(69, 32);
             this.buttonHitBid.TabIndex = 24;
-            this.buttonHitBid.Text = "LIFT";
+            this.buttonHitBid.Text = "HIT";
             this.buttonHitBid.UseVisualStyleBackColor = false;
             this.buttonHitBid.Click += new System.EventHandler(this.TradeButtonsClick);
             this.buttonHitBid.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBox1KeyDown);
@@ -3219,7 +3222,7 @@ namespace RalraVia.QualaVia
             this.buttonJoinBid.Name = "buttonJoinBid";
             this.buttonJoinBid.Size = new System.Drawing.Size(77, 32);
             this.buttonJoinBid.TabIndex = 25;
-            this.buttonJoinBid.Text = "LIFT";
+            this.buttonJoinBid.Text = "JOIN BID";
             this.buttonJoinBid.UseVisualStyleBackColor = false;
             this.buttonJoinBid.Click += new System.EventHandler(this.TradeButtonsClick);
             this.buttonJoinBid.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBox1KeyDown);
@@ -3234,7 +3237,7 @@ namespace RalraVia.QualaVia
             this.buttonJoinOffer.Name = "buttonJoinOffer";
             this.buttonJoinOffer.Size = new System.Drawing.Size(69, 32);
             this.buttonJoinOffer.TabIndex = 26;
-            this.buttonJoinOffer.Text = "LIFT";
+            this.buttonJoinOffer.Text = "JOIN ASK";
             this.buttonJoinOffer.UseVisualStyleBackColor = false;
             this.buttonJoinOffer.Click += new System.EventHandler(this.TradeButtonsClick);
             this.buttonJoinOffer.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBox1KeyDown);
@@ -3319,7 +3322,7 @@ namespace RalraVia.QualaVia
             this.radioCrossSpread.Size = new System.Drawing.Size(47, 17);
             this.radioCrossSpread.TabIndex = 2;
             this.radioCrossSpread.TabStop = true;
-            this.radioCrossSpread.Text = "MKT";
+            this.radioCrossSpread.Text = "LMT";
             this.radioCrossSpread.UseVisualStyleBackColor = true;
             this.radioCrossSpread.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBox1KeyDown);
             this.radioCrossSpread.KeyUp += new System.Windows.Forms.KeyEventHandler(this.textBox1KeyUp);
@@ -3347,7 +3350,7 @@ namespace RalraVia.QualaVia
             this.radioStopLimit.Size = new System.Drawing.Size(38, 17);
             this.radioStopLimit.TabIndex = 2;
             this.radioStopLimit.TabStop = true;
-            this.radioStopLimit.Text = "LMT";
+            this.radioStopLimit.Text = "S/L";
             this.radioStopLimit.UseVisualStyleBackColor = true;
             this.radioStopLimit.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBox1KeyDown);
             this.radioStopLimit.KeyUp += new System.Windows.Forms.KeyEventHandler(this.textBox1KeyUp);
